@@ -63,6 +63,21 @@ namespace TeltaFen
         }
     }
 
+    /// <summary>
+    /// The item object's IID and members are not known here, and nothing calls
+    /// NextComponentVersionItem, so this stays empty.
+    /// </summary>
+    public interface CoComponentVersion
+    {
+    }
+
+    /// <summary>
+    /// Same as CoComponentVersion, for the items of NextFlashScannerItem.
+    /// </summary>
+    public interface CoFlashableScanner
+    {
+    }
+
     [Guid("11AAF1FD-F10B-43A6-99CB-8D2E602C7EB3")]
     public enum HVRS_COMPONENT_ID
     {
@@ -228,6 +243,20 @@ namespace TeltaFen
         void Kss_ConnectToScanner(int lScannerIndex);
     }
 
+    [Guid("209E5BCE-65E6-4AEC-BF02-C3968F34E517")]
+    [CoClass(typeof(KssfuCtrlClass))]
+    [ComImport]
+    public interface KssfuCtrl : IKssfuCtrl, _IKssfuCtrlEvents_Event
+    {
+    }
+
+    [Guid("4A008521-074C-4050-935E-7AF2D8B79152")]
+    [CoClass(typeof(KssfuCtrlExClass))]
+    [ComImport]
+    public interface KssfuCtrlEx : IKssfuCtrlEx, _IKssfuCtrlExEvents_Event
+    {
+    }
+
     /// <summary>
     /// Creating this class activates the COM object registered under this GUID. The extern members
     /// forward to IKssfuCtrl, so each DispId here must equal the one on the interface.
@@ -295,6 +324,8 @@ namespace TeltaFen
         [return: MarshalAs(UnmanagedType.BStr)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public extern virtual string get_ScannerMaker([In, MarshalAs(UnmanagedType.BStr)] string bstrScannerName);
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern virtual event _IKssfuCtrlEvents_KssfuStatusEventHandler KssfuStatus;
     }
 
     /// <summary>
@@ -325,6 +356,8 @@ namespace TeltaFen
         [return: MarshalAs(UnmanagedType.Interface)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern CoComponentVersion NextComponentVersionItem([In] int index);
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern virtual event _IKssfuCtrlExEvents_Kss_FlashDwnloadStatusEventEventHandler Kss_FlashDwnloadStatusEvent;
     }
 
     [TypeLibType(TypeLibTypeFlags.FDispatchable)]
@@ -339,6 +372,14 @@ namespace TeltaFen
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(1)]
         void KssfuStatus([In] int lStatus, [In] int lDetail);
+    }
+
+    [ComEventInterface(typeof(_IKssfuCtrlEvents), typeof(_IKssfuCtrlEvents_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    public interface _IKssfuCtrlEvents_Event
+    {
+        event _IKssfuCtrlEvents_KssfuStatusEventHandler KssfuStatus;
     }
 
     [ComVisible(false)]
@@ -356,6 +397,14 @@ namespace TeltaFen
         [DispId(1)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void Kss_FlashDwnloadStatusEvent([In] HVRS_FLASH_STATE eFlashState, [In] int lFlashProgress, [MarshalAs(UnmanagedType.Error), In] int lFlashResult);
+    }
+
+    [ComEventInterface(typeof(_IKssfuCtrlExEvents), typeof(_IKssfuCtrlExEvents_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    public interface _IKssfuCtrlExEvents_Event
+    {
+        event _IKssfuCtrlExEvents_Kss_FlashDwnloadStatusEventEventHandler Kss_FlashDwnloadStatusEvent;
     }
 
     [ComVisible(false)]

@@ -36,7 +36,9 @@ namespace TeltaFen {
 
 
         // This function adds a new event handler.
-        public void add_KssfuStatus(_IKssfuCtrlEvents_KssfuStatusEventHandler value)
+        public event _IKssfuCtrlEvents_KssfuStatusEventHandler KssfuStatus
+        {
+        add
         {
             // Add and remove lock on this instance, so the list and connection point are never
             // changed by two callers at once.
@@ -70,7 +72,7 @@ namespace TeltaFen {
 
 
         // This function removes an event handler.
-        public void remove_KssfuStatus(_IKssfuCtrlEvents_KssfuStatusEventHandler value)
+        remove
         {
             Monitor.Enter(this);
             try
@@ -97,7 +99,7 @@ namespace TeltaFen {
                                 // Once the last sink is gone, the connection point and list are
                                 // both nulled, so the next add runs Init again and looks up a
                                 // fresh connection point.
-                                Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             }
@@ -113,6 +115,7 @@ namespace TeltaFen {
             {
                 Monitor.Exit(this);
             }
+        }
         }
 
 
@@ -139,7 +142,7 @@ namespace TeltaFen {
                     _IKssfuCtrlEvents_SinkHelper eventSinkHelper = (_IKssfuCtrlEvents_SinkHelper)m_aEventSinkHelpers[i];
                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                 }
-                Marshal.ReleaseComObject(m_ConnectionPoint);
+                if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
                 m_ConnectionPoint = null;
                 m_aEventSinkHelpers = null;
             }
@@ -196,7 +199,9 @@ namespace TeltaFen {
 
 
         // This function adds a new event handler.
-        public void add_Quavaria_FlashDwnloadStatusEvent(_IKssfuCtrlExEvents_Quavaria_FlashDwnloadStatusEventEventHandler value)
+        public event _IKssfuCtrlExEvents_Kss_FlashDwnloadStatusEventEventHandler Kss_FlashDwnloadStatusEvent
+        {
+        add
         {
             Monitor.Enter(this);
             try
@@ -212,7 +217,7 @@ namespace TeltaFen {
                 // Advise comes before the sink is listed, and the cookie is kept for Unadvise.
                 m_ConnectionPoint.Advise(eventSink, out cookie);
                 eventSink.m_dwCookie = cookie;
-                eventSink.m_Quavaria_FlashDwnloadStatusEventDelegate = value;
+                eventSink.m_Kss_FlashDwnloadStatusEventDelegate = value;
                 m_aEventSinkHelpers.Add(eventSink);
             }
             finally
@@ -223,7 +228,7 @@ namespace TeltaFen {
 
 
         // This function removes an event handler.
-        public void remove_Quavaria_FlashDwnloadStatusEvent(_IKssfuCtrlExEvents_Quavaria_FlashDwnloadStatusEventEventHandler value)
+        remove
         {
             Monitor.Enter(this);
             try
@@ -235,7 +240,7 @@ namespace TeltaFen {
                     {
                         _IKssfuCtrlExEvents_SinkHelper eventSinkHelper = (_IKssfuCtrlExEvents_SinkHelper)m_aEventSinkHelpers[i];
                         // When found, unadvise it, then remove it from the sink array.
-                        if (eventSinkHelper.m_Quavaria_FlashDwnloadStatusEventDelegate != null && eventSinkHelper.m_Quavaria_FlashDwnloadStatusEventDelegate.Equals(value))
+                        if (eventSinkHelper.m_Kss_FlashDwnloadStatusEventDelegate != null && eventSinkHelper.m_Kss_FlashDwnloadStatusEventDelegate.Equals(value))
                         {
                             // Remove it from the array.
                             m_aEventSinkHelpers.RemoveAt(i);
@@ -246,7 +251,7 @@ namespace TeltaFen {
                             {
                                 // When the last sink is removed, everything is released and the
                                 // next add calls Init again.
-                                Marshal.ReleaseComObject(m_ConnectionPoint);
+                                if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
                                 m_ConnectionPoint = null;
                                 m_aEventSinkHelpers = null;
                             }
@@ -261,6 +266,7 @@ namespace TeltaFen {
             {
                 Monitor.Exit(this);
             }
+        }
         }
 
 
@@ -280,7 +286,7 @@ namespace TeltaFen {
                     _IKssfuCtrlExEvents_SinkHelper eventSinkHelper = (_IKssfuCtrlExEvents_SinkHelper)m_aEventSinkHelpers[i];
                     m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                 }
-                Marshal.ReleaseComObject(m_ConnectionPoint);
+                if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
                 m_ConnectionPoint = null;
                 m_aEventSinkHelpers = null;
             }

@@ -17,7 +17,14 @@ namespace Library
         eMachine_Controller = 0X01,
         eCGA = 0X02,
         ePC = 0X03,
-        ePC_Diagnostic = 0X04
+        ePC_Diagnostic = 0X04,
+        USDPLATFORM = eMachine_Controller,
+        CONTROL_SOURCE = eMachine_Controller,
+        MONO_OUT_PORT = eMachine_Controller,
+        SOURCE = eMachine_Controller,
+        USDCG = eCGA,
+        DATA_SOURCE = eCGA,
+        HOST = ePC
     }
 
     public enum CMD_TYPE
@@ -35,7 +42,16 @@ namespace Library
         ePush_Status = 0X03,
         eDiag_Std = 0X04,
         eDiag_Push_CMD = 0X05,
-        eDiag_Push_Status = 0X06
+        eDiag_Push_Status = 0X06,
+        US_COMMON = eStandard,
+        BASE_PROTOCOL = eStandard,
+        US_PUSH = ePush_CMD,
+        PRIMARY_PROTOCOL = ePush_CMD,
+        US_DERIV = eDiag_Std,
+        SECONDARY_PROTOCOL = eDiag_Std,
+        COLOR_PROTOCOL = eDiag_Std,
+        APPLICATION = eDiag_Std,
+        USB_PRINTER_PROTOCOL = 0X07
     }
 
     public enum ColorSelection
@@ -44,6 +60,46 @@ namespace Library
         Green,
         Blue,
         All
+    }
+
+    public enum CmdId_Scanner : byte
+    {
+        CAMERA_CALI = 0X01,
+        DYNAMIC = 0X1F,
+        MAINTENANCE_REMINDER = 0X23,
+        SET_MAINTENANCE_REMINDER = 0X24,
+        CAMERA_CAL = 0X27,
+        SAVE_LINE_SYNCH_LUT_GAIN_2_FLASH = 0XC2
+    }
+
+    public enum CmdId_ScannerToController : byte
+    {
+        CAMERA_CALI_REQUEST_RSP = 0X97,
+        CAMERA_CALI_RESP = 0XC0
+    }
+
+    public enum CMD_ICD_APP : byte
+    {
+        WRITE_USER_PREFERENCE = 0X24
+    }
+
+    public enum CamAssignID : byte
+    {
+        CM_FRONT = 0X01,
+        CM_BACK = 0X02,
+        CM_BOTH = 0X03
+    }
+
+    public enum ScannerMaintenanceReminders : byte
+    {
+        _SKIMMER_ROLLER = 0X01,
+        _TRANSPORT_SEPARATOR_ROLLER,
+        _OPTICS,
+        _REPLACE_SKIMMER_ROLLER,
+        _FRONT_CAMERA_CALIBRATION,
+        _BACK_CAMERA_CALIBRATION,
+        _FRONT_INK_CARTRIDGE_STATUS,
+        _BACK_INK_CARTRIDGE_STATUS
     }
     #endregion
 
@@ -518,6 +574,7 @@ namespace Library
                                     if (tempStatus != 4)
                                     {
                                         Router_PacketList.RemoveAt(i);
+                                        i--;
                                     }
                                     else if (bLogEnable == true)
                                     {
@@ -532,6 +589,7 @@ namespace Library
                                             FromDevicePkt.Write(Router_PacketList[i].TimeStamp.ToShortTimeString() + ",");
                                             FromDevicePkt.WriteLine(HexEncoding.ToString(Router_PacketList[i].Pkt));
                                             Router_PacketList.RemoveAt(i);
+                                            i--;
                                             FromDevicePkt.Close();
                                         }
                                         catch (UnauthorizedAccessException ex)
@@ -552,6 +610,7 @@ namespace Library
                                             FromDevicePkt.Write(Router_PacketList[i].TimeStamp.ToShortTimeString() + ",");
                                             FromDevicePkt.WriteLine(HexEncoding.ToString(Router_PacketList[i].Pkt));
                                             Router_PacketList.RemoveAt(i);
+                                            i--;
                                             FromDevicePkt.Close();
                                         }
                                         catch (UnauthorizedAccessException ex)

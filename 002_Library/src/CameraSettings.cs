@@ -1,0 +1,8 @@
+using System;
+
+namespace Library
+{
+    public class CameraSettings
+    {
+    }
+}

@@ -1,0 +1,101 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Library;
+using Microsoft.Win32;
+using Xunit;
+
+namespace Tests
+{
+    public class MsgDllTests
+    {
+        // Only the first MsgDll in a process gets the log directory, as on a scanner's host.
+        static readonly string LogDir = Path.Combine(Path.GetTempPath(), "ScannerUtilityTestLog");
+        static readonly MsgDll Dll = CreateDll();
+
+        static MsgDll CreateDll()
+        {
+            Registry.LocalMachine.CreateSubKey(@"Software\DORNEZA\ScannerUtility").SetValue("LogDir", LogDir);
+            return new MsgDll(true);
+        }
+
+        static int ConnectOn(string bus)
+        {
+            string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "scanner.state");
+            string state = Path.Combine(Path.GetTempPath(), "scanner-" + bus + ".state");
+            File.WriteAllLines(state, File.ReadAllLines(shipped).Where(l => !l.StartsWith("bus=")).Concat(new[] { "bus=" + bus }));
+            Environment.SetEnvironmentVariable("SCANNER_STATE", state);
+            return Dll.ChooseThePort();
+        }
+
+        static byte[] WaitForReply(byte opCode)
+        {
+            for (int i = 0; i < 50; i++)
+            {
+                while (Dll.PacketReadFromScanner_Q.Count > 0)
+                {
+                    byte[] reply = Dll.PacketReadFromScanner_Q.Dequeue();
+                    if (reply[7] == opCode)
+                    {
+                        return reply;
+                    }
+                }
+                Thread.Sleep(100);
+            }
+            return null;
+        }
+
+        [Theory]
+        [InlineData("usb", 5)]
+        [InlineData("scsi", 6)]
+        [InlineData("none", 2)]
+        public void ChooseThePortFindsTheScannerOnTheBusItSitsOn(string bus, int expected)
+        {
+            Assert.Equal(expected, ConnectOn(bus));
+        }
+
+        [Fact]
+        public void SendPacketPutsTheFrameOnTheWireAndTheReplyReachesTheReadQueue()
+        {
+            ConnectOn("usb");
+            Dll.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_COMMON, 0x06, 0x01);
+            byte[] reply = WaitForReply(0x06);
+            Assert.NotNull(reply);
+            Assert.Equal(new byte[] { 0x7E, 0x03, 0x01, 0x01 }, reply.Take(4));
+            Assert.Equal((byte)CMD_TYPE.eRESPONSE, reply[5]);
+            Assert.Equal(0x06, Dll.PacketWriteToScanner_Q.Last()[7]);
+        }
+
+        [Fact]
+        public void GetPacketStringAndByteArrayReturnTheScannersReply()
+        {
+            ConnectOn("usb");
+            string version = Dll.GetPacketString(SOURCE_DEST.USDPLATFORM, 0x06, 0x01);
+            Assert.Contains(version, File.ReadAllText(Environment.GetEnvironmentVariable("SCANNER_STATE")));
+            byte[] reply = Dll.GetPacketByteArray(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_COMMON, 0x06, 0x01);
+            int start = Array.IndexOf(reply, (byte)0x7E);
+            Assert.Equal(reply.Length - start, 5 + reply[start + 4]);
+            Assert.Equal(0x06, reply[start + 7]);
+        }
+
+        [Fact]
+        public void ReadPixelReturnsOneLineOfTheColour()
+        {
+            ConnectOn("usb");
+            Assert.Equal(7712, Dll.ReadPixel((byte)ColorSelection.Green).Length);
+        }
+
+        [Fact]
+        public void ANackedPacketIsWrittenToTheFailedPacketLog()
+        {
+            ConnectOn("usb");
+            string log = Path.Combine(Dll.LogDirectory, "failedPacket.txt");
+            File.Delete(log);
+            Dll.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_COMMON, 0x7D, 0x01);
+            Assert.Equal((byte)CMD_TYPE.eNACK, WaitForReply(0x7D)[5]);
+            Thread.Sleep(200);
+            Assert.Contains("NACK", File.ReadAllText(log));
+        }
+    }
+}

@@ -1,0 +1,66 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Threading;
+using Stubs;
+using TeltaFen;
+using Xunit;
+
+namespace Tests
+{
+    public class TeltaFenTests
+    {
+        private readonly KssfuCtrlEx ctrl = new KssfuCtrlExStandIn();
+        private readonly List<(HVRS_FLASH_STATE State, int Progress, int Result)> events = new List<(HVRS_FLASH_STATE, int, int)>();
+        private readonly ManualResetEvent finished = new ManualResetEvent(false);
+
+        private void OnFlashStatus(HVRS_FLASH_STATE state, int progress, int result)
+        {
+            events.Add((state, progress, result));
+            if (state >= HVRS_FLASH_STATE.HVRS_FLASH_STATE_FILE_XFER_COMPLETE)
+                finished.Set();
+        }
+
+        // Connects as the firmware loader does and downloads a file of the given bytes.
+        private void Download(byte[] content)
+        {
+            string path = Path.GetTempFileName();
+            File.WriteAllBytes(path, content);
+            Assert.Equal(1, ((ICoFlashableScanners)ctrl).EnumFlashScanners());
+            ctrl.Kss_ConnectToScanner(0);
+            ctrl.Kss_FlashDwnloadStatusEvent += OnFlashStatus;
+            ctrl.Kss_DownloadFlashFile(path);
+            Assert.True(finished.WaitOne(10000));
+            File.Delete(path);
+        }
+
+        [Fact]
+        public void DownloadReportsRisingProgressThenComplete()
+        {
+            Download(new byte[300 * 1024]);
+            ctrl.Kss_FlashDwnloadStatusEvent -= OnFlashStatus;
+            ((IDisposable)ctrl).Dispose();
+
+            Assert.Equal(HVRS_FLASH_STATE.HVRS_FLASH_STATE_WAITING_FOR_FILE_DATA, events[0].State);
+            Assert.Equal((HVRS_FLASH_STATE.HVRS_FLASH_STATE_FILE_XFER_COMPLETE, 100, 0), events[events.Count - 1]);
+            List<(HVRS_FLASH_STATE State, int Progress, int Result)> writing = events.GetRange(1, events.Count - 2);
+            Assert.True(writing.Count > 1);
+            for (int i = 0; i < writing.Count; i++)
+            {
+                Assert.Equal(HVRS_FLASH_STATE.HVRS_FLASH_STATE_WRITING_TO_FLASH, writing[i].State);
+                Assert.True(i == 0 || writing[i].Progress > writing[i - 1].Progress);
+            }
+            Assert.Equal(100, writing[writing.Count - 1].Progress);
+        }
+
+        [Fact]
+        public void DownloadOfEmptyFileFails()
+        {
+            Download(new byte[0]);
+            // Disposed with the handler still advised.
+            ((IDisposable)ctrl).Dispose();
+
+            Assert.Equal((HVRS_FLASH_STATE.HVRS_FLASH_STATE_FILE_XFER_FAILED, 0, unchecked((int)0x8004FF7A)), events[events.Count - 1]);
+        }
+    }
+}
