@@ -8,15 +8,15 @@ using Xunit;
 
 namespace Tests
 {
-    public class MsgDllTests
+    public partial class MsgDllTests
     {
         // Only the first MsgDll in a process gets the log directory, as on a scanner's host.
         static readonly string LogDir = Path.Combine(Path.GetTempPath(), "ScannerUtilityTestLog");
-        static readonly MsgDll Dll = CreateDll();
+        internal static readonly MsgDll Dll = CreateDll();
 
         static MsgDll CreateDll()
         {
-            Registry.LocalMachine.CreateSubKey(@"Software\DORNEZA\ScannerUtility").SetValue("LogDir", LogDir);
+            Registry.LocalMachine.CreateSubKey(@"Software\DORNEZA\ScannerUtility\").SetValue("LogDir", LogDir);
             return new MsgDll(true);
         }
 
