@@ -44,6 +44,7 @@ namespace ScannerUtility
         private bool _bShowReservedPrinter = true;
 
         public enum ImprinterSettings { None = 0, Front = 0x01, Back = 0x02 };
+        public enum CalControlStates { KCalStop = 0, KCalBackPapersFeedingNeeded = 1 };
         public static int MAXLSYNCVALUE = 16;
         public bool ErrorNotification = false;
         public int TotalValidLsync = 0;
@@ -159,6 +160,7 @@ namespace ScannerUtility
         private Thread DisplayMinThrd = null;
         public bool IncreaseCounter = false;
         private bool stopIt = false;
+        private bool bClosing = false;
         private MsgDll SUMsgDLL;
         private ScannerParameterLogs spl;
         public static string HostConnectionPortType;
@@ -426,7 +428,7 @@ namespace ScannerUtility
             bDebug = false;
             if (bDebug)
             {
-                fldForm = new FormListVuDisplay(msgDLL, this);
+                fldForm = new FormListVuDisplay(SUMsgDLL, this);
                 fldForm.Disposed += new EventHandler(fldForm_Disposed);
                 fldForm.Show();
             }
@@ -2610,6 +2612,10 @@ namespace ScannerUtility
         }
         private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Application.Exit below and Dispose raise this again; the clean-up runs once.
+            if (bClosing == true)
+                return;
+            bClosing = true;
 
             string Path1 = Application.StartupPath;
 
@@ -3194,8 +3200,8 @@ namespace ScannerUtility
         {
             if (bDebug == false)
             {
-                bDebug = true;
                 fldForm = new FormListVuDisplay(SUMsgDLL, this);
+                bDebug = true;
                 fldForm.Disposed += new EventHandler(fldForm_Disposed);
                 fldForm.Show();
 

@@ -614,7 +614,7 @@ namespace ScannerUtility
                     // first two result bytes become the row's MSB and LSB.
                     tokenString = inputLine.Substring(8, 4);
 
-                    bytes = Library.HexEncoding.GetBytes(tokenString, ref length);
+                    bytes = Library.HexEncoding.GetBytes(tokenString, out length);
 
                     // A zero line sync pair marks the end of the table. Setting i to 7 makes the
                     // loop's i++ end it. This row's LUT byte has already been stored, but

@@ -1,0 +1,6 @@
+namespace ScannerUtility
+{
+    public class ConfigFile
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace ScannerUtility
+{
+    public class FormSupervisorLogon : Form
+    {
+        public FormSupervisorLogon()
+        {
+            Text = FormMain._sProductName;
+        }
+    }
+}

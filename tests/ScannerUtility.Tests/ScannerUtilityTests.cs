@@ -1,0 +1,188 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using ScannerUtility;
+using Stubs;
+using Xunit;
+
+namespace Tests
+{
+    // Only the first MsgDll of a process is fully set up (its instance mutex), so every test class that
+    // drives the program joins this collection and shares the one instance.
+    [CollectionDefinition("ScannerUtility")]
+    public class ScannerUtilityCollection : ICollectionFixture<ScannerUtilityApp>
+    {
+    }
+
+    // The program as Program.Main builds it, with logs on, on its own STA thread.
+    public class ScannerUtilityApp : IDisposable
+    {
+        public static readonly string LogDir = Path.Combine(Path.GetTempPath(), "ScannerUtilityTestLog");
+        public static readonly string ParameterLog = LogDir + "\\BBHScannerParameters.txt";
+        public int RecordsBefore;
+        public FormMain Form;
+        private Thread ui;
+
+        public ScannerUtilityApp()
+        {
+            Registry.LocalMachine.CreateSubKey(@"Software\DORNEZA\ScannerUtility\").SetValue("LogDir", LogDir);
+            RecordsBefore = Records();
+
+            ManualResetEvent shown = new ManualResetEvent(false);
+            ui = new Thread(() =>
+            {
+                Form = new FormMain(null, true);
+                Form.Shown += delegate { shown.Set(); };
+                Application.Run(Form);
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.IsBackground = true;
+            ui.Start();
+            shown.WaitOne(30000);
+            Assert.True(WaitFor(() => Form.init_Home, 60));
+        }
+
+        // Other runs of this assembly may share the log directory, so records are counted, not the file's presence.
+        public static int Records()
+        {
+            return File.Exists(ParameterLog) ? File.ReadAllLines(ParameterLog).Count(l => l.StartsWith("Host Name")) : 0;
+        }
+
+        public T OnUi<T>(Func<T> f)
+        {
+            return (T)Form.Invoke(f);
+        }
+
+        public void OnUi(MethodInvoker f)
+        {
+            Form.Invoke(f);
+        }
+
+        public bool WaitFor(Func<bool> condition, int seconds = 20)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!OnUi(condition))
+            {
+                if (DateTime.Now > end)
+                    return false;
+                Thread.Sleep(100);
+            }
+            return true;
+        }
+
+        // Opens a dialog the way the user does: from the menu, without waiting for it to close.
+        public void ClickMenu(string name)
+        {
+            Form.BeginInvoke(new MethodInvoker(() => Form.Controls.OfType<ToolStrip>()
+                .SelectMany(s => s.Items.OfType<ToolStripDropDownItem>())
+                .SelectMany(i => i.DropDownItems.Cast<ToolStripItem>())
+                .First(i => i.Name == name).PerformClick()));
+        }
+
+        public T WaitForDialog<T>() where T : Form
+        {
+            Assert.True(WaitFor(() => Application.OpenForms.OfType<T>().Any()), typeof(T).Name + " did not open");
+            return OnUi(() => Application.OpenForms.OfType<T>().First());
+        }
+
+        public string Texts(Control c)
+        {
+            return OnUi(() => c.Text + "\n" + string.Join("\n", c.Controls.Cast<Control>().Select(Texts)));
+        }
+
+        public void Dispose()
+        {
+            Form.BeginInvoke(new MethodInvoker(Form.CloseApplication));
+            Assert.True(ui.Join(30000));
+        }
+    }
+
+    [Collection("ScannerUtility")]
+    public class ScannerUtilityTests
+    {
+        private readonly ScannerUtilityApp app;
+
+        public ScannerUtilityTests(ScannerUtilityApp app)
+        {
+            this.app = app;
+        }
+
+        [Fact]
+        public void ConnectsToTheScannerAndShowsHome()
+        {
+            Assert.Equal("USB", FormMain.HostConnectionPortType);
+            Assert.True(app.OnUi(() => app.Form.Controls.Find("panelMain", true)[0].Controls.OfType<UserControlHome>().Single().Visible));
+            Assert.Contains(Scanner.Current.Value("text.06.01"), app.Texts(app.Form));
+        }
+
+        [Fact]
+        public void DetailsShowTheScannerVersions()
+        {
+            app.ClickMenu("detailsToolStripMenuItem");
+            FormScannerDetails details = app.WaitForDialog<FormScannerDetails>();
+            Assert.True(app.WaitFor(() => details.MCVersion == Scanner.Current.Value("text.06.03")));
+            Assert.True(app.WaitFor(() => details.swVersion == Scanner.Current.Value("text.86.01")));
+            app.OnUi(details.Close);
+        }
+
+        [Fact]
+        public void PacketMonitorListsTraffic()
+        {
+            app.ClickMenu("debugToolStripMenuItem");
+            FormListVuDisplay monitor = app.WaitForDialog<FormListVuDisplay>();
+            app.OnUi(app.Form.WakeUpScanner);
+            ListBox list = app.OnUi(() => monitor.Controls.OfType<ListBox>().Single());
+            Assert.True(app.WaitFor(() => list.Items.Cast<string>().Any(l => l.Contains("->  01 03 02 04"))));
+            Assert.True(app.WaitFor(() => list.Items.Cast<string>().Any(l => l.Contains("<-  03 01"))));
+            app.ClickMenu("debugToolStripMenuItem");
+            Assert.True(app.WaitFor(() => monitor.IsDisposed));
+        }
+
+        [Fact]
+        public void AboutShowsProductAndLibraryVersion()
+        {
+            app.ClickMenu("aboutToolStripMenuItem");
+            FormAbout about = app.WaitForDialog<FormAbout>();
+            Assert.Contains(FormMain._sProductName, app.Texts(about));
+            Assert.Contains(FormMain.MsgDLLVersion, app.Texts(about));
+            app.OnUi(about.AcceptButton.PerformClick);
+            Assert.True(app.WaitFor(() => !about.Visible));
+        }
+
+        [Fact]
+        public void ProductSupportOpens()
+        {
+            app.ClickMenu("productSupportToolStripMenuItem");
+            FormSupport support = app.WaitForDialog<FormSupport>();
+            Assert.Contains(FormMain._sProductName, app.Texts(support));
+            app.OnUi(support.AcceptButton.PerformClick);
+            Assert.True(app.WaitFor(() => !support.Visible));
+        }
+
+        [Fact]
+        public void ScannerThatStopsAnsweringBringsUpCommunication()
+        {
+            Scanner.Current.Answering = false;
+            app.OnUi(() => app.Form.Timer2Interval = 1000);
+            Communication dlg = app.WaitForDialog<Communication>();
+            Assert.Contains(app.Form.StringValue("SM_ComFailure"), app.Texts(dlg));
+
+            Scanner.Current.Answering = true;
+            app.OnUi(dlg.AcceptButton.PerformClick);
+            app.OnUi(app.Form.WakeUpScanner);
+            Assert.True(app.WaitFor(() => !dlg.Visible && !app.Form.monitor));
+        }
+
+        [Fact]
+        public void LogsOnWritesTheScannerParameterLog()
+        {
+            Assert.True(app.WaitFor(() => ScannerUtilityApp.Records() > app.RecordsBefore));
+            string log = File.ReadAllText(ScannerUtilityApp.ParameterLog);
+            Assert.Contains("SCID = " + Scanner.Current.Value("text.06.02"), log);
+            Assert.Contains("MCVersion            = " + Scanner.Current.Value("text.06.03"), log);
+        }
+    }
+}
