@@ -1127,6 +1127,7 @@ namespace ScannerUtility
                 advancedSettings.Temp1 = _theFORM.StringValue("SM_InvalidValue");
                 advancedSettings.Temp2 = _theFORM.StringValue("STR_NOU_Settings");
             }
+            advancedSettings.SaveImagesizeOffsetData -= new System.EventHandler(advancedSettings_SaveImagesizeOffsetData);
             advancedSettings.SaveImagesizeOffsetData += new System.EventHandler(advancedSettings_SaveImagesizeOffsetData);
             // ShowDialog blocks until the dialog closes, and saves arrive through
             // SaveImagesizeOffsetData.
