@@ -125,6 +125,11 @@ namespace Tests
             FormScannerDetails details = app.WaitForDialog<FormScannerDetails>();
             Assert.True(app.WaitFor(() => details.MCVersion == Scanner.Current.Value("text.06.03")));
             Assert.True(app.WaitFor(() => details.swVersion == Scanner.Current.Value("text.86.01")));
+            Assert.True(app.WaitFor(() => details.CameraFrontSerial == Scanner.Current.Value("camera.1.serial")
+                && details.CameraBackSerial == Scanner.Current.Value("camera.2.serial")));
+            Func<string, string> icc = key => string.Format("{0}/{1:D2}/{2:D2} {3:D2}:{4:D2}:{5:D2}",
+                Scanner.Current.Value(key).Split(' ').Select(int.Parse).Cast<object>().ToArray());
+            Assert.True(app.WaitFor(() => details.CameraFrontICCDate == icc("icc.1") && details.CameraBackICCDate == icc("icc.2")));
             app.OnUi(details.Close);
         }
 

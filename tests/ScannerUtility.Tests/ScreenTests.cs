@@ -1,0 +1,192 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Security.Cryptography;
+using System.Text;
+using System.Windows.Forms;
+using CamCaliProgress;
+using ScannerUtility;
+using Stubs;
+using Xunit;
+
+namespace Tests
+{
+    // One test per screen job, each driving FormMain's controls as a user would, against the
+    // scanner stand-in's state.
+    [Collection("ScannerUtility")]
+    public class ScreenTests
+    {
+        private readonly ScannerUtilityApp app;
+
+        public ScreenTests(ScannerUtilityApp app)
+        {
+            this.app = app;
+        }
+
+        [Fact]
+        public void HomeShowsTheModelAndBarsOfPagesRemainingOverInterval()
+        {
+            Click(app.Form, "HomeTab");
+            UserControlHome home = Screen<UserControlHome>();
+            Assert.Contains(Scanner.Current.Value("text.06.01"), app.Texts(home));
+
+            // Reminders 1-4: their bars, then what FormMain holds from the 0x23 replies.
+            string[] bars = { "panelCleanSkimmerRollers", "panelCleantransportRollers", "panelCleanOptics", "panelReplRollers" };
+            Func<uint>[] intervals = { () => app.Form.SkimerRollerCI, () => app.Form.TransportSeparatorRollerCI,
+                                       () => app.Form.OpticsCI, () => app.Form.ReplaceSkimmerRollerCI };
+            Func<uint>[] remaining = { () => app.Form.SkimmerRollerPR, () => app.Form.TransportSeparatorRollerPR,
+                                       () => app.Form.OpticsPR, () => app.Form.ReplaceSkimmerSeparatorRollerPR };
+            int full = app.OnUi(() => Find(home, "panel27").Left - Find(home, "panel11").Left);
+            for (int i = 0; i < 4; i++)
+            {
+                long[] reminder = Numbers("reminder." + (i + 1));
+                int width = (int)Math.Max(full * reminder[2] / reminder[1], full / 24);
+                Assert.True(app.WaitFor(() => intervals[i]() == reminder[1] && remaining[i]() == reminder[2]), "reminder " + (i + 1));
+                Assert.True(app.WaitFor(() => Find(home, bars[i]).Width == width), bars[i]);
+            }
+        }
+
+        [Fact]
+        public void SettingsSaveIsStoredAndShownFromTheReply()
+        {
+            Click(app.Form, "buttonSetings");
+            UserControlSettings settings = Screen<UserControlSettings>();
+            app.OnUi(() =>
+            {
+                ((NumericUpDown)Find(settings, "numericUpDownTimeDelay")).Value = 45;
+                ((TrackBar)Find(settings, "trackBarVolume")).Value = 4;
+            });
+            Click(settings, "buttonSave");
+            Assert.Equal(app.Form.StringValue("SM_Save"), Answer("OK"));
+
+            Assert.True(app.WaitFor(() => Numbers("energystar")[2] == 45 && Numbers("audio")[0] == 100));
+            Assert.True(app.WaitFor(() => app.Form.SleepTimeout == 45 && app.Form.AudioSettingVol == 100));
+            Assert.Equal("0:45", app.OnUi(() => Find(settings, "textBoxTimeDelay").Text));
+            Assert.Equal(4, app.OnUi(() => ((TrackBar)Find(settings, "trackBarVolume")).Value));
+            Click(app.Form, "HomeTab");
+        }
+
+        [Fact]
+        public void MaintenanceReminderSaveComesBackAtTheNextRead()
+        {
+            Click(app.Form, "buttonMaintenance");
+            UserControlMaintenance maintenance = Screen<UserControlMaintenance>();
+            NumericUpDown interval = app.OnUi(() => (NumericUpDown)Find(maintenance, "numericUpDownCleanTransportInterval"));
+            Assert.True(app.WaitFor(() => maintenance.Visible && interval.Value == Numbers("reminder.2")[1]));
+
+            long pages = Numbers("reminder.2")[1] + 10000;
+            // The interval takes effect when the user leaves the box, which enables Save.
+            app.OnUi(() =>
+            {
+                interval.Focus();
+                interval.Value = pages;
+                Find(maintenance, "checkBoxCleanTransportRollers").Focus();
+            });
+            Click(maintenance, "SaveMaintenanceConfigSave");
+            Assert.Equal(app.Form.StringValue("SM_SaveOK"), Answer("OK"));
+            Assert.True(app.WaitFor(() => Numbers("reminder.2")[1] == pages));
+
+            // Home re-reads the reminders, and the reopened tab shows what the scanner answered.
+            Click(app.Form, "HomeTab");
+            Assert.True(app.WaitFor(() => app.Form.TransportSeparatorRollerCI == pages));
+            Click(app.Form, "buttonMaintenance");
+            Assert.True(app.WaitFor(() => maintenance.Visible && interval.Value == pages));
+            Click(app.Form, "HomeTab");
+        }
+
+        [Fact]
+        public void FrontCameraCalibrationRunsToComplete()
+        {
+            // The Home link's handler calls this once the scanner is awake.
+            app.Form.BeginInvoke(new MethodInvoker(app.Form.linkLabelFrontCalibrate));
+            Accept(app.WaitForDialog<CalibrateReminder>());
+            Accept(app.WaitForDialog<CalibrateReminder1>());
+            CaliProgressForm progress = app.WaitForDialog<CaliProgressForm>();
+
+            UserControlMaintenance maintenance = Screen<UserControlMaintenance>();
+            Control status = progress.Controls["labelStatus"];
+            Assert.True(app.WaitFor(() => status.Text == maintenance.StrCalComplete, 40), status.Text);
+            progress.Invoke(new MethodInvoker(((Button)progress.Controls["buttonClose"]).PerformClick));
+
+            long[] reminder = Numbers("reminder.5");
+            Assert.True(app.WaitFor(() => !progress.Visible && app.Form.Enabled && !app.Form.CalinProgress));
+            Assert.True(app.WaitFor(() => Numbers("reminder.5")[2] == reminder[1] && app.Form.FrontCameraCalbPR == reminder[1]));
+        }
+
+        [Fact]
+        public void UpdateConfigurationSendsTheScriptsFrames()
+        {
+            // A multifeed range write (0x2A) as a script line: dest, source, protocol, count, type, then
+            // sequence, opcode and data.
+            string file = Path.Combine(Path.GetTempPath(), "ScreenTests.eus");
+            byte[] key = new UnicodeEncoding().GetBytes("EUS_KEY_"), iv = new UnicodeEncoding().GetBytes("EUS_IV_PLACEHOLD");
+            using (FileStream fs = File.Create(file))
+            using (CryptoStream cs = new CryptoStream(fs, new RijndaelManaged().CreateEncryptor(iv, key), CryptoStreamMode.Write))
+            using (StreamWriter sw = new StreamWriter(cs))
+                sw.WriteLine("1\tTX\t01\t03\t04\t07\t01\t40 2A 01 01 01 01");
+            Assert.Equal("0", Scanner.Current.Value("mfrange"));
+
+            // Mono's file dialog opens on the desktop folder and stops with a message box where it is missing.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
+            app.ClickMenu("toolStripMenuItemUpdateConfig");
+            Form open = Dialog("DialogForm");
+            app.OnUi(() =>
+            {
+                Control[] all = Controls(open).ToArray();
+                all.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                all.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+            });
+            Assert.Equal(app.Form.StringValue("SM_SettingsComplete"), Answer("OK"));
+            Assert.True(app.WaitFor(() => Scanner.Current.Value("mfrange") == "1" && app.Form.MultiFeedValue == 1));
+            File.Delete(file);
+        }
+
+        private T Screen<T>() where T : Control
+        {
+            return app.OnUi(() => Controls(app.Form).OfType<T>().Single());
+        }
+
+        private static Control Find(Control root, string name)
+        {
+            return root.Controls.Find(name, true)[0];
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> Controls(Control root)
+        {
+            return root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));
+        }
+
+        // Clicks without waiting, since a click may open a modal message box.
+        private void Click(Control root, string button)
+        {
+            app.Form.BeginInvoke(new MethodInvoker(() => ((Button)Find(root, button)).PerformClick()));
+        }
+
+        // Start opens the next modal dialog, so the click is not waited for.
+        private void Accept(Form dialog)
+        {
+            dialog.BeginInvoke(new MethodInvoker(dialog.AcceptButton.PerformClick));
+        }
+
+        // Mono's file and message boxes are forms of its own classes, listed in OpenForms.
+        private Form Dialog(string type)
+        {
+            Assert.True(app.WaitFor(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == type)), type + " did not open");
+            return app.OnUi(() => Application.OpenForms.Cast<Form>().First(f => f.GetType().Name == type));
+        }
+
+        // A MessageBox is answered through its buttons; its text is kept in a field.
+        private string Answer(string button)
+        {
+            Form box = Dialog("MessageBoxForm");
+            box.Invoke(new MethodInvoker(() => box.Controls.OfType<Button>().Single(b => b.Text == button).PerformClick()));
+            return (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+        }
+
+        private static long[] Numbers(string key)
+        {
+            return Scanner.Current.Value(key).Split(' ').Select(long.Parse).ToArray();
+        }
+    }
+}
