@@ -112,12 +112,30 @@ namespace Stubs
                 {
                     // A request shorter than its layout is not known: NACK.
                 }
-                byte[] body = data ?? new byte[0];
-                queue.AddRange(new byte[] { 0x7E, frame[2], frame[1], frame[3], (byte)(body.Length + 3), (byte)(data == null ? 4 : 2), frame[6], frame[7] });
-                queue.AddRange(body);
-                later.ForEach(queue.AddRange);
-                later.Clear();
+                Queue(frame, data);
             }
+        }
+
+        // A frame to HOST is the driver's own, taken by the driver stand-ins: they keep the image
+        // offsets it carries behind its first byte and answer it as an accepted write.
+        public void ReceiveAtDriver(byte[] frame)
+        {
+            lock (sync)
+            {
+                byte[] data = frame.Skip(8).ToArray();
+                Decode("driver.offsets", data, 1, new[] { 2 });
+                Queue(frame, data);
+            }
+        }
+
+        // Queues the reply to a frame, a NACK where data is null, then the pushes that follow it.
+        private void Queue(byte[] frame, byte[] data)
+        {
+            byte[] body = data ?? new byte[0];
+            queue.AddRange(new byte[] { 0x7E, frame[2], frame[1], frame[3], (byte)(body.Length + 3), (byte)(data == null ? 4 : 2), frame[6], frame[7] });
+            queue.AddRange(body);
+            later.ForEach(queue.AddRange);
+            later.Clear();
         }
 
         public byte[] TakeReplies()

@@ -1,4 +1,4 @@
-// Stands in for the SCSI pass-through layer: one host adapter, the scanner stand-in at the state's adapter and target id.
+// Stands in for the SCSI pass-through layer: one host adapter, the scanner stand-in at the state's adapter and target id; frames to HOST are the driver's own.
 namespace Stubs
 {
     public static class ScsiPassThrough
@@ -17,7 +17,10 @@ namespace Stubs
 
         public static void Write(int ha, int id, byte[] frame)
         {
-            Scanner.Current.Receive(frame);
+            if (frame[1] == 3)
+                Scanner.Current.ReceiveAtDriver(frame);
+            else
+                Scanner.Current.Receive(frame);
         }
 
         public static byte[] Read(int ha, int id)

@@ -1,4 +1,4 @@
-// Stands in for the scanner's USB driver: reaches the scanner stand-in when its state puts it on the USB bus.
+// Stands in for the scanner's USB driver: takes the frames to HOST itself and hands the rest to the scanner stand-in when its state puts it on the USB bus.
 using System;
 
 namespace Stubs
@@ -13,7 +13,10 @@ namespace Stubs
 
         public static void Write(IntPtr handle, byte[] frame)
         {
-            Scanner.Current.Receive(frame);
+            if (frame[1] == 3)
+                Scanner.Current.ReceiveAtDriver(frame);
+            else
+                Scanner.Current.Receive(frame);
         }
 
         public static byte[] Read(IntPtr handle)

@@ -16,8 +16,16 @@ namespace Tests
 
         static MsgDll CreateDll()
         {
-            Registry.LocalMachine.CreateSubKey(@"Software\DORNEZA\ScannerUtility\").SetValue("LogDir", LogDir);
-            return new MsgDll(true);
+            RegistryKey key = Registry.LocalMachine.CreateSubKey(@"Software\DORNEZA\ScannerUtility\");
+            object logDirBefore = key.GetValue("LogDir");
+            key.SetValue("LogDir", LogDir);
+            MsgDll dll = new MsgDll(true);
+            // The MsgDll has read the log directory: the machine's value goes back.
+            if (logDirBefore == null)
+                key.DeleteValue("LogDir");
+            else
+                key.SetValue("LogDir", logDirBefore);
+            return dll;
         }
 
         static int ConnectOn(string bus)

@@ -28,13 +28,20 @@ namespace Tests
 
         public ScannerUtilityApp()
         {
-            Registry.LocalMachine.CreateSubKey(@"Software\DORNEZA\ScannerUtility\").SetValue("LogDir", LogDir);
+            RegistryKey key = Registry.LocalMachine.CreateSubKey(@"Software\DORNEZA\ScannerUtility\");
+            object logDirBefore = key.GetValue("LogDir");
+            key.SetValue("LogDir", LogDir);
             RecordsBefore = Records();
 
             ManualResetEvent shown = new ManualResetEvent(false);
             ui = new Thread(() =>
             {
                 Form = new FormMain(null, true);
+                // Its MsgDll has read the log directory: the machine's value goes back.
+                if (logDirBefore == null)
+                    key.DeleteValue("LogDir");
+                else
+                    key.SetValue("LogDir", logDirBefore);
                 Form.Shown += delegate { shown.Set(); };
                 Application.Run(Form);
             });

@@ -96,6 +96,28 @@ namespace Tests
         }
 
         [Fact]
+        public void AdvancedSaveWritesTheOffsetsToScannerAndDriverAndShowsThemAtTheNextOpening()
+        {
+            string failed = Path.Combine(ScannerUtilityApp.LogDir, "failedPacket.txt");
+            string before = File.Exists(failed) ? File.ReadAllText(failed) : "";
+            Click(app.Form, "buttonSetings");
+            UserControlSettings settings = Screen<UserControlSettings>();
+            Click(settings, "buttonAdvSettings");
+            FormAdvancedSettings advanced = app.WaitForDialog<FormAdvancedSettings>();
+            app.OnUi(() => Find(advanced, "textBoxImageOffsetTop").Text = "0.1");
+            Click(advanced, "buttonSave");
+            Assert.True(app.WaitFor(() => Numbers("offsets")[0] == 120 && !advanced.Visible));
+            Assert.True(app.WaitFor(() => Scanner.Current.Value("driver.offsets") == Scanner.Current.Value("offsets")));
+
+            Click(settings, "buttonAdvSettings");
+            advanced = app.WaitForDialog<FormAdvancedSettings>();
+            Assert.True(app.WaitFor(() => Find(advanced, "textBoxImageOffsetTop").Text == "0.100"));
+            Assert.Equal(before, File.Exists(failed) ? File.ReadAllText(failed) : "");
+            app.OnUi(advanced.Close);
+            Click(app.Form, "HomeTab");
+        }
+
+        [Fact]
         public void FrontCameraCalibrationRunsToComplete()
         {
             // The Home link's handler calls this once the scanner is awake.
