@@ -3589,7 +3589,10 @@ namespace ScannerUtility
 
         protected override void Dispose(bool disposing)
         {
-            FormMain_FormClosing(null, null);
+            // A finalizer at shutdown runs while the other threads are stopped, and the clean-up
+            // waits for the write thread, so only Dispose itself runs it.
+            if (disposing)
+                FormMain_FormClosing(null, null);
             if (disposing && (components != null))
             {
                 components.Dispose();
