@@ -1202,6 +1202,7 @@ namespace ScannerUtility
                             if (packet[9] == 0x01 && !bUpdateModelNacked)
                             {
                                 System.Windows.Forms.MessageBox.Show(Temp1, msg, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                Invoke(new MethodInvoker(notifyIcon1.Dispose));
                                 Environment.Exit(0);
                             }
                             else
@@ -3596,6 +3597,8 @@ namespace ScannerUtility
             if (disposing && (components != null))
             {
                 components.Dispose();
+                // Mono's NotifyIcon does not join the container it is given.
+                notifyIcon1.Dispose();
             }
             base.Dispose(disposing);
         }
