@@ -1,6 +1,8 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -172,6 +174,46 @@ namespace Tests
             Assert.Contains(FormMain._sProductName, app.Texts(support));
             app.OnUi(support.AcceptButton.PerformClick);
             Assert.True(app.WaitFor(() => !support.Visible));
+        }
+
+        [Fact]
+        public void TrayIconShowsWithItsMenu()
+        {
+            NotifyIcon tray = (NotifyIcon)typeof(FormMain).GetField("notifyIcon1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(app.Form);
+            Assert.True(app.OnUi(() => tray.Visible && tray.Icon != null));
+            Assert.Contains("exitToolStripMenuItem", tray.ContextMenuStrip.Items.Cast<ToolStripItem>().Select(i => i.Name));
+        }
+
+        [Fact]
+        public void ViewManualOpensTheShippedManualInTheReader()
+        {
+            // A reader of the test's own on PATH records what it was asked to open.
+            string bin = Path.Combine(Path.GetTempPath(), "ScannerUtilityTestReader"), opened = Path.Combine(bin, "opened");
+            Directory.CreateDirectory(bin);
+            File.Delete(opened);
+            File.WriteAllText(Path.Combine(bin, "AcroRd32.exe"), "#!/bin/sh\necho \"$@\" > " + opened + "\n");
+            Process.Start("chmod", "+x " + Path.Combine(bin, "AcroRd32.exe")).WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+            // The test host starts elsewhere; the program's manual lies beside the program.
+            string startup = FormUserManual.ManualPath;
+            FormUserManual.ManualPath = AppDomain.CurrentDomain.BaseDirectory + "\\";
+            try
+            {
+                ToolStripDropDownItem help = app.OnUi(() => app.Form.Controls.OfType<ToolStrip>().SelectMany(s => s.Items.OfType<ToolStripDropDownItem>())
+                    .Single(i => i.DropDownItems.ContainsKey("viewManualToolStripMenuItem")));
+                app.OnUi(help.ShowDropDown);
+                Assert.True(app.OnUi(() => help.DropDownItems["viewManualToolStripMenuItem"].Enabled), "View Manual is grey");
+                app.OnUi(help.HideDropDown);
+                app.ClickMenu("viewManualToolStripMenuItem");
+                Assert.True(app.WaitFor(() => File.Exists(opened) && File.ReadAllText(opened).Length > 0), "the reader did not run");
+                Assert.Equal(FormUserManual.ManualPath + "UserManual.pdf", File.ReadAllText(opened).Trim());
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+                FormUserManual.ManualPath = startup;
+            }
         }
 
         [Fact]
