@@ -1202,6 +1202,7 @@ namespace ScannerUtility
                             if (packet[9] == 0x01 && !bUpdateModelNacked)
                             {
                                 System.Windows.Forms.MessageBox.Show(Temp1, msg, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                // The tray icon is taken away on its own thread; its finalizer could not.
                                 Invoke(new MethodInvoker(notifyIcon1.Dispose));
                                 Environment.Exit(0);
                             }
