@@ -116,10 +116,16 @@ namespace Stubs
             }
         }
 
-        // A frame to HOST is the driver's own, taken by the driver stand-ins: they keep the image
-        // offsets it carries behind its first byte and answer it as an accepted write.
-        public void ReceiveAtDriver(byte[] frame)
+        // What the driver stand-ins write. A frame to HOST is the driver's own: they keep the image
+        // offsets it carries behind its first byte and answer it as an accepted write. The rest
+        // goes to the scanner.
+        public void DriverWrite(byte[] frame)
         {
+            if (frame[1] != 3)
+            {
+                Receive(frame);
+                return;
+            }
             lock (sync)
             {
                 byte[] data = frame.Skip(8).ToArray();

@@ -17,10 +17,7 @@ namespace Stubs
 
         public static void Write(int ha, int id, byte[] frame)
         {
-            if (frame[1] == 3)
-                Scanner.Current.ReceiveAtDriver(frame);
-            else
-                Scanner.Current.Receive(frame);
+            Scanner.Current.DriverWrite(frame);
         }
 
         public static byte[] Read(int ha, int id)

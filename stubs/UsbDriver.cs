@@ -13,10 +13,7 @@ namespace Stubs
 
         public static void Write(IntPtr handle, byte[] frame)
         {
-            if (frame[1] == 3)
-                Scanner.Current.ReceiveAtDriver(frame);
-            else
-                Scanner.Current.Receive(frame);
+            Scanner.Current.DriverWrite(frame);
         }
 
         public static byte[] Read(IntPtr handle)
