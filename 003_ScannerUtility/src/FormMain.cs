@@ -89,7 +89,7 @@ namespace ScannerUtility
 
         public string[] FaultCode_Scanner = { "ST_AllPassed", "SM_CRCFault", "SM_FaultCgaNR", "SM_FaultFrPanel", "SM_FaultSensor", "SM_FaultFrImprinter",
                                           "SM_FaultBkImprinter", "SM_FaultIC", "SM_FaultTbl"};
-        private string[] FaultCode_Cga = { "", "SM_FaultFrCamera", "SM_FaultBkCamera", "SM_FaultMCNR", "", "", "", "" };
+        private string[] FaultCode_Cga = { "", "SM_FaultFrCamera", "SM_FaultBkCamera", "SM_FaultMCNR", "", "", "", "", "" };
 
         private ErrorStrings Errors = new ErrorStrings();
         public DateTime Time1;
@@ -1285,7 +1285,7 @@ namespace ScannerUtility
                             }
                             else
                             {
-                                if (currentCamCaliLineIndex <= MAXLSYNCVALUE && currentCamCaliLineIndex <= TotalValidLsync)
+                                if (currentCamCaliLineIndex < MAXLSYNCVALUE && currentCamCaliLineIndex <= TotalValidLsync)
                                 {
                                     theUserControlMaintenance.CalibrationComplete();
                                     if ((LsyncMSBDataArray[currentCamCaliLineIndex] == 0) && (LsyncLSBDataArray[currentCamCaliLineIndex] == 0))
@@ -1314,7 +1314,7 @@ namespace ScannerUtility
                             }
                             else
                             {
-                                if (currentCamCaliLineIndex <= MAXLSYNCVALUE && currentCamCaliLineIndex <= TotalValidLsync)
+                                if (currentCamCaliLineIndex < MAXLSYNCVALUE && currentCamCaliLineIndex <= TotalValidLsync)
                                 {
                                     theUserControlMaintenance.CalibrationComplete();
                                     if ((LsyncMSBDataArray[currentCamCaliLineIndex] == 0) && (LsyncLSBDataArray[currentCamCaliLineIndex] == 0))
@@ -1344,7 +1344,7 @@ namespace ScannerUtility
                                }
                                else
                                {
-                                   if (currentCamCaliLineIndex <= MAXLSYNCVALUE && currentCamCaliLineIndex <= TotalValidLsync)
+                                   if (currentCamCaliLineIndex < MAXLSYNCVALUE && currentCamCaliLineIndex <= TotalValidLsync)
                                    {
 
                                        theUserControlMaintenance.CalibrationComplete();
@@ -2232,19 +2232,31 @@ namespace ScannerUtility
             while (stopIt == false)
             {
                 Thread.Sleep(pollingRate);
+                // The packets are handled on the window's thread, which owns the controls they
+                // change, so nothing is taken off the queues before the window exists.
+                if (!IsHandleCreated)
+                    continue;
                 if (SUMsgDLL.PacketWriteToScanner_Q.Count != 0)
                 {
-                    byte[] msg = SUMsgDLL.PacketWriteToScanner_Q.Dequeue();
+                    byte[] msg;
+                    lock (SUMsgDLL.PacketWriteToScanner_Q)
+                    {
+                        msg = SUMsgDLL.PacketWriteToScanner_Q.Dequeue();
+                    }
                     byte[] a = new byte[msg.Length - 1];
                     Array.Copy(msg, 1, a, 0, a.Length);
-                    AddPacketToQueue(false, a);
+                    Invoke(new MethodInvoker(delegate { AddPacketToQueue(false, a); }));
                 }
                 if (SUMsgDLL.PacketReadFromScanner_Q.Count != 0)
                 {
-                    byte[] msg = SUMsgDLL.PacketReadFromScanner_Q.Dequeue();
+                    byte[] msg;
+                    lock (SUMsgDLL.PacketReadFromScanner_Q)
+                    {
+                        msg = SUMsgDLL.PacketReadFromScanner_Q.Dequeue();
+                    }
                     byte[] a = new byte[msg.Length - 1];
                     Array.Copy(msg, 1, a, 0, a.Length);
-                    AddPacketToQueue(true, a);
+                    Invoke(new MethodInvoker(delegate { AddPacketToQueue(true, a); }));
 
                 }
 
@@ -2426,6 +2438,7 @@ namespace ScannerUtility
             Rectangle rect = new Rectangle(0, 0, aPanel.Width, aPanel.Height);
             Brush brush = new System.Drawing.Drawing2D.LinearGradientBrush(rect, Color.LightGray, Color.WhiteSmoke, LinearGradientMode.Vertical);
             e.Graphics.FillRectangle(brush, rect);
+            brush.Dispose();
         }
 
         private void panel_PaintBottom(object sender, PaintEventArgs e)
@@ -2434,6 +2447,7 @@ namespace ScannerUtility
             Rectangle rect = new Rectangle(0, 0, aPanel.Width, aPanel.Height);
             Brush brush = new System.Drawing.Drawing2D.LinearGradientBrush(rect, Color.WhiteSmoke, Color.LightGray, LinearGradientMode.Vertical);
             e.Graphics.FillRectangle(brush, rect);
+            brush.Dispose();
         }
 
         private void panel_PaintRight(object sender, PaintEventArgs e)
@@ -2442,6 +2456,7 @@ namespace ScannerUtility
             Rectangle rect = new Rectangle(0, 0, aPanel.Width, aPanel.Height);
             Brush brush = new System.Drawing.Drawing2D.LinearGradientBrush(rect, Color.SteelBlue, Color.MidnightBlue, LinearGradientMode.Horizontal);
             e.Graphics.FillRectangle(brush, rect);
+            brush.Dispose();
         }
 
         private void panel_PaintLeft(object sender, PaintEventArgs e)
@@ -2450,6 +2465,7 @@ namespace ScannerUtility
             Rectangle rect = new Rectangle(0, 0, aPanel.Width, aPanel.Height);
             Brush brush = new System.Drawing.Drawing2D.LinearGradientBrush(rect, Color.MidnightBlue, Color.SteelBlue, LinearGradientMode.Horizontal);
             e.Graphics.FillRectangle(brush, rect);
+            brush.Dispose();
         }
 
         private void panel7_Paint(object sender, PaintEventArgs e)
@@ -2896,10 +2912,12 @@ namespace ScannerUtility
             Rectangle rect = new Rectangle(0, 0, width, aPanel.Height);
             Brush brush = new System.Drawing.Drawing2D.LinearGradientBrush(rect, Color.MidnightBlue, Color.SteelBlue, LinearGradientMode.Horizontal);
             e.Graphics.FillRectangle(brush, rect);
+            brush.Dispose();
 
             Rectangle rect2 = new Rectangle(aPanel.Width - width, 0, width, aPanel.Height);
             Brush brush2 = new System.Drawing.Drawing2D.LinearGradientBrush(rect2, Color.SteelBlue, Color.MidnightBlue, LinearGradientMode.Horizontal);
             e.Graphics.FillRectangle(brush2, rect2);
+            brush2.Dispose();
             Rectangle rect3 = new Rectangle(width - 1, 0, extra + 2, aPanel.Height);
             e.Graphics.FillRectangle(Brushes.SteelBlue, rect3);
         }
@@ -3349,9 +3367,10 @@ namespace ScannerUtility
         }
         private void OpenEncryptScriptFileAndSendToScanner(string sfName)
         {
+            FileStream fs = null;
             try
             {
-                FileStream fs = File.Open(sfName, FileMode.OpenOrCreate);
+                fs = File.Open(sfName, FileMode.OpenOrCreate);
                 RijndaelManaged RMCrypto = new RijndaelManaged();
                 String keyName = "EUS_KEY_";
                 String ivName = "EUS_IV_PLACEHOLD";
@@ -3375,7 +3394,7 @@ namespace ScannerUtility
                     string[] strArray = line.Split(new char[] { '\t' });
                     if (strArray.Length >= 6)
                     {
-                        for (int j = 0; j < strArray.Length; j++)
+                        for (int j = 0; j + 6 < strArray.Length; j++)
                         {
                             if (strArray[j].ToUpper() == "TX")
                             {
@@ -3414,6 +3433,11 @@ namespace ScannerUtility
             {
                 MessageBox.Show(ErrorInfo.Message, "Ngenuity Operator Utility", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            finally
+            {
+                if (fs != null)
+                    fs.Close();
+            }
         }
 
         public string FormatString(string S12, string S22, int W11)
@@ -3425,6 +3449,7 @@ namespace ScannerUtility
             Graphics graphics = this.CreateGraphics();
             SizeF size1 = graphics.MeasureString(S12, this.Font);
             SizeF size2 = graphics.MeasureString(S22, this.Font);
+            graphics.Dispose();
 
             if ((int)size1.Width < W11)
             {
