@@ -140,7 +140,15 @@ namespace TeltaFen {
                 for (int i = 0, Count = m_aEventSinkHelpers.Count; i < Count; i++)
                 {
                     _IKssfuCtrlEvents_SinkHelper eventSinkHelper = (_IKssfuCtrlEvents_SinkHelper)m_aEventSinkHelpers[i];
-                    m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                    // A server that is already gone fails the Unadvise. That must not escape the
+                    // finalizer, where it would end the process.
+                    try
+                    {
+                        m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                    }
+                    catch (Exception)
+                    {
+                    }
                 }
                 if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
                 m_ConnectionPoint = null;
@@ -284,7 +292,15 @@ namespace TeltaFen {
                 for (int i = 0, Count = m_aEventSinkHelpers.Count; i < Count; i++)
                 {
                     _IKssfuCtrlExEvents_SinkHelper eventSinkHelper = (_IKssfuCtrlExEvents_SinkHelper)m_aEventSinkHelpers[i];
-                    m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                    // A server that is already gone fails the Unadvise. That must not escape the
+                    // finalizer, where it would end the process.
+                    try
+                    {
+                        m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                    }
+                    catch (Exception)
+                    {
+                    }
                 }
                 if (Marshal.IsComObject(m_ConnectionPoint)) Marshal.ReleaseComObject(m_ConnectionPoint);
                 m_ConnectionPoint = null;

@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Runtime.InteropServices.ComTypes;
 using System.Threading;
 using Stubs;
 using TeltaFen;
@@ -61,6 +64,32 @@ namespace Tests
             ((IDisposable)ctrl).Dispose();
 
             Assert.Equal((HVRS_FLASH_STATE.HVRS_FLASH_STATE_FILE_XFER_FAILED, 0, unchecked((int)0x8004FF7A)), events[events.Count - 1]);
+        }
+
+        // A server that has gone away: its connection point takes an advise, then fails to unadvise.
+        private class GoneServer : IConnectionPointContainer, IConnectionPoint
+        {
+            public void FindConnectionPoint(ref Guid riid, out IConnectionPoint ppCP) => ppCP = this;
+            public void Advise(object pUnkSink, out int pdwCookie) => pdwCookie = 1;
+            public void Unadvise(int dwCookie) => throw new COMException("RPC_E_DISCONNECTED", unchecked((int)0x80010108));
+            public void EnumConnectionPoints(out IEnumConnectionPoints ppEnum) => throw new NotImplementedException();
+            public void GetConnectionInterface(out Guid pIID) => throw new NotImplementedException();
+            public void GetConnectionPointContainer(out IConnectionPointContainer ppCPC) => throw new NotImplementedException();
+            public void EnumConnections(out IEnumConnections ppEnum) => throw new NotImplementedException();
+        }
+
+        [Fact]
+        public void AProviderFinalizedAfterTheServerIsGoneDoesNotThrow()
+        {
+            // The provider as the CLR makes it for the control, left to the finalizer with a handler advised.
+            // The finalizer is called here: thrown on the finalizer thread, the exception would end the run.
+            ComEventInterfaceAttribute events = (ComEventInterfaceAttribute)Attribute.GetCustomAttribute(typeof(_IKssfuCtrlExEvents_Event), typeof(ComEventInterfaceAttribute));
+            object provider = Activator.CreateInstance(events.EventProvider, new GoneServer());
+            ((_IKssfuCtrlExEvents_Event)provider).Kss_FlashDwnloadStatusEvent += OnFlashStatus;
+            MethodInfo finalizer = events.EventProvider.GetMethod("Finalize", BindingFlags.NonPublic | BindingFlags.Instance);
+            Exception thrown = Record.Exception(() => finalizer.Invoke(provider, null));
+            GC.SuppressFinalize(provider);
+            Assert.Null(thrown);
         }
     }
 }
