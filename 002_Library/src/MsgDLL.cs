@@ -262,8 +262,8 @@ namespace Library
                 RegistryKey SysKey = Registry.LocalMachine;
                 SysKey = SysKey.OpenSubKey(@"Software\DORNEZA\ScannerUtility\");
                 // The LogDir registry value replaces the default path under the startup directory
-                // only when it is present.
-                if (((string)SysKey.GetValue("LogDir")) != null)
+                // only when the key and the value are present.
+                if (SysKey != null && ((string)SysKey.GetValue("LogDir")) != null)
                 {
                     LogPath = (string)SysKey.GetValue("LogDir");
                 }
@@ -342,6 +342,7 @@ namespace Library
                 _foundScanner = true;
                 selectedInterface = "SCSI";
                 WriteThread = new Thread(this.DoWriteRead);
+                WriteThread.IsBackground = true;
                 WriteThread.Start();
                 return 6;
             }
@@ -356,6 +357,7 @@ namespace Library
                 _foundScanner = true;
                 selectedInterface = "USB";
                 WriteThread = new Thread(this.DoWriteRead);
+                WriteThread.IsBackground = true;
                 WriteThread.Start();
                 return 5;
             }
@@ -364,6 +366,7 @@ namespace Library
             {
                 serialPortSetting = new SerialPortSetting();
 
+                if (serialPort != null) serialPort.Close();
                 serialPort = new SerialPort();
                 serialPort.PortName = serialPortSetting.portNum;
                 serialPort.BaudRate = serialPortSetting.baudRate;
@@ -476,7 +479,7 @@ namespace Library
 
                 // Every packet that is sent, including the substituted one, is recorded both in
                 // the written queue and in the router list. It stays in the router list until a
-                // reply matching it arrives or it is logged.
+                // matching reply removes it or it times out.
                 PacketWriteToScanner_Q.Enqueue(writePacket);
                 AddPacketToRouter(writePacket);
             }
@@ -569,14 +572,14 @@ namespace Library
                                 {
 
                                     // Status 4 is the same value as CMD_TYPE.eNACK. A NACKed
-                                    // packet is removed only when logging is enabled. Otherwise it
-                                    // stays in the list until a later reply matches it.
+                                    // packet is removed only when it is logged. Otherwise it stays
+                                    // in the list until a later reply matches it or it times out.
                                     if (tempStatus != 4)
                                     {
                                         Router_PacketList.RemoveAt(i);
                                         i--;
                                     }
-                                    else if (bLogEnable == true)
+                                    else if (bLogEnable == true && packetLogs != null)
                                     {
                                         //Write packet into a log file
                                         try
@@ -600,7 +603,7 @@ namespace Library
                                 }
                                 else if ((DateTime.Compare(Router_PacketList[i].TimeStamp.AddSeconds(10), DateTime.Now)) < 0)
                                 {
-                                    if (bLogEnable == true)
+                                    if (bLogEnable == true && packetLogs != null)
                                     {
                                         try
                                         {
@@ -609,8 +612,6 @@ namespace Library
                                             FromDevicePkt.Write(Router_PacketList[i].TimeStamp.ToShortDateString() + ",");
                                             FromDevicePkt.Write(Router_PacketList[i].TimeStamp.ToShortTimeString() + ",");
                                             FromDevicePkt.WriteLine(HexEncoding.ToString(Router_PacketList[i].Pkt));
-                                            Router_PacketList.RemoveAt(i);
-                                            i--;
                                             FromDevicePkt.Close();
                                         }
                                         catch (UnauthorizedAccessException ex)
@@ -618,6 +619,9 @@ namespace Library
                                             System.String temp = ex.Message;
                                         }
                                     }
+                                    // A timed-out packet leaves the list whether or not it was logged.
+                                    Router_PacketList.RemoveAt(i);
+                                    i--;
                                 }
                             }
                             break;
@@ -849,12 +853,36 @@ namespace Library
             byte numDataBytes = (byte)(dataBytes.Length + 3);
             if (selectedInterface == "SERIAL")
             {
-                // This serial path names ePC as the source and returns the caller's data bytes
-                // instead of a reply.
+                // This serial path names ePC as the source, where the other serial paths name
+                // ePC_Diagnostic.
                 Header serialHeader = new Header(dest, SOURCE_DEST.ePC, procol, (byte)numDataBytes);
                 Packet SerialPacket = new Packet(serialHeader, id, dataBytes);
                 string data = SerialPacket.ToString();
                 serialPort.Write("P" + data + "\r");
+
+                try
+                {
+                    byte[] buffer = new byte[MAXBUFFERLENGTH];
+                    int BytesRead = serialPort.Read(buffer, 0, MAXBUFFERLENGTH);
+                    if (BytesRead != 0)
+                    {
+                        byte[] retBuffer = new byte[BytesRead];
+                        Array.Copy(buffer, retBuffer, BytesRead);
+                        return retBuffer;
+                    }
+                }
+                catch (TimeoutException ex)
+                {
+                    System.String temp = ex.Message;
+                }
+                catch (IOException ex)
+                {
+                    System.String temp = ex.Message;
+                }
+                catch (ObjectDisposedException ex)
+                {
+                    System.String temp = ex.Message;
+                }
             }
             else
             {
@@ -875,7 +903,9 @@ namespace Library
                 }
             }
 
-            return dataBytes;
+            // 0xFF 0xFF is returned when the serial read got no bytes or threw a timeout, IO or
+            // disposed exception.
+            return new byte[2] { 0xff, 0xff};
         }
    
         public string GetPacketString(SOURCE_DEST dest, byte opCode, byte[] DataBytes)

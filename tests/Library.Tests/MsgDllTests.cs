@@ -4,6 +4,7 @@ using System.Linq;
 using System.Threading;
 using Library;
 using Microsoft.Win32;
+using Stubs;
 using Xunit;
 
 namespace Tests
@@ -11,7 +12,8 @@ namespace Tests
     public partial class MsgDllTests
     {
         // Only the first MsgDll in a process gets the log directory, as on a scanner's host.
-        static readonly string LogDir = Path.Combine(Path.GetTempPath(), "ScannerUtilityTestLog");
+        // Not the program tests' directory: they run beside these and check their failedPacket.txt.
+        static readonly string LogDir = Path.Combine(Path.GetTempPath(), "LibraryTestLog");
         internal static readonly MsgDll Dll = CreateDll();
 
         static MsgDll CreateDll()
@@ -35,6 +37,16 @@ namespace Tests
             File.WriteAllLines(state, File.ReadAllLines(shipped).Where(l => !l.StartsWith("bus=")).Concat(new[] { "bus=" + bus }));
             Environment.SetEnvironmentVariable("SCANNER_STATE", state);
             return Dll.ChooseThePort();
+        }
+
+        // A later MsgDll of the process (no log file) on USB, in place of the shared one.
+        static MsgDll LaterDllOnUsb(bool logs)
+        {
+            ConnectOn("usb");
+            Dll.WriteThread.Abort();
+            MsgDll dll = new MsgDll(logs);
+            dll.ChooseThePort("USB");
+            return dll;
         }
 
         static byte[] WaitForReply(byte opCode)
@@ -67,6 +79,7 @@ namespace Tests
         public void SendPacketPutsTheFrameOnTheWireAndTheReplyReachesTheReadQueue()
         {
             ConnectOn("usb");
+            Assert.True(Dll.WriteThread.IsBackground);
             Dll.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_COMMON, 0x06, 0x01);
             byte[] reply = WaitForReply(0x06);
             Assert.NotNull(reply);
@@ -104,6 +117,37 @@ namespace Tests
             Assert.Equal((byte)CMD_TYPE.eNACK, WaitForReply(0x7D)[5]);
             Thread.Sleep(200);
             Assert.Contains("NACK", File.ReadAllText(log));
+        }
+
+        [Fact]
+        public void ALaterMsgDllWithLogsOnOutlivesANack()
+        {
+            MsgDll dll = LaterDllOnUsb(true);
+            dll.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_COMMON, 0x7D, 0x01);
+            Thread.Sleep(500);
+            Assert.True(dll.WriteThread.IsAlive);
+            dll.WriteThread.Abort();
+        }
+
+        [Fact]
+        public void WithLogsOffATimedOutPacketLeavesTheRouter()
+        {
+            MsgDll dll = LaterDllOnUsb(false);
+            try
+            {
+                Scanner.Current.Answering = false;
+                dll.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_COMMON, 0x06, 0x01);
+                Thread.Sleep(11000);
+                Scanner.Current.Answering = true;
+                dll.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_COMMON, 0x06, 0x01);
+                Thread.Sleep(500);
+                Assert.True(dll.isAllPacketsResponded);
+            }
+            finally
+            {
+                Scanner.Current.Answering = true;
+                dll.WriteThread.Abort();
+            }
         }
     }
 }
