@@ -130,6 +130,9 @@ namespace Library
         public Queue<byte[]> PacketReadFromScanner_Q = new Queue<byte[]>();
         public Queue<byte[]> PacketPendingToWrite_Q = new Queue<byte[]>();
         private List<PacketWithTimeStamp> Router_PacketList = new List<PacketWithTimeStamp>();
+        // Held from a send to the read of its reply on USB and SCSI, so that the polling thread and
+        // a caller never take each other's replies.
+        private readonly object portLock = new object();
         
         public byte[] RedPixels = new byte[7736];
         public byte[] GreenPixels = new byte[7736];
@@ -427,12 +430,18 @@ namespace Library
                     
                     if (usbPort.ReadPixelDone == true)
                     {
-                        ReadandWrite();
+                        lock (portLock)
+                        {
+                            ReadandWrite();
+                        }
                     }
                 }
                 else
                 {
-                    ReadandWrite();
+                    lock (portLock)
+                    {
+                        ReadandWrite();
+                    }
                 }
             }
         }
@@ -456,12 +465,19 @@ namespace Library
             //Write all the packets in the queue
             if (PacketPendingToWrite_Q.Count != 0)
             {
-                byte[] writePacket = PacketPendingToWrite_Q.Dequeue();
+                byte[] writePacket;
+                lock (PacketPendingToWrite_Q)
+                {
+                    writePacket = PacketPendingToWrite_Q.Dequeue();
+                }
 
                 //Only allow reset light to go out if the scanner is still in sleep
                 if (ScannerInSleep && writePacket[3] !=4 && writePacket[3] != 5)
                 {
-                    PacketPendingToWrite_Q.Enqueue(writePacket);
+                    lock (PacketPendingToWrite_Q)
+                    {
+                        PacketPendingToWrite_Q.Enqueue(writePacket);
+                    }
                     byte[] sleepPacket = { 0x7e, 0x01, 0x03, 0x02, 0x04, 0x01, 0x16, 0x05, 0x01 };
                     writePacket = sleepPacket;
                 }
@@ -480,7 +496,10 @@ namespace Library
                 // Every packet that is sent, including the substituted one, is recorded both in
                 // the written queue and in the router list. It stays in the router list until a
                 // matching reply removes it or it times out.
-                PacketWriteToScanner_Q.Enqueue(writePacket);
+                lock (PacketWriteToScanner_Q)
+                {
+                    PacketWriteToScanner_Q.Enqueue(writePacket);
+                }
                 AddPacketToRouter(writePacket);
             }
 
@@ -513,7 +532,10 @@ namespace Library
                             try
                             {
                                 Array.Copy(readPacket, i, tempPacket, 0, tempPacket.Length);
-                                PacketReadFromScanner_Q.Enqueue(tempPacket);
+                                lock (PacketReadFromScanner_Q)
+                                {
+                                    PacketReadFromScanner_Q.Enqueue(tempPacket);
+                                }
                                 RemovePacketFromRouterList(tempPacket);                               
                             }
                             catch (ArgumentException ex)
@@ -655,11 +677,17 @@ namespace Library
                 serialPort.Write("P" + newpacket + "\r");
                 // On serial, the packet is written immediately and is not added to the router
                 // list, so it never times out or logs.
-                PacketWriteToScanner_Q.Enqueue(packet);
+                lock (PacketWriteToScanner_Q)
+                {
+                    PacketWriteToScanner_Q.Enqueue(packet);
+                }
             }
             else
             {
-                PacketPendingToWrite_Q.Enqueue(packet);
+                lock (PacketPendingToWrite_Q)
+                {
+                    PacketPendingToWrite_Q.Enqueue(packet);
+                }
             }
         }       
 
@@ -693,7 +721,10 @@ namespace Library
                 packet[0] = 0x7E;
                 Array.Copy(SerialPacket.ToByteArray(), 0, packet, 1, SerialPacket.ToByteArray().Length);
                 serialPort.Write("P" + SerialPacket.ToString() + "\r");
-                PacketWriteToScanner_Q.Enqueue(packet);
+                lock (PacketWriteToScanner_Q)
+                {
+                    PacketWriteToScanner_Q.Enqueue(packet);
+                }
             }
             else
             {
@@ -702,7 +733,10 @@ namespace Library
                 byte[] tempPkt = new byte[USBPacket.ToByteArray().Length + 1];
                 tempPkt[0] = 0x7E;
                 Array.Copy(USBPacket.ToByteArray(), 0, tempPkt, 1, USBPacket.ToByteArray().Length);
-                PacketPendingToWrite_Q.Enqueue(tempPkt);
+                lock (PacketPendingToWrite_Q)
+                {
+                    PacketPendingToWrite_Q.Enqueue(tempPkt);
+                }
             }
 
         }
@@ -740,7 +774,10 @@ namespace Library
                 Array.Copy(SerialPacket.ToByteArray(), 0, packet, 1, SerialPacket.ToByteArray().Length);
                 String data = SerialPacket.ToString();
                 serialPort.Write("P" + data + "\r");
-                PacketWriteToScanner_Q.Enqueue(packet);
+                lock (PacketWriteToScanner_Q)
+                {
+                    PacketWriteToScanner_Q.Enqueue(packet);
+                }
             }
             else
             {
@@ -749,7 +786,10 @@ namespace Library
                 byte[] tempPkt = new byte[USBPacket.ToByteArray().Length + 1];
                 tempPkt[0] = 0x7E;
                 Array.Copy(USBPacket.ToByteArray(), 0, tempPkt, 1, USBPacket.ToByteArray().Length);
-                PacketPendingToWrite_Q.Enqueue(tempPkt);
+                lock (PacketPendingToWrite_Q)
+                {
+                    PacketPendingToWrite_Q.Enqueue(tempPkt);
+                }
             }
 
         }
@@ -810,15 +850,18 @@ namespace Library
                 byte[] tempPkt = new byte[USBPacket.ToByteArray().Length + 1];
                 tempPkt[0] = 0x7E;
                 Array.Copy(USBPacket.ToByteArray(), 0, tempPkt, 1, USBPacket.ToByteArray().Length);
-                if (selectedInterface == "SCSI")
+                lock (portLock)
                 {
-                    scsiPort.SendPacket(scsiPort.lHaCounter, scsiPort.lIdCounter, tempPkt);
-                    return scsiPort.RequestPacket(scsiPort.lHaCounter, scsiPort.lIdCounter);
-                }
-                else
-                {
-                    usbPort.SendPacket(tempPkt);
-                    return usbPort.RequestPacket();                    
+                    if (selectedInterface == "SCSI")
+                    {
+                        scsiPort.SendPacket(scsiPort.lHaCounter, scsiPort.lIdCounter, tempPkt);
+                        return scsiPort.RequestPacket(scsiPort.lHaCounter, scsiPort.lIdCounter);
+                    }
+                    else
+                    {
+                        usbPort.SendPacket(tempPkt);
+                        return usbPort.RequestPacket();
+                    }
                 }
             }
             
@@ -891,15 +934,18 @@ namespace Library
                 byte[] tempPkt = new byte[USBPacket.ToByteArray().Length + 1];
                 tempPkt[0] = 0x7E;
                 Array.Copy(USBPacket.ToByteArray(), 0, tempPkt, 1, USBPacket.ToByteArray().Length);
-                if (selectedInterface == "SCSI")
+                lock (portLock)
                 {
-                    scsiPort.SendPacket(scsiPort.lHaCounter, scsiPort.lIdCounter, tempPkt);
-                    return scsiPort.RequestPacket(scsiPort.lHaCounter, scsiPort.lIdCounter);
-                }
-                else
-                {
-                    usbPort.SendPacket(tempPkt);
-                    return usbPort.RequestPacket();
+                    if (selectedInterface == "SCSI")
+                    {
+                        scsiPort.SendPacket(scsiPort.lHaCounter, scsiPort.lIdCounter, tempPkt);
+                        return scsiPort.RequestPacket(scsiPort.lHaCounter, scsiPort.lIdCounter);
+                    }
+                    else
+                    {
+                        usbPort.SendPacket(tempPkt);
+                        return usbPort.RequestPacket();
+                    }
                 }
             }
 
@@ -989,16 +1035,19 @@ namespace Library
                 Array.Copy(USBPacket.ToByteArray(), 0, tempPkt, 1, USBPacket.ToByteArray().Length);
 
                 byte[] retBuffer;
-                if (selectedInterface == "SCSI")
+                lock (portLock)
                 {
-                    scsiPort.SendPacket(scsiPort.lHaCounter, scsiPort.lIdCounter, tempPkt);
-                    Thread.Sleep(100); //Something should be wrong and removing this sleep will cause the command not to be transmitted
-                    retBuffer = scsiPort.RequestPacket(scsiPort.lHaCounter, scsiPort.lIdCounter);
-                }
-                else
-                {
-                    usbPort.SendPacket(tempPkt);
-                    retBuffer = usbPort.RequestPacket();
+                    if (selectedInterface == "SCSI")
+                    {
+                        scsiPort.SendPacket(scsiPort.lHaCounter, scsiPort.lIdCounter, tempPkt);
+                        Thread.Sleep(100); //Something should be wrong and removing this sleep will cause the command not to be transmitted
+                        retBuffer = scsiPort.RequestPacket(scsiPort.lHaCounter, scsiPort.lIdCounter);
+                    }
+                    else
+                    {
+                        usbPort.SendPacket(tempPkt);
+                        retBuffer = usbPort.RequestPacket();
+                    }
                 }
 
                 if (retBuffer.Length > 14)

@@ -55,7 +55,11 @@ namespace Tests
             {
                 while (Dll.PacketReadFromScanner_Q.Count > 0)
                 {
-                    byte[] reply = Dll.PacketReadFromScanner_Q.Dequeue();
+                    byte[] reply;
+                    lock (Dll.PacketReadFromScanner_Q)
+                    {
+                        reply = Dll.PacketReadFromScanner_Q.Dequeue();
+                    }
                     if (reply[7] == opCode)
                     {
                         return reply;
@@ -92,8 +96,20 @@ namespace Tests
         public void GetPacketStringAndByteArrayReturnTheScannersReply()
         {
             ConnectOn("usb");
-            string version = Dll.GetPacketString(SOURCE_DEST.USDPLATFORM, 0x06, 0x01);
-            Assert.Contains(version, File.ReadAllText(Environment.GetEnvironmentVariable("SCANNER_STATE")));
+            string state = File.ReadAllText(Environment.GetEnvironmentVariable("SCANNER_STATE"));
+            // The polling thread reads the port all the while; each reply still reaches its caller.
+            Dll.PollingRate = 1;
+            try
+            {
+                for (DateTime end = DateTime.Now.AddSeconds(1); DateTime.Now < end; )
+                {
+                    Assert.Contains("text.06.01=" + Dll.GetPacketString(SOURCE_DEST.USDPLATFORM, 0x06, 0x01) + "\n", state);
+                }
+            }
+            finally
+            {
+                Dll.PollingRate = 100;
+            }
             byte[] reply = Dll.GetPacketByteArray(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_COMMON, 0x06, 0x01);
             int start = Array.IndexOf(reply, (byte)0x7E);
             Assert.Equal(reply.Length - start, 5 + reply[start + 4]);
