@@ -130,6 +130,9 @@ namespace Library
         public Queue<byte[]> PacketReadFromScanner_Q = new Queue<byte[]>();
         public Queue<byte[]> PacketPendingToWrite_Q = new Queue<byte[]>();
         private List<PacketWithTimeStamp> Router_PacketList = new List<PacketWithTimeStamp>();
+        // Held from a send to the read of its reply on USB and SCSI, so that the polling thread and
+        // a caller never take each other's replies.
+        private readonly object portLock = new object();
         
         public byte[] RedPixels = new byte[7736];
         public byte[] GreenPixels = new byte[7736];
@@ -262,8 +265,8 @@ namespace Library
                 RegistryKey SysKey = Registry.LocalMachine;
                 SysKey = SysKey.OpenSubKey(@"Software\DORNEZA\ScannerUtility\");
                 // The LogDir registry value replaces the default path under the startup directory
-                // only when it is present.
-                if (((string)SysKey.GetValue("LogDir")) != null)
+                // only when the key and the value are present.
+                if (SysKey != null && ((string)SysKey.GetValue("LogDir")) != null)
                 {
                     LogPath = (string)SysKey.GetValue("LogDir");
                 }
@@ -342,6 +345,7 @@ namespace Library
                 _foundScanner = true;
                 selectedInterface = "SCSI";
                 WriteThread = new Thread(this.DoWriteRead);
+                WriteThread.IsBackground = true;
                 WriteThread.Start();
                 return 6;
             }
@@ -356,6 +360,7 @@ namespace Library
                 _foundScanner = true;
                 selectedInterface = "USB";
                 WriteThread = new Thread(this.DoWriteRead);
+                WriteThread.IsBackground = true;
                 WriteThread.Start();
                 return 5;
             }
@@ -364,6 +369,7 @@ namespace Library
             {
                 serialPortSetting = new SerialPortSetting();
 
+                if (serialPort != null) serialPort.Close();
                 serialPort = new SerialPort();
                 serialPort.PortName = serialPortSetting.portNum;
                 serialPort.BaudRate = serialPortSetting.baudRate;
@@ -424,12 +430,18 @@ namespace Library
                     
                     if (usbPort.ReadPixelDone == true)
                     {
-                        ReadandWrite();
+                        lock (portLock)
+                        {
+                            ReadandWrite();
+                        }
                     }
                 }
                 else
                 {
-                    ReadandWrite();
+                    lock (portLock)
+                    {
+                        ReadandWrite();
+                    }
                 }
             }
         }
@@ -453,12 +465,19 @@ namespace Library
             //Write all the packets in the queue
             if (PacketPendingToWrite_Q.Count != 0)
             {
-                byte[] writePacket = PacketPendingToWrite_Q.Dequeue();
+                byte[] writePacket;
+                lock (PacketPendingToWrite_Q)
+                {
+                    writePacket = PacketPendingToWrite_Q.Dequeue();
+                }
 
                 //Only allow reset light to go out if the scanner is still in sleep
                 if (ScannerInSleep && writePacket[3] !=4 && writePacket[3] != 5)
                 {
-                    PacketPendingToWrite_Q.Enqueue(writePacket);
+                    lock (PacketPendingToWrite_Q)
+                    {
+                        PacketPendingToWrite_Q.Enqueue(writePacket);
+                    }
                     byte[] sleepPacket = { 0x7e, 0x01, 0x03, 0x02, 0x04, 0x01, 0x16, 0x05, 0x01 };
                     writePacket = sleepPacket;
                 }
@@ -476,8 +495,11 @@ namespace Library
 
                 // Every packet that is sent, including the substituted one, is recorded both in
                 // the written queue and in the router list. It stays in the router list until a
-                // reply matching it arrives or it is logged.
-                PacketWriteToScanner_Q.Enqueue(writePacket);
+                // matching reply removes it or it times out.
+                lock (PacketWriteToScanner_Q)
+                {
+                    PacketWriteToScanner_Q.Enqueue(writePacket);
+                }
                 AddPacketToRouter(writePacket);
             }
 
@@ -510,7 +532,10 @@ namespace Library
                             try
                             {
                                 Array.Copy(readPacket, i, tempPacket, 0, tempPacket.Length);
-                                PacketReadFromScanner_Q.Enqueue(tempPacket);
+                                lock (PacketReadFromScanner_Q)
+                                {
+                                    PacketReadFromScanner_Q.Enqueue(tempPacket);
+                                }
                                 RemovePacketFromRouterList(tempPacket);                               
                             }
                             catch (ArgumentException ex)
@@ -569,14 +594,14 @@ namespace Library
                                 {
 
                                     // Status 4 is the same value as CMD_TYPE.eNACK. A NACKed
-                                    // packet is removed only when logging is enabled. Otherwise it
-                                    // stays in the list until a later reply matches it.
+                                    // packet is removed only when it is logged. Otherwise it stays
+                                    // in the list until a later reply matches it or it times out.
                                     if (tempStatus != 4)
                                     {
                                         Router_PacketList.RemoveAt(i);
                                         i--;
                                     }
-                                    else if (bLogEnable == true)
+                                    else if (bLogEnable == true && packetLogs != null)
                                     {
                                         //Write packet into a log file
                                         try
@@ -600,7 +625,7 @@ namespace Library
                                 }
                                 else if ((DateTime.Compare(Router_PacketList[i].TimeStamp.AddSeconds(10), DateTime.Now)) < 0)
                                 {
-                                    if (bLogEnable == true)
+                                    if (bLogEnable == true && packetLogs != null)
                                     {
                                         try
                                         {
@@ -609,8 +634,6 @@ namespace Library
                                             FromDevicePkt.Write(Router_PacketList[i].TimeStamp.ToShortDateString() + ",");
                                             FromDevicePkt.Write(Router_PacketList[i].TimeStamp.ToShortTimeString() + ",");
                                             FromDevicePkt.WriteLine(HexEncoding.ToString(Router_PacketList[i].Pkt));
-                                            Router_PacketList.RemoveAt(i);
-                                            i--;
                                             FromDevicePkt.Close();
                                         }
                                         catch (UnauthorizedAccessException ex)
@@ -618,6 +641,9 @@ namespace Library
                                             System.String temp = ex.Message;
                                         }
                                     }
+                                    // A timed-out packet leaves the list whether or not it was logged.
+                                    Router_PacketList.RemoveAt(i);
+                                    i--;
                                 }
                             }
                             break;
@@ -651,11 +677,17 @@ namespace Library
                 serialPort.Write("P" + newpacket + "\r");
                 // On serial, the packet is written immediately and is not added to the router
                 // list, so it never times out or logs.
-                PacketWriteToScanner_Q.Enqueue(packet);
+                lock (PacketWriteToScanner_Q)
+                {
+                    PacketWriteToScanner_Q.Enqueue(packet);
+                }
             }
             else
             {
-                PacketPendingToWrite_Q.Enqueue(packet);
+                lock (PacketPendingToWrite_Q)
+                {
+                    PacketPendingToWrite_Q.Enqueue(packet);
+                }
             }
         }       
 
@@ -689,7 +721,10 @@ namespace Library
                 packet[0] = 0x7E;
                 Array.Copy(SerialPacket.ToByteArray(), 0, packet, 1, SerialPacket.ToByteArray().Length);
                 serialPort.Write("P" + SerialPacket.ToString() + "\r");
-                PacketWriteToScanner_Q.Enqueue(packet);
+                lock (PacketWriteToScanner_Q)
+                {
+                    PacketWriteToScanner_Q.Enqueue(packet);
+                }
             }
             else
             {
@@ -698,7 +733,10 @@ namespace Library
                 byte[] tempPkt = new byte[USBPacket.ToByteArray().Length + 1];
                 tempPkt[0] = 0x7E;
                 Array.Copy(USBPacket.ToByteArray(), 0, tempPkt, 1, USBPacket.ToByteArray().Length);
-                PacketPendingToWrite_Q.Enqueue(tempPkt);
+                lock (PacketPendingToWrite_Q)
+                {
+                    PacketPendingToWrite_Q.Enqueue(tempPkt);
+                }
             }
 
         }
@@ -736,7 +774,10 @@ namespace Library
                 Array.Copy(SerialPacket.ToByteArray(), 0, packet, 1, SerialPacket.ToByteArray().Length);
                 String data = SerialPacket.ToString();
                 serialPort.Write("P" + data + "\r");
-                PacketWriteToScanner_Q.Enqueue(packet);
+                lock (PacketWriteToScanner_Q)
+                {
+                    PacketWriteToScanner_Q.Enqueue(packet);
+                }
             }
             else
             {
@@ -745,7 +786,10 @@ namespace Library
                 byte[] tempPkt = new byte[USBPacket.ToByteArray().Length + 1];
                 tempPkt[0] = 0x7E;
                 Array.Copy(USBPacket.ToByteArray(), 0, tempPkt, 1, USBPacket.ToByteArray().Length);
-                PacketPendingToWrite_Q.Enqueue(tempPkt);
+                lock (PacketPendingToWrite_Q)
+                {
+                    PacketPendingToWrite_Q.Enqueue(tempPkt);
+                }
             }
 
         }
@@ -806,15 +850,18 @@ namespace Library
                 byte[] tempPkt = new byte[USBPacket.ToByteArray().Length + 1];
                 tempPkt[0] = 0x7E;
                 Array.Copy(USBPacket.ToByteArray(), 0, tempPkt, 1, USBPacket.ToByteArray().Length);
-                if (selectedInterface == "SCSI")
+                lock (portLock)
                 {
-                    scsiPort.SendPacket(scsiPort.lHaCounter, scsiPort.lIdCounter, tempPkt);
-                    return scsiPort.RequestPacket(scsiPort.lHaCounter, scsiPort.lIdCounter);
-                }
-                else
-                {
-                    usbPort.SendPacket(tempPkt);
-                    return usbPort.RequestPacket();                    
+                    if (selectedInterface == "SCSI")
+                    {
+                        scsiPort.SendPacket(scsiPort.lHaCounter, scsiPort.lIdCounter, tempPkt);
+                        return scsiPort.RequestPacket(scsiPort.lHaCounter, scsiPort.lIdCounter);
+                    }
+                    else
+                    {
+                        usbPort.SendPacket(tempPkt);
+                        return usbPort.RequestPacket();
+                    }
                 }
             }
             
@@ -849,12 +896,36 @@ namespace Library
             byte numDataBytes = (byte)(dataBytes.Length + 3);
             if (selectedInterface == "SERIAL")
             {
-                // This serial path names ePC as the source and returns the caller's data bytes
-                // instead of a reply.
+                // This serial path names ePC as the source, where the other serial paths name
+                // ePC_Diagnostic.
                 Header serialHeader = new Header(dest, SOURCE_DEST.ePC, procol, (byte)numDataBytes);
                 Packet SerialPacket = new Packet(serialHeader, id, dataBytes);
                 string data = SerialPacket.ToString();
                 serialPort.Write("P" + data + "\r");
+
+                try
+                {
+                    byte[] buffer = new byte[MAXBUFFERLENGTH];
+                    int BytesRead = serialPort.Read(buffer, 0, MAXBUFFERLENGTH);
+                    if (BytesRead != 0)
+                    {
+                        byte[] retBuffer = new byte[BytesRead];
+                        Array.Copy(buffer, retBuffer, BytesRead);
+                        return retBuffer;
+                    }
+                }
+                catch (TimeoutException ex)
+                {
+                    System.String temp = ex.Message;
+                }
+                catch (IOException ex)
+                {
+                    System.String temp = ex.Message;
+                }
+                catch (ObjectDisposedException ex)
+                {
+                    System.String temp = ex.Message;
+                }
             }
             else
             {
@@ -863,19 +934,24 @@ namespace Library
                 byte[] tempPkt = new byte[USBPacket.ToByteArray().Length + 1];
                 tempPkt[0] = 0x7E;
                 Array.Copy(USBPacket.ToByteArray(), 0, tempPkt, 1, USBPacket.ToByteArray().Length);
-                if (selectedInterface == "SCSI")
+                lock (portLock)
                 {
-                    scsiPort.SendPacket(scsiPort.lHaCounter, scsiPort.lIdCounter, tempPkt);
-                    return scsiPort.RequestPacket(scsiPort.lHaCounter, scsiPort.lIdCounter);
-                }
-                else
-                {
-                    usbPort.SendPacket(tempPkt);
-                    return usbPort.RequestPacket();
+                    if (selectedInterface == "SCSI")
+                    {
+                        scsiPort.SendPacket(scsiPort.lHaCounter, scsiPort.lIdCounter, tempPkt);
+                        return scsiPort.RequestPacket(scsiPort.lHaCounter, scsiPort.lIdCounter);
+                    }
+                    else
+                    {
+                        usbPort.SendPacket(tempPkt);
+                        return usbPort.RequestPacket();
+                    }
                 }
             }
 
-            return dataBytes;
+            // 0xFF 0xFF is returned when the serial read got no bytes or threw a timeout, IO or
+            // disposed exception.
+            return new byte[2] { 0xff, 0xff};
         }
    
         public string GetPacketString(SOURCE_DEST dest, byte opCode, byte[] DataBytes)
@@ -959,16 +1035,19 @@ namespace Library
                 Array.Copy(USBPacket.ToByteArray(), 0, tempPkt, 1, USBPacket.ToByteArray().Length);
 
                 byte[] retBuffer;
-                if (selectedInterface == "SCSI")
+                lock (portLock)
                 {
-                    scsiPort.SendPacket(scsiPort.lHaCounter, scsiPort.lIdCounter, tempPkt);
-                    Thread.Sleep(100); //Something should be wrong and removing this sleep will cause the command not to be transmitted
-                    retBuffer = scsiPort.RequestPacket(scsiPort.lHaCounter, scsiPort.lIdCounter);
-                }
-                else
-                {
-                    usbPort.SendPacket(tempPkt);
-                    retBuffer = usbPort.RequestPacket();
+                    if (selectedInterface == "SCSI")
+                    {
+                        scsiPort.SendPacket(scsiPort.lHaCounter, scsiPort.lIdCounter, tempPkt);
+                        Thread.Sleep(100); //Something should be wrong and removing this sleep will cause the command not to be transmitted
+                        retBuffer = scsiPort.RequestPacket(scsiPort.lHaCounter, scsiPort.lIdCounter);
+                    }
+                    else
+                    {
+                        usbPort.SendPacket(tempPkt);
+                        retBuffer = usbPort.RequestPacket();
+                    }
                 }
 
                 if (retBuffer.Length > 14)

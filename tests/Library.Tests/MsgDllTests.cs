@@ -4,6 +4,7 @@ using System.Linq;
 using System.Threading;
 using Library;
 using Microsoft.Win32;
+using Stubs;
 using Xunit;
 
 namespace Tests
@@ -11,7 +12,8 @@ namespace Tests
     public partial class MsgDllTests
     {
         // Only the first MsgDll in a process gets the log directory, as on a scanner's host.
-        static readonly string LogDir = Path.Combine(Path.GetTempPath(), "ScannerUtilityTestLog");
+        // Not the program tests' directory: they run beside these and check their failedPacket.txt.
+        static readonly string LogDir = Path.Combine(Path.GetTempPath(), "LibraryTestLog");
         internal static readonly MsgDll Dll = CreateDll();
 
         static MsgDll CreateDll()
@@ -37,13 +39,27 @@ namespace Tests
             return Dll.ChooseThePort();
         }
 
+        // A later MsgDll of the process (no log file) on USB, in place of the shared one.
+        static MsgDll LaterDllOnUsb(bool logs)
+        {
+            ConnectOn("usb");
+            Dll.WriteThread.Abort();
+            MsgDll dll = new MsgDll(logs);
+            dll.ChooseThePort("USB");
+            return dll;
+        }
+
         static byte[] WaitForReply(byte opCode)
         {
             for (int i = 0; i < 50; i++)
             {
                 while (Dll.PacketReadFromScanner_Q.Count > 0)
                 {
-                    byte[] reply = Dll.PacketReadFromScanner_Q.Dequeue();
+                    byte[] reply;
+                    lock (Dll.PacketReadFromScanner_Q)
+                    {
+                        reply = Dll.PacketReadFromScanner_Q.Dequeue();
+                    }
                     if (reply[7] == opCode)
                     {
                         return reply;
@@ -67,6 +83,7 @@ namespace Tests
         public void SendPacketPutsTheFrameOnTheWireAndTheReplyReachesTheReadQueue()
         {
             ConnectOn("usb");
+            Assert.True(Dll.WriteThread.IsBackground);
             Dll.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_COMMON, 0x06, 0x01);
             byte[] reply = WaitForReply(0x06);
             Assert.NotNull(reply);
@@ -79,8 +96,20 @@ namespace Tests
         public void GetPacketStringAndByteArrayReturnTheScannersReply()
         {
             ConnectOn("usb");
-            string version = Dll.GetPacketString(SOURCE_DEST.USDPLATFORM, 0x06, 0x01);
-            Assert.Contains(version, File.ReadAllText(Environment.GetEnvironmentVariable("SCANNER_STATE")));
+            string state = File.ReadAllText(Environment.GetEnvironmentVariable("SCANNER_STATE"));
+            // The polling thread reads the port all the while; each reply still reaches its caller.
+            Dll.PollingRate = 1;
+            try
+            {
+                for (DateTime end = DateTime.Now.AddSeconds(1); DateTime.Now < end; )
+                {
+                    Assert.Contains("text.06.01=" + Dll.GetPacketString(SOURCE_DEST.USDPLATFORM, 0x06, 0x01) + "\n", state);
+                }
+            }
+            finally
+            {
+                Dll.PollingRate = 100;
+            }
             byte[] reply = Dll.GetPacketByteArray(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_COMMON, 0x06, 0x01);
             int start = Array.IndexOf(reply, (byte)0x7E);
             Assert.Equal(reply.Length - start, 5 + reply[start + 4]);
@@ -104,6 +133,37 @@ namespace Tests
             Assert.Equal((byte)CMD_TYPE.eNACK, WaitForReply(0x7D)[5]);
             Thread.Sleep(200);
             Assert.Contains("NACK", File.ReadAllText(log));
+        }
+
+        [Fact]
+        public void ALaterMsgDllWithLogsOnOutlivesANack()
+        {
+            MsgDll dll = LaterDllOnUsb(true);
+            dll.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_COMMON, 0x7D, 0x01);
+            Thread.Sleep(500);
+            Assert.True(dll.WriteThread.IsAlive);
+            dll.WriteThread.Abort();
+        }
+
+        [Fact]
+        public void WithLogsOffATimedOutPacketLeavesTheRouter()
+        {
+            MsgDll dll = LaterDllOnUsb(false);
+            try
+            {
+                Scanner.Current.Answering = false;
+                dll.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_COMMON, 0x06, 0x01);
+                Thread.Sleep(11000);
+                Scanner.Current.Answering = true;
+                dll.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_COMMON, 0x06, 0x01);
+                Thread.Sleep(500);
+                Assert.True(dll.isAllPacketsResponded);
+            }
+            finally
+            {
+                Scanner.Current.Answering = true;
+                dll.WriteThread.Abort();
+            }
         }
     }
 }
