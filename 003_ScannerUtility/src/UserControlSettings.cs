@@ -289,8 +289,8 @@ namespace ScannerUtility
         }
 
         /// <summary>
-        /// The current* fields hold the values last loaded from the device, and the working fields
-        /// follow the controls. Save and Restore are enabled only while the two sets differ.
+        /// The current* fields hold the values last loaded from or saved to the device, and the
+        /// working fields follow the controls. Save and Restore are enabled only while the two sets differ.
         /// Imprinter options are not part of this comparison.
         /// </summary>
         public bool IsSettingsChanged()
@@ -678,6 +678,15 @@ namespace ScannerUtility
 
             // Update current values in the FORM to reflect the save now done
             _theFORM.SleepTimeout = (byte)numericUpDownTimeDelay.Value;
+
+            // The saved values become the ones that Restore brings back and changes are compared with.
+            currentSleepTime = (byte)numericUpDownTimeDelay.Value;
+            currentCheckBoxTimeDelay = SleeptimeCheckedEnable;
+            currentAudioVol = audioVolume;
+            currentErrorTone = SoundID;
+            currentCustomFunKey1 = F1key;
+            currentCustomFunKey2 = F2key;
+            currentMFDetectionRange = MFDetectionRange;
 
             SaveNewSettingsDone = true;
             EnableDisabletheButtons(false);

@@ -59,6 +59,14 @@ namespace Tests
             });
             Click(settings, "buttonSave");
             Assert.Equal(app.Form.StringValue("SM_Save"), Answer("OK"));
+            // Another edit undone by Restore at once, before the replies are in, keeps what was saved.
+            Assert.Equal("0:45 4", app.OnUi(() =>
+            {
+                ComboBox f1 = (ComboBox)Find(settings, "comboBoxF1");
+                f1.SelectedIndex = (f1.SelectedIndex + 1) % 4;
+                ((Button)Find(settings, "buttonRestore")).PerformClick();
+                return Find(settings, "textBoxTimeDelay").Text + " " + ((TrackBar)Find(settings, "trackBarVolume")).Value;
+            }));
 
             Assert.True(app.WaitFor(() => Numbers("energystar")[2] == 45 && Numbers("audio")[0] == 100));
             Assert.True(app.WaitFor(() => app.Form.SleepTimeout == 45 && app.Form.AudioSettingVol == 100));
