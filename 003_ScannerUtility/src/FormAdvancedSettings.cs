@@ -104,33 +104,41 @@ namespace ScannerUtility
         {
             Int32 x1, x2, y1, y2;
 
-            double temp = Double.Parse(textBoxImageOffsetLeft.Text);
-            // Offsets under 0.05 inch in magnitude are scaled by 100 px per inch so that they
-            // remain visible. Larger ones use 40 px per inch: 0.04 gives 4 px, 0.25 gives 10 px
-            // and 0.5 gives 20 px. That matches the 20 px margin around panelImageSize inside
-            // panelImageBaseSize.
-            if ((double)temp < 0.05 && (double)temp > -0.05)
-                x1 = (Int32)(temp * 100);
-            else
-                x1 = (Int32)(temp * 40);
+            try
+            {
+                double temp = Double.Parse(textBoxImageOffsetLeft.Text);
+                // Offsets under 0.05 inch in magnitude are scaled by 100 px per inch so that they
+                // remain visible. Larger ones use 40 px per inch: 0.04 gives 4 px, 0.25 gives 10 px
+                // and 0.5 gives 20 px. That matches the 20 px margin around panelImageSize inside
+                // panelImageBaseSize.
+                if ((double)temp < 0.05 && (double)temp > -0.05)
+                    x1 = (Int32)(temp * 100);
+                else
+                    x1 = (Int32)(temp * 40);
 
-            temp = Double.Parse(textBoxImageOffsetRight.Text);
-            if ((double)temp < 0.05 && (double)temp > -0.05)
-                x2 = (Int32)(temp * 100);
-            else
-                x2 = (Int32)(temp * 40);
+                temp = Double.Parse(textBoxImageOffsetRight.Text);
+                if ((double)temp < 0.05 && (double)temp > -0.05)
+                    x2 = (Int32)(temp * 100);
+                else
+                    x2 = (Int32)(temp * 40);
 
-            temp = Double.Parse(textBoxImageOffsetTop.Text);
-            if ((double)temp < 0.05 && (double)temp > -0.05)
-                y1 = (Int32)(temp * 100);
-            else
-                y1 = (Int32)(temp * 40);
+                temp = Double.Parse(textBoxImageOffsetTop.Text);
+                if ((double)temp < 0.05 && (double)temp > -0.05)
+                    y1 = (Int32)(temp * 100);
+                else
+                    y1 = (Int32)(temp * 40);
 
-            temp = Double.Parse(textBoxImageOffsetBottom.Text);
-            if ((double)temp < 0.05 && (double)temp > -0.05)
-                y2 = (Int32)(temp * 100);
-            else
-                y2 = (Int32)(temp * 40);
+                temp = Double.Parse(textBoxImageOffsetBottom.Text);
+                if ((double)temp < 0.05 && (double)temp > -0.05)
+                    y2 = (Int32)(temp * 100);
+                else
+                    y2 = (Int32)(temp * 40);
+            }
+            catch (FormatException)
+            {
+                // An empty or half-typed box has no preview to draw until it holds a number.
+                return;
+            }
 
             Point A = new Point();
             Point B = new Point();
@@ -404,7 +412,17 @@ namespace ScannerUtility
         private bool HighLightTextBoxes(DigitTextControl textBoxImageOffsetTemp)
         {
             
-            double temp = Double.Parse(textBoxImageOffsetTemp.Text);
+            double temp;
+            try
+            {
+                temp = Double.Parse(textBoxImageOffsetTemp.Text);
+            }
+            catch (FormatException)
+            {
+                // An empty or half-typed box is marked as invalid too.
+                textBoxImageOffsetTemp.BackColor = System.Drawing.Color.Red;
+                return true;
+            }
             // The accepted range is inclusive, -0.5 to 0.5 inches.
             if (temp > 0.5 || temp < -0.5)
             {

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -121,6 +122,18 @@ namespace Tests
             advanced = app.WaitForDialog<FormAdvancedSettings>();
             Assert.True(app.WaitFor(() => Find(advanced, "textBoxImageOffsetTop").Text == "0.100"));
             Assert.Equal(before, File.Exists(failed) ? File.ReadAllText(failed) : "");
+
+            // A box left empty: the preview paints without failing, and Save marks the box invalid.
+            app.OnUi(() =>
+            {
+                Find(advanced, "textBoxImageOffsetTop").Text = "0.2";
+                Find(advanced, "textBoxImageOffsetLeft").Text = "";
+                Control panel = Find(advanced, "panelImageSize");
+                using (Bitmap bitmap = new Bitmap(panel.Width, panel.Height))
+                    panel.DrawToBitmap(bitmap, panel.ClientRectangle);
+            });
+            Click(advanced, "buttonSave");
+            Assert.Equal(app.Form.StringValue("SM_InvalidValue"), Answer("OK"));
             app.OnUi(advanced.Close);
             Click(app.Form, "HomeTab");
         }
