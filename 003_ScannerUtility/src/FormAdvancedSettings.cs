@@ -185,6 +185,7 @@ namespace ScannerUtility
                 BottomBanner.Visible = false;
                 e.Graphics.DrawLine(skyBluePen, B, D);
             }
+            skyBluePen.Dispose();
         }
         //--------------------------------------------
         private void DisableEnableButtons(bool bValue)
@@ -442,25 +443,26 @@ namespace ScannerUtility
             // on x86 Windows).
             Array.Copy(dataValues, 0, tempData, 0, 2);
             Array.Reverse(tempData);
-            // Counts are 1/1200 inch, so 600 reads back as 0.5 and is shown as "0.500".
-            currentImageOffsetTop = (double)(BitConverter.ToInt16(tempData, 0) / (double)1200);
+            // Counts are 1/1200 inch, so 600 reads back as 0.5 and is shown as "0.500". The value is
+            // kept as shown, to three decimals, so that a box left as loaded counts as unchanged.
+            currentImageOffsetTop = Math.Round(BitConverter.ToInt16(tempData, 0) / (double)1200, 3);
             // Each Text assignment raises TextChanged and a repaint. The explicit call at the end
             // covers the case where the text did not change.
             textBoxImageOffsetTop.Text = currentImageOffsetTop.ToString("F3");
 
             Array.Copy(dataValues, 2, tempData, 0, 2);
             Array.Reverse(tempData);
-            currentImageOffsetBottom = (double)(BitConverter.ToInt16(tempData, 0) / (double)1200);
+            currentImageOffsetBottom = Math.Round(BitConverter.ToInt16(tempData, 0) / (double)1200, 3);
             textBoxImageOffsetBottom.Text = currentImageOffsetBottom.ToString("F3");
 
             Array.Copy(dataValues, 4, tempData, 0, 2);
             Array.Reverse(tempData);
-            currentImageOffsetLeft = (double)(BitConverter.ToInt16(tempData, 0) / (double)1200);
+            currentImageOffsetLeft = Math.Round(BitConverter.ToInt16(tempData, 0) / (double)1200, 3);
             textBoxImageOffsetLeft.Text = currentImageOffsetLeft.ToString("F3");
 
             Array.Copy(dataValues, 6, tempData, 0, 2);
             Array.Reverse(tempData);
-            currentImageOffsetRight = (double)(BitConverter.ToInt16(tempData, 0) / (double)1200);
+            currentImageOffsetRight = Math.Round(BitConverter.ToInt16(tempData, 0) / (double)1200, 3);
             textBoxImageOffsetRight.Text = currentImageOffsetRight.ToString("F3");
 
             RepaintThePanelImageOffset(textBoxImageOffsetRight);
