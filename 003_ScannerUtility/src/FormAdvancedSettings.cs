@@ -104,33 +104,41 @@ namespace ScannerUtility
         {
             Int32 x1, x2, y1, y2;
 
-            double temp = Double.Parse(textBoxImageOffsetLeft.Text);
-            // Offsets under 0.05 inch in magnitude are scaled by 100 px per inch so that they
-            // remain visible. Larger ones use 40 px per inch: 0.04 gives 4 px, 0.25 gives 10 px
-            // and 0.5 gives 20 px. That matches the 20 px margin around panelImageSize inside
-            // panelImageBaseSize.
-            if ((double)temp < 0.05 && (double)temp > -0.05)
-                x1 = (Int32)(temp * 100);
-            else
-                x1 = (Int32)(temp * 40);
+            try
+            {
+                double temp = Double.Parse(textBoxImageOffsetLeft.Text);
+                // Offsets under 0.05 inch in magnitude are scaled by 100 px per inch so that they
+                // remain visible. Larger ones use 40 px per inch: 0.04 gives 4 px, 0.25 gives 10 px
+                // and 0.5 gives 20 px. That matches the 20 px margin around panelImageSize inside
+                // panelImageBaseSize.
+                if ((double)temp < 0.05 && (double)temp > -0.05)
+                    x1 = (Int32)(temp * 100);
+                else
+                    x1 = (Int32)(temp * 40);
 
-            temp = Double.Parse(textBoxImageOffsetRight.Text);
-            if ((double)temp < 0.05 && (double)temp > -0.05)
-                x2 = (Int32)(temp * 100);
-            else
-                x2 = (Int32)(temp * 40);
+                temp = Double.Parse(textBoxImageOffsetRight.Text);
+                if ((double)temp < 0.05 && (double)temp > -0.05)
+                    x2 = (Int32)(temp * 100);
+                else
+                    x2 = (Int32)(temp * 40);
 
-            temp = Double.Parse(textBoxImageOffsetTop.Text);
-            if ((double)temp < 0.05 && (double)temp > -0.05)
-                y1 = (Int32)(temp * 100);
-            else
-                y1 = (Int32)(temp * 40);
+                temp = Double.Parse(textBoxImageOffsetTop.Text);
+                if ((double)temp < 0.05 && (double)temp > -0.05)
+                    y1 = (Int32)(temp * 100);
+                else
+                    y1 = (Int32)(temp * 40);
 
-            temp = Double.Parse(textBoxImageOffsetBottom.Text);
-            if ((double)temp < 0.05 && (double)temp > -0.05)
-                y2 = (Int32)(temp * 100);
-            else
-                y2 = (Int32)(temp * 40);
+                temp = Double.Parse(textBoxImageOffsetBottom.Text);
+                if ((double)temp < 0.05 && (double)temp > -0.05)
+                    y2 = (Int32)(temp * 100);
+                else
+                    y2 = (Int32)(temp * 40);
+            }
+            catch (FormatException)
+            {
+                // An empty or half-typed box has no preview to draw until it holds a number.
+                return;
+            }
 
             Point A = new Point();
             Point B = new Point();
@@ -177,6 +185,7 @@ namespace ScannerUtility
                 BottomBanner.Visible = false;
                 e.Graphics.DrawLine(skyBluePen, B, D);
             }
+            skyBluePen.Dispose();
         }
         //--------------------------------------------
         private void DisableEnableButtons(bool bValue)
@@ -404,7 +413,17 @@ namespace ScannerUtility
         private bool HighLightTextBoxes(DigitTextControl textBoxImageOffsetTemp)
         {
             
-            double temp = Double.Parse(textBoxImageOffsetTemp.Text);
+            double temp;
+            try
+            {
+                temp = Double.Parse(textBoxImageOffsetTemp.Text);
+            }
+            catch (FormatException)
+            {
+                // An empty or half-typed box is marked as invalid too.
+                textBoxImageOffsetTemp.BackColor = System.Drawing.Color.Red;
+                return true;
+            }
             // The accepted range is inclusive, -0.5 to 0.5 inches.
             if (temp > 0.5 || temp < -0.5)
             {
@@ -424,25 +443,26 @@ namespace ScannerUtility
             // on x86 Windows).
             Array.Copy(dataValues, 0, tempData, 0, 2);
             Array.Reverse(tempData);
-            // Counts are 1/1200 inch, so 600 reads back as 0.5 and is shown as "0.500".
-            currentImageOffsetTop = (double)(BitConverter.ToInt16(tempData, 0) / (double)1200);
+            // Counts are 1/1200 inch, so 600 reads back as 0.5 and is shown as "0.500". The value is
+            // kept as shown, to three decimals, so that a box left as loaded counts as unchanged.
+            currentImageOffsetTop = Math.Round(BitConverter.ToInt16(tempData, 0) / (double)1200, 3);
             // Each Text assignment raises TextChanged and a repaint. The explicit call at the end
             // covers the case where the text did not change.
             textBoxImageOffsetTop.Text = currentImageOffsetTop.ToString("F3");
 
             Array.Copy(dataValues, 2, tempData, 0, 2);
             Array.Reverse(tempData);
-            currentImageOffsetBottom = (double)(BitConverter.ToInt16(tempData, 0) / (double)1200);
+            currentImageOffsetBottom = Math.Round(BitConverter.ToInt16(tempData, 0) / (double)1200, 3);
             textBoxImageOffsetBottom.Text = currentImageOffsetBottom.ToString("F3");
 
             Array.Copy(dataValues, 4, tempData, 0, 2);
             Array.Reverse(tempData);
-            currentImageOffsetLeft = (double)(BitConverter.ToInt16(tempData, 0) / (double)1200);
+            currentImageOffsetLeft = Math.Round(BitConverter.ToInt16(tempData, 0) / (double)1200, 3);
             textBoxImageOffsetLeft.Text = currentImageOffsetLeft.ToString("F3");
 
             Array.Copy(dataValues, 6, tempData, 0, 2);
             Array.Reverse(tempData);
-            currentImageOffsetRight = (double)(BitConverter.ToInt16(tempData, 0) / (double)1200);
+            currentImageOffsetRight = Math.Round(BitConverter.ToInt16(tempData, 0) / (double)1200, 3);
             textBoxImageOffsetRight.Text = currentImageOffsetRight.ToString("F3");
 
             RepaintThePanelImageOffset(textBoxImageOffsetRight);

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -59,6 +60,14 @@ namespace Tests
             });
             Click(settings, "buttonSave");
             Assert.Equal(app.Form.StringValue("SM_Save"), Answer("OK"));
+            // Another edit undone by Restore at once, before the replies are in, keeps what was saved.
+            Assert.Equal("0:45 4", app.OnUi(() =>
+            {
+                ComboBox f1 = (ComboBox)Find(settings, "comboBoxF1");
+                f1.SelectedIndex = (f1.SelectedIndex + 1) % 4;
+                ((Button)Find(settings, "buttonRestore")).PerformClick();
+                return Find(settings, "textBoxTimeDelay").Text + " " + ((TrackBar)Find(settings, "trackBarVolume")).Value;
+            }));
 
             Assert.True(app.WaitFor(() => Numbers("energystar")[2] == 45 && Numbers("audio")[0] == 100));
             Assert.True(app.WaitFor(() => app.Form.SleepTimeout == 45 && app.Form.AudioSettingVol == 100));
@@ -113,6 +122,18 @@ namespace Tests
             advanced = app.WaitForDialog<FormAdvancedSettings>();
             Assert.True(app.WaitFor(() => Find(advanced, "textBoxImageOffsetTop").Text == "0.100"));
             Assert.Equal(before, File.Exists(failed) ? File.ReadAllText(failed) : "");
+
+            // A box left empty: the preview paints without failing, and Save marks the box invalid.
+            app.OnUi(() =>
+            {
+                Find(advanced, "textBoxImageOffsetTop").Text = "0.2";
+                Find(advanced, "textBoxImageOffsetLeft").Text = "";
+                Control panel = Find(advanced, "panelImageSize");
+                using (Bitmap bitmap = new Bitmap(panel.Width, panel.Height))
+                    panel.DrawToBitmap(bitmap, panel.ClientRectangle);
+            });
+            Click(advanced, "buttonSave");
+            Assert.Equal(app.Form.StringValue("SM_InvalidValue"), Answer("OK"));
             app.OnUi(advanced.Close);
             Click(app.Form, "HomeTab");
         }
