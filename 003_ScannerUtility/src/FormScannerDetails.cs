@@ -710,10 +710,12 @@ namespace ScannerUtility
             }
             catch (UnauthorizedAccessException theError)
             {
-                // Only access-denied errors are caught, and their text is kept in ErrString
-                // without being shown. Any other I/O error reaches the click handler that called
-                // this.
+                // Only access-denied errors are caught. Their text is kept in ErrString and the
+                // user is told the file was not written. Any other I/O error reaches the click
+                // handler that called this.
                 ErrString = theError.ToString();
+                MessageBox.Show(this, theError.Message, _theForm.StringValue("STR_Error"),
+                    MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

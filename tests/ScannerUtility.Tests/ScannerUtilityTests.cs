@@ -102,6 +102,37 @@ namespace Tests
             return OnUi(() => c.Text + "\n" + string.Join("\n", c.Controls.Cast<Control>().Select(Texts)));
         }
 
+        // Mono's file and message boxes are forms of its own classes, listed in OpenForms.
+        public Form Dialog(string type)
+        {
+            Assert.True(WaitFor(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == type)), type + " did not open");
+            return OnUi(() => Application.OpenForms.Cast<Form>().First(f => f.GetType().Name == type));
+        }
+
+        // A MessageBox is answered through its buttons; its text is kept in a field.
+        public string Answer(string button)
+        {
+            Form box = Dialog("MessageBoxForm");
+            box.Invoke(new MethodInvoker(() => box.Controls.OfType<Button>().Single(b => b.Text == button).PerformClick()));
+            return (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+        }
+
+        // Types the path into the open file dialog and presses its Open or Save button. Mono's
+        // file dialog opens on the desktop folder and stops with a message box where it is missing.
+        public void ChooseFile(string file, string button)
+        {
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
+            Form dialog = Dialog("DialogForm");
+            Func<Control, System.Collections.Generic.IEnumerable<Control>> controls = null;
+            controls = root => root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(controls(c)));
+            OnUi(() =>
+            {
+                Control[] all = controls(dialog).ToArray();
+                all.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                all.OfType<Button>().Single(b => b.Text == button).PerformClick();
+            });
+        }
+
         public void Dispose()
         {
             Form.BeginInvoke(new MethodInvoker(Form.CloseApplication));
@@ -139,6 +170,11 @@ namespace Tests
             Func<string, string> icc = key => string.Format("{0}/{1:D2}/{2:D2} {3:D2}:{4:D2}:{5:D2}",
                 Scanner.Current.Value(key).Split(' ').Select(int.Parse).Cast<object>().ToArray());
             Assert.True(app.WaitFor(() => details.CameraFrontICCDate == icc("icc.1") && details.CameraBackICCDate == icc("icc.2")));
+
+            // A save where writing is denied, even to root, is reported.
+            details.BeginInvoke(new MethodInvoker(((Button)details.Controls.Find("buttonSave", true)[0]).PerformClick));
+            app.ChooseFile("/sys/ScannerDetails.txt", "Save");
+            Assert.Contains("/sys/ScannerDetails.txt", app.Answer("OK"));
             app.OnUi(details.Close);
         }
 

@@ -191,19 +191,14 @@ namespace Tests
             dialog.BeginInvoke(new MethodInvoker(dialog.AcceptButton.PerformClick));
         }
 
-        // Mono's file and message boxes are forms of its own classes, listed in OpenForms.
         private Form Dialog(string type)
         {
-            Assert.True(app.WaitFor(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == type)), type + " did not open");
-            return app.OnUi(() => Application.OpenForms.Cast<Form>().First(f => f.GetType().Name == type));
+            return app.Dialog(type);
         }
 
-        // A MessageBox is answered through its buttons; its text is kept in a field.
         private string Answer(string button)
         {
-            Form box = Dialog("MessageBoxForm");
-            box.Invoke(new MethodInvoker(() => box.Controls.OfType<Button>().Single(b => b.Text == button).PerformClick()));
-            return (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+            return app.Answer(button);
         }
 
         private static long[] Numbers(string key)
