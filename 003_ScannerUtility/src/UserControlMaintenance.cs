@@ -523,9 +523,11 @@ namespace ScannerUtility
             StreamReader inputStream = File.OpenText(DefaultFile);
             string inputLine = inputStream.ReadLine();
 
-            // The first line must be exactly this text, with no leading or trailing characters.
-            if (inputLine.ToString() != "BBH_Camera_Calibration")
+            // The first line must be exactly this text, with no leading or trailing characters. An
+            // empty file has no first line and is rejected the same way.
+            if (inputLine != "BBH_Camera_Calibration")
             {
+                inputStream.Close();
                 Temp1 = _theFORM.StringValue("SM_InvalidFormat") + ".";
                 Temp2 = _theFORM.StringValue("STR_NOU_CamCal");
                 Temp3 = _theFORM.StringValue("SM_ReadCalTbl");
@@ -617,10 +619,13 @@ namespace ScannerUtility
                     bytes = Library.HexEncoding.GetBytes(tokenString, out length);
 
                     // A zero line sync pair marks the end of the table. Setting i to 7 makes the
-                    // loop's i++ end it. This row's LUT byte has already been stored, but
+                    // loop's i++ end it. The zero pair is stored like this row's LUT byte, so rows
+                    // left from an earlier table are not taken as part of this one, but
                     // TotalValidLsync is not counted for it.
                     if (bytes[0] == 0 && bytes[1] == 0)
                     {
+                        _theFORM.LsyncMSBDataArray[i] = 0;
+                        _theFORM.LsyncLSBDataArray[i] = 0;
                         i = 7;
                     }
                     else
@@ -632,9 +637,11 @@ namespace ScannerUtility
 
                     inputLine = inputStream.ReadLine();
                 }
+                inputStream.Close();
             }
             catch (Exception exc)
             {
+                inputStream.Close();
                 ErrString = exc.ToString();
 
                 Temp1 = _theFORM.StringValue("SM_InvalidFormat") + ".";

@@ -137,6 +137,34 @@ namespace Tests
         }
 
         [Fact]
+        public void CalibrationFileLoadTakesTheFilesRowsOnly()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "ScreenTests.cal");
+            UserControlMaintenance maintenance = Screen<UserControlMaintenance>();
+
+            // Two rows and the zero row that ends them, over the scanner's longer table.
+            File.WriteAllText(file, "BBH_Camera_Calibration\r\nWAIndex:00\r\nLSync_0:02BC 00\r\nLSync_1:0352 01\r\nLSync_2:0000 00\r\n");
+            LoadCalibrationFile(file);
+            CalibrateReminder1 paper = app.WaitForDialog<CalibrateReminder1>();
+            Assert.Equal(2, app.Form.TotalValidLsync);
+            paper.BeginInvoke(new MethodInvoker(paper.CancelButton.PerformClick));
+            Assert.True(app.WaitFor(() => paper.IsDisposed));
+
+            // The file was let go, so it can be written again: an empty one is refused like a wrong first line.
+            File.WriteAllText(file, "");
+            LoadCalibrationFile(file);
+            Assert.Equal(app.Form.StringValue("SM_InvalidFormat") + ".;" + app.Form.StringValue("SM_ReadCalTbl"), Answer("OK"));
+            // and let go after the refusal too.
+            File.WriteAllText(file, "");
+            File.Delete(file);
+
+            // The scanner's own table back for the other jobs.
+            int rows = Enumerable.Range(0, 8).Count(r => Numbers("cal.1." + r)[0] != 0);
+            app.OnUi(maintenance.ReadCalibrationData);
+            Assert.True(app.WaitFor(() => app.Form.TotalValidLsync == rows));
+        }
+
+        [Fact]
         public void UpdateConfigurationSendsTheScriptsFrames()
         {
             // A multifeed range write (0x2A) as a script line: dest, source, protocol, count, type, then
@@ -183,6 +211,16 @@ namespace Tests
         private void Click(Control root, string button)
         {
             app.Form.BeginInvoke(new MethodInvoker(() => ((Button)Find(root, button)).PerformClick()));
+        }
+
+        // A scanner table whose WA index lies past its rows is refused, and the user is asked for a file.
+        private void LoadCalibrationFile(string file)
+        {
+            app.OnUi(() => app.Form.CamCalibWAIndex = (byte)app.Form.TotalValidLsync);
+            app.Form.BeginInvoke(new MethodInvoker(app.Form.linkLabelFrontCalibrate));
+            Accept(app.WaitForDialog<CalibrateReminder>());
+            Assert.StartsWith(app.Form.StringValue("SM_InvalidDataCalTbl"), Answer("OK"));
+            app.ChooseFile(file, "Open");
         }
 
         // Start opens the next modal dialog, so the click is not waited for.
