@@ -231,6 +231,7 @@ namespace ScannerUtility
             Rectangle r = new Rectangle(0, 0, p.Width, p.Height);
             Brush b = new LinearGradientBrush(r, Color.WhiteSmoke, Color.DarkGray, LinearGradientMode.Vertical);
             e.Graphics.FillRectangle(b, r);
+            b.Dispose();
         }
         /// <summary>
         /// Each property keeps its value only in the matching Val label. Save and copy therefore

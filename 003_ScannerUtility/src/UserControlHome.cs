@@ -169,7 +169,12 @@ namespace ScannerUtility
                 Temp1 = _theFORM.StringValue("STR_Via");
                 this.textBoxHostConnection.Text = ScannerModelNum + " " + Temp1 + " " + FormMain.HostConnectionPortType;
 
+                // The label's first font is its parent's, which stays in use; only the label's own
+                // font from an earlier call is disposed.
+                Font oldFont = this.labelScannerName.Font;
                 this.labelScannerName.Font = new Font("Tahoma", 14.25F, FontStyle.Bold);
+                if (oldFont != this.labelScannerName.Parent.Font)
+                    oldFont.Dispose();
             }
         }
 
@@ -216,14 +221,16 @@ namespace ScannerUtility
                     _theFORM.message += fault + "\r\n";
                 }
 
-                if ((_theFORM.message.Contains(fault) == true) && (_theFORM.faultstatus == false))
+                // Only the whole line added for the fault is removed: its text must start the
+                // message or follow a "\r\n", and end with one.
+                if ((("\r\n" + _theFORM.message).Contains("\r\n" + fault + "\r\n") == true) && (_theFORM.faultstatus == false))
                 {
                     if (num1 > 0)
                     {
                         num1--;
                     }
                     num2 = fault.Length;
-                    num3 = _theFORM.message.IndexOf(fault);
+                    num3 = ("\r\n" + _theFORM.message).IndexOf("\r\n" + fault + "\r\n");
                     // The length + 2 also removes the "\r\n" added with the fault. For example,
                     // with message "A\r\nB\r\n" and fault "A", index 0 and 3 characters are
                     // removed, leaving "B\r\n".
@@ -260,6 +267,7 @@ namespace ScannerUtility
             Rectangle rectangle = new Rectangle(0, 0, panel1.Width + 2, panel1.Height);
             System.Drawing.Brush aBrush = (System.Drawing.Brush)new System.Drawing.Drawing2D.LinearGradientBrush(rectangle, gradientBottom, gradientTop, System.Drawing.Drawing2D.LinearGradientMode.Horizontal);
             e.Graphics.FillRectangle(aBrush, rectangle);
+            aBrush.Dispose();
         }
 
         // now there are multiple bits to this progress bar, each lurching left and right at different times

@@ -111,6 +111,7 @@ namespace ScannerUtility
             Rectangle recScr = new Rectangle(0, 0, objPanel.Width, objPanel.Height);
             Brush objBrush = new LinearGradientBrush(recScr, Color.WhiteSmoke, Color.Silver, LinearGradientMode.Vertical);
             e.Graphics.FillRectangle(objBrush, recScr);
+            objBrush.Dispose();
         }
         private void textBoxIndexCounter_Enter(object sender, EventArgs e)
         {
