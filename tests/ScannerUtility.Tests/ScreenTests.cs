@@ -158,6 +158,34 @@ namespace Tests
         }
 
         [Fact]
+        public void CalibrationFileLoadTakesTheFilesRowsOnly()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "ScreenTests.cal");
+            UserControlMaintenance maintenance = Screen<UserControlMaintenance>();
+
+            // Two rows and the zero row that ends them, over the scanner's longer table.
+            File.WriteAllText(file, "BBH_Camera_Calibration\r\nWAIndex:00\r\nLSync_0:02BC 00\r\nLSync_1:0352 01\r\nLSync_2:0000 00\r\n");
+            LoadCalibrationFile(file);
+            CalibrateReminder1 paper = app.WaitForDialog<CalibrateReminder1>();
+            Assert.Equal(2, app.Form.TotalValidLsync);
+            paper.BeginInvoke(new MethodInvoker(paper.CancelButton.PerformClick));
+            Assert.True(app.WaitFor(() => paper.IsDisposed));
+
+            // The file was let go, so it can be written again: an empty one is refused like a wrong first line.
+            File.WriteAllText(file, "");
+            LoadCalibrationFile(file);
+            Assert.Equal(app.Form.StringValue("SM_InvalidFormat") + ".;" + app.Form.StringValue("SM_ReadCalTbl"), Answer("OK"));
+            // and let go after the refusal too.
+            File.WriteAllText(file, "");
+            File.Delete(file);
+
+            // The scanner's own table back for the other jobs.
+            int rows = Enumerable.Range(0, 8).Count(r => Numbers("cal.1." + r)[0] != 0);
+            app.OnUi(maintenance.ReadCalibrationData);
+            Assert.True(app.WaitFor(() => app.Form.TotalValidLsync == rows));
+        }
+
+        [Fact]
         public void UpdateConfigurationSendsTheScriptsFrames()
         {
             // A multifeed range write (0x2A) as a script line: dest, source, protocol, count, type, then
@@ -206,25 +234,30 @@ namespace Tests
             app.Form.BeginInvoke(new MethodInvoker(() => ((Button)Find(root, button)).PerformClick()));
         }
 
+        // A scanner table whose WA index lies past its rows is refused, and the user is asked for a file.
+        private void LoadCalibrationFile(string file)
+        {
+            app.OnUi(() => app.Form.CamCalibWAIndex = (byte)app.Form.TotalValidLsync);
+            app.Form.BeginInvoke(new MethodInvoker(app.Form.linkLabelFrontCalibrate));
+            Accept(app.WaitForDialog<CalibrateReminder>());
+            Assert.StartsWith(app.Form.StringValue("SM_InvalidDataCalTbl"), Answer("OK"));
+            app.ChooseFile(file, "Open");
+        }
+
         // Start opens the next modal dialog, so the click is not waited for.
         private void Accept(Form dialog)
         {
             dialog.BeginInvoke(new MethodInvoker(dialog.AcceptButton.PerformClick));
         }
 
-        // Mono's file and message boxes are forms of its own classes, listed in OpenForms.
         private Form Dialog(string type)
         {
-            Assert.True(app.WaitFor(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == type)), type + " did not open");
-            return app.OnUi(() => Application.OpenForms.Cast<Form>().First(f => f.GetType().Name == type));
+            return app.Dialog(type);
         }
 
-        // A MessageBox is answered through its buttons; its text is kept in a field.
         private string Answer(string button)
         {
-            Form box = Dialog("MessageBoxForm");
-            box.Invoke(new MethodInvoker(() => box.Controls.OfType<Button>().Single(b => b.Text == button).PerformClick()));
-            return (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+            return app.Answer(button);
         }
 
         private static long[] Numbers(string key)
