@@ -7,6 +7,7 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
 using CamCaliProgress;
+using Library;
 using ScannerUtility;
 using Stubs;
 using Xunit;
@@ -46,6 +47,47 @@ namespace Tests
                 Assert.True(app.WaitFor(() => intervals[i]() == reminder[1] && remaining[i]() == reminder[2]), "reminder " + (i + 1));
                 Assert.True(app.WaitFor(() => Find(home, bars[i]).Width == width), bars[i]);
             }
+        }
+
+        [Fact]
+        public void ACgaFaultPushIsShownOnHomeUntilItClears()
+        {
+            // Code 8 has no name in the CGA table, as 4-7, and is shown by its table entry.
+            MsgDll dll = (MsgDll)typeof(FormMain).GetField("SUMsgDLL", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(app.Form);
+            string shown = app.OnUi(() => app.Form.StringValue("")) + "\r\n";
+            string state = app.Form.Homestate, message = app.Form.message;
+            Action<byte> push = set =>
+            {
+                lock (dll.PacketReadFromScanner_Q)
+                {
+                    dll.PacketReadFromScanner_Q.Enqueue(new byte[] { 0x7E, 3, 2, 3, 4, 1, 0x85, 8, set });
+                }
+            };
+            push(1);
+            Assert.True(app.WaitFor(() => app.Form.Homestate == "Fault" && app.Form.message == shown));
+            push(0);
+            Assert.True(app.WaitFor(() => app.Form.Homestate == "Normal" && app.Form.message == ""));
+            app.OnUi(() =>
+            {
+                app.Form.Homestate = state;
+                app.Form.message = message;
+            });
+        }
+
+        [Fact]
+        public void SettingsReadFromTheScannerAreShownFromTheWindowsThread()
+        {
+            UserControlSettings settings = Screen<UserControlSettings>();
+            Control delay = app.OnUi(() => Find(settings, "textBoxTimeDelay"));
+            bool? offWindowThread = null;
+            app.OnUi(() =>
+            {
+                delay.Text = "";
+                delay.TextChanged += delegate { offWindowThread = app.Form.InvokeRequired; };
+                settings.ReadAllSettings();
+            });
+            Assert.True(app.WaitFor(() => offWindowThread != null));
+            Assert.False(offWindowThread);
         }
 
         [Fact]
@@ -198,16 +240,8 @@ namespace Tests
                 sw.WriteLine("1\tTX\t01\t03\t04\t07\t01\t40 2A 01 01 01 01");
             Assert.Equal("0", Scanner.Current.Value("mfrange"));
 
-            // Mono's file dialog opens on the desktop folder and stops with a message box where it is missing.
-            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
             app.ClickMenu("toolStripMenuItemUpdateConfig");
-            Form open = Dialog("DialogForm");
-            app.OnUi(() =>
-            {
-                Control[] all = Controls(open).ToArray();
-                all.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                all.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
-            });
+            app.ChooseFile(file, "Open");
             Assert.Equal(app.Form.StringValue("SM_SettingsComplete"), Answer("OK"));
             Assert.True(app.WaitFor(() => Scanner.Current.Value("mfrange") == "1" && app.Form.MultiFeedValue == 1));
             File.Delete(file);
