@@ -1054,7 +1054,8 @@ namespace Library
                 {
                     //Convert byte to ascii
                     retbuffer = new ASCIIEncoding();
-                    for (int i = 0; i < retBuffer.Length; i++)
+                    // The reply starts with its two byte-count bytes, so frames are looked for from 2 on.
+                    for (int i = 2; i < retBuffer.Length; i++)
                     {
                         if (retBuffer[i] == 0x7E)  //index is now where packet starts
                         {
