@@ -29,7 +29,7 @@ namespace ScannerUtility
             Dispose();
         }
 
-        // Both handlers are also called with nulls from the reader thread when the scanner panel
+        // Both handlers are also called with nulls from the packet handling when the scanner panel
         // starts or cancels.
         public void buttonStart_Click(object sender, EventArgs e)
         {

@@ -21,7 +21,7 @@ namespace ScannerUtility
             Controls.Add(listBoxPackets);
         }
 
-        // Called on the reader thread; the line is added on the form's own thread.
+        // Called as each packet is handled; the line is added on the form's own thread.
         public void AddItems(bool isResponse, byte[] packet)
         {
             string line = DateTime.Now.ToString("HH:mm:ss.fff") + (isResponse ? "  <-  " : "  ->  ")
