@@ -102,7 +102,9 @@ namespace Tests
             });
             Click(settings, "buttonSave");
             Assert.Equal(app.Form.StringValue("SM_Save"), Answer("OK"));
-            // Another edit undone by Restore at once, before the replies are in, keeps what was saved.
+            // Another edit undone by Restore once the save is done, before the replies are in, keeps what
+            // was saved. The box's OK can be handled in its last loop, before the save itself has run.
+            Assert.True(app.WaitFor(() => !Find(settings, "buttonSave").Enabled));
             Assert.Equal("0:45 4", app.OnUi(() =>
             {
                 ComboBox f1 = (ComboBox)Find(settings, "comboBoxF1");
