@@ -116,9 +116,9 @@ namespace Stubs
             }
         }
 
-        // What the driver stand-ins write. A frame to HOST is the driver's own: they keep the image
-        // offsets it carries behind its first byte and answer it as an accepted write. The rest
-        // goes to the scanner.
+        // What the driver stand-ins write. A frame to the PC (ePC) is the driver's own: they keep
+        // the image offsets it carries behind its first byte and answer it as an accepted write.
+        // The rest goes to the scanner.
         public void DriverWrite(byte[] frame)
         {
             if (frame[1] != 3)

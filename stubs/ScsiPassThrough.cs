@@ -1,4 +1,4 @@
-// Stands in for the SCSI pass-through layer: one host adapter, the scanner stand-in at the state's adapter and target id; frames to HOST are the driver's own.
+// Stands in for the SCSI pass-through layer: one host adapter, the scanner stand-in at the state's adapter and target id; frames to the PC (ePC) are the driver's own.
 namespace Stubs
 {
     public static class ScsiPassThrough

@@ -1,4 +1,4 @@
-// Stands in for the scanner's USB driver: takes the frames to HOST itself and hands the rest to the scanner stand-in when its state puts it on the USB bus.
+// Stands in for the scanner's USB driver: takes the frames to the PC (ePC) itself and hands the rest to the scanner stand-in when its state puts it on the USB bus.
 using System;
 
 namespace Stubs

@@ -17,14 +17,7 @@ namespace Library
         eMachine_Controller = 0X01,
         eCGA = 0X02,
         ePC = 0X03,
-        ePC_Diagnostic = 0X04,
-        USDPLATFORM = eMachine_Controller,
-        CONTROL_SOURCE = eMachine_Controller,
-        MONO_OUT_PORT = eMachine_Controller,
-        SOURCE = eMachine_Controller,
-        USDCG = eCGA,
-        DATA_SOURCE = eCGA,
-        HOST = ePC
+        ePC_Diagnostic = 0X04
     }
 
     public enum CMD_TYPE
@@ -43,14 +36,6 @@ namespace Library
         eDiag_Std = 0X04,
         eDiag_Push_CMD = 0X05,
         eDiag_Push_Status = 0X06,
-        US_COMMON = eStandard,
-        BASE_PROTOCOL = eStandard,
-        US_PUSH = ePush_CMD,
-        PRIMARY_PROTOCOL = ePush_CMD,
-        US_DERIV = eDiag_Std,
-        SECONDARY_PROTOCOL = eDiag_Std,
-        COLOR_PROTOCOL = eDiag_Std,
-        APPLICATION = eDiag_Std,
         USB_PRINTER_PROTOCOL = 0X07
     }
 

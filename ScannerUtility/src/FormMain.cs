@@ -403,7 +403,7 @@ namespace ScannerUtility
             toolStripMenuItemUpdateConfig.Visible = true;
 
            
-            SUMsgDLL.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_PUSH, (byte)0x05, (byte)0x01);
+            SUMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.ePush_CMD, (byte)0x05, (byte)0x01);
                                      
             theScannerDetailDialog = new FormScannerDetails(this, SUMsgDLL);
 
@@ -438,7 +438,7 @@ namespace ScannerUtility
 
         public void WakeUpScanner()
         {
-            SUMsgDLL.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_PUSH, (byte)0x05, (byte)0x01);
+            SUMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.ePush_CMD, (byte)0x05, (byte)0x01);
         }
 
         private void SendMessagesForScannerLogs()
@@ -452,26 +452,26 @@ namespace ScannerUtility
             {
                 writeData[0] = 0x00;
                 writeData[1] = 0x01;
-                SUMsgDLL.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_DERIV, (byte)0x31, writeData);
+                SUMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.eDiag_Std, (byte)0x31, writeData);
 
                 writeData[0] = 0x00;
                 writeData[1] = 0x03;
-                SUMsgDLL.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_DERIV, (byte)0x31, writeData);
+                SUMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.eDiag_Std, (byte)0x31, writeData);
 
                 writeData[0] = 0x01;
                 writeData[1] = 0x01;
-                SUMsgDLL.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_DERIV, (byte)0x2D, writeData);
+                SUMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.eDiag_Std, (byte)0x2D, writeData);
             }
 
             writeData[0] = 0x01;
             writeData[1] = 0x01;
-            SUMsgDLL.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_DERIV, (byte)0x1F, writeData);
+            SUMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.eDiag_Std, (byte)0x1F, writeData);
 
             theUserControlSettings.ReadAllSettings();
 
-            SUMsgDLL.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_COMMON, (byte)0x05);
+            SUMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.eStandard, (byte)0x05);
 
-            SUMsgDLL.SendPacket(SOURCE_DEST.USDCG, PROTOCOL.US_COMMON, (byte)0x85);
+            SUMsgDLL.SendPacket(SOURCE_DEST.eCGA, PROTOCOL.eStandard, (byte)0x85);
 
 
 
@@ -505,7 +505,7 @@ namespace ScannerUtility
             CommParam[1] = CalDataTable;
             CommParam[2] = (byte)index;
 
-            SUMsgDLL.SendPacket(SOURCE_DEST.USDCG, PROTOCOL.US_COMMON, (byte)0x97, CommParam);
+            SUMsgDLL.SendPacket(SOURCE_DEST.eCGA, PROTOCOL.eStandard, (byte)0x97, CommParam);
         }
         public void ParseErrorForCamCaliReply(byte[] calidata, int resultIndex, byte CameraType)
         {
@@ -910,7 +910,7 @@ namespace ScannerUtility
                             calearData[2] = 0x12;
                             calearData[3] = packet[9];
                             Array.Copy(packet, 11, calearData, 4, 17);
-                            SUMsgDLL.SendPacket(SOURCE_DEST.USDCG, PROTOCOL.US_PUSH, (byte)0x02, calearData);
+                            SUMsgDLL.SendPacket(SOURCE_DEST.eCGA, PROTOCOL.ePush_CMD, (byte)0x02, calearData);
                             if (packet[9] == packet[10])
                             {
                                 byte[] ccalearData = new byte[4];
@@ -918,7 +918,7 @@ namespace ScannerUtility
                                 ccalearData[1] = 0x05;
                                 ccalearData[2] = 1;
                                 ccalearData[3] = packet[10];
-                                SUMsgDLL.SendPacket(SOURCE_DEST.USDCG, PROTOCOL.US_PUSH, (byte)0x02, ccalearData);
+                                SUMsgDLL.SendPacket(SOURCE_DEST.eCGA, PROTOCOL.ePush_CMD, (byte)0x02, ccalearData);
                             }
                         }
                     }
@@ -1194,8 +1194,8 @@ namespace ScannerUtility
                     case 0x05:
                         if (packet[6] == 0x89 && packet.Length == 10)
                         {
-                            SUMsgDLL.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_COMMON, (byte)0x06, (byte)0x01);
-                            SUMsgDLL.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_DERIV, (byte)0x37, (byte)0x01);
+                            SUMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.eStandard, (byte)0x06, (byte)0x01);
+                            SUMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.eDiag_Std, (byte)0x37, (byte)0x01);
                             Temp2 = StringValue("SM_ModelFail");
                             Temp1 = StringValue("SM_ModelSuccess") + "\n" + StringValue("SM_ModelSuccess1") + "\n" + StringValue("SM_LDR_Close");
                             msg = StringValue("STR_NOU");
@@ -1265,7 +1265,7 @@ namespace ScannerUtility
             byte[] writeData = new byte[2];
             writeData[0] = 0x03;
             writeData[1] = 0x00;
-            SUMsgDLL.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_DERIV, (byte)0x00, writeData);
+            SUMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.eDiag_Std, (byte)0x00, writeData);
 
         }
         private void Separate_PushCmd(byte[] packet)
@@ -1389,19 +1389,19 @@ namespace ScannerUtility
                         if (packet[packet.Length - 3] == 1)
                         {
                             Data[1] = 0x03;
-                            SUMsgDLL.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_DERIV, (byte)0x2D, Data);
+                            SUMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.eDiag_Std, (byte)0x2D, Data);
                         }
                         else if (packet[packet.Length - 3] == 2)
                         {
                             Data[1] = 0x04;
-                            SUMsgDLL.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_DERIV, (byte)0x2D, Data);
+                            SUMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.eDiag_Std, (byte)0x2D, Data);
                         }
                         else
                         {
                             Data[1] = 0x03;
-                            SUMsgDLL.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_DERIV, (byte)0x2D, Data);
+                            SUMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.eDiag_Std, (byte)0x2D, Data);
                             Data[1] = 0x04;
-                            SUMsgDLL.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_DERIV, (byte)0x2D, Data);
+                            SUMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.eDiag_Std, (byte)0x2D, Data);
                         }
                         theUserControlMaintenance.ReadCalibrationData();
                     }
@@ -2005,12 +2005,12 @@ namespace ScannerUtility
 
                         if (((PayLoad[3] & 0x01) == 0x01) && (bFirstScannerStatus == true))
                         {
-                            SUMsgDLL.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_COMMON, (byte)0x07);
+                            SUMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.eStandard, (byte)0x07);
                         }
 
                         if (((PayLoad[3] & 0x02) == 0x02) && (bFirstScannerStatus == true))
                         {
-                            SUMsgDLL.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_COMMON, (byte)0x04);
+                            SUMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.eStandard, (byte)0x04);
                         }
                         bFirstScannerStatus = false;
 
@@ -2136,7 +2136,7 @@ namespace ScannerUtility
 
                             if (PayLoad[1] == 0x85)
                             {
-                                SUMsgDLL.SendPacket(SOURCE_DEST.USDCG, PROTOCOL.US_COMMON, (byte)0x8A);
+                                SUMsgDLL.SendPacket(SOURCE_DEST.eCGA, PROTOCOL.eStandard, (byte)0x8A);
                             }
 
                             break;
@@ -2206,11 +2206,11 @@ namespace ScannerUtility
 
                         if ((PayLoad[2] & 0x01) == 0x01 && bFirstCGAStatus == true)
                         {
-                            SUMsgDLL.SendPacket(SOURCE_DEST.USDCG, PROTOCOL.US_COMMON, (byte)0x8A);
+                            SUMsgDLL.SendPacket(SOURCE_DEST.eCGA, PROTOCOL.eStandard, (byte)0x8A);
                         }
                         if ((PayLoad[2] & 0x02) == 0x02 && bFirstCGAStatus == true)
                         {
-                            SUMsgDLL.SendPacket(SOURCE_DEST.USDCG, PROTOCOL.US_COMMON, (byte)0x84);
+                            SUMsgDLL.SendPacket(SOURCE_DEST.eCGA, PROTOCOL.eStandard, (byte)0x84);
                         }
                         bFirstCGAStatus = false;
 
@@ -2309,30 +2309,30 @@ namespace ScannerUtility
             tbyte[1] = EnableOrDisable;
 
             tbyte[0] = 0x00;
-            SUMsgDLL.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_COMMON, (byte)0x00, tbyte);
+            SUMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.eStandard, (byte)0x00, tbyte);
 
             tbyte[0] = 0x02;
-            SUMsgDLL.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_COMMON, (byte)0x00, tbyte);
+            SUMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.eStandard, (byte)0x00, tbyte);
 
             tbyte[0] = 0x05;
-            SUMsgDLL.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_COMMON, (byte)0x00, tbyte);
+            SUMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.eStandard, (byte)0x00, tbyte);
 
             tbyte[0] = 0x03;
-            SUMsgDLL.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_DERIV, (byte)0x00, tbyte);
+            SUMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.eDiag_Std, (byte)0x00, tbyte);
 
             tbyte[0] = 0x80;
-            SUMsgDLL.SendPacket(SOURCE_DEST.USDCG, PROTOCOL.US_COMMON, (byte)0x80, tbyte);
+            SUMsgDLL.SendPacket(SOURCE_DEST.eCGA, PROTOCOL.eStandard, (byte)0x80, tbyte);
 
             tbyte[0] = 0x85;
-            SUMsgDLL.SendPacket(SOURCE_DEST.USDCG, PROTOCOL.US_COMMON, (byte)0x80, tbyte);
+            SUMsgDLL.SendPacket(SOURCE_DEST.eCGA, PROTOCOL.eStandard, (byte)0x80, tbyte);
 
             tbyte[0] = 0x82;
-            SUMsgDLL.SendPacket(SOURCE_DEST.USDCG, PROTOCOL.US_COMMON, (byte)0x80, tbyte);
+            SUMsgDLL.SendPacket(SOURCE_DEST.eCGA, PROTOCOL.eStandard, (byte)0x80, tbyte);
 
        
             // Query for any events -------------------------------------      
-            SUMsgDLL.SendPacket(SOURCE_DEST.USDCG, PROTOCOL.US_COMMON, (byte)0x8A);
-            SUMsgDLL.SendPacket(SOURCE_DEST.USDCG, PROTOCOL.US_COMMON, (byte)0x07);
+            SUMsgDLL.SendPacket(SOURCE_DEST.eCGA, PROTOCOL.eStandard, (byte)0x8A);
+            SUMsgDLL.SendPacket(SOURCE_DEST.eCGA, PROTOCOL.eStandard, (byte)0x07);
 
         }
 
@@ -2855,51 +2855,51 @@ namespace ScannerUtility
 
         private void ReadScannerDetailVersions()
         {
-            SUMsgDLL.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_COMMON, (byte)0x06, (byte)0x01);
-            SUMsgDLL.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_COMMON, (byte)0x06, (byte)0x02);
-            SUMsgDLL.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_COMMON, (byte)0x06, (byte)0x03);
-            SUMsgDLL.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_COMMON, (byte)0x06, (byte)0x06);
-            SUMsgDLL.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_COMMON, (byte)0x06, (byte)0x07);
-            SUMsgDLL.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_COMMON, (byte)0x06, (byte)0x08);
-            SUMsgDLL.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_COMMON, (byte)0x06, (byte)0x09);
-            SUMsgDLL.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_COMMON, (byte)0x06, (byte)0x05);
-            SUMsgDLL.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_COMMON, (byte)0x06, (byte)0x04);
-            SUMsgDLL.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_COMMON, (byte)0x06, (byte)0x0a);
-            SUMsgDLL.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_COMMON, (byte)0x06, (byte)0x0b);
-            SUMsgDLL.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_COMMON, (byte)0x06, (byte)0x0c);
-            SUMsgDLL.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_COMMON, (byte)0x06, (byte)0x0d);
+            SUMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.eStandard, (byte)0x06, (byte)0x01);
+            SUMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.eStandard, (byte)0x06, (byte)0x02);
+            SUMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.eStandard, (byte)0x06, (byte)0x03);
+            SUMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.eStandard, (byte)0x06, (byte)0x06);
+            SUMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.eStandard, (byte)0x06, (byte)0x07);
+            SUMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.eStandard, (byte)0x06, (byte)0x08);
+            SUMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.eStandard, (byte)0x06, (byte)0x09);
+            SUMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.eStandard, (byte)0x06, (byte)0x05);
+            SUMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.eStandard, (byte)0x06, (byte)0x04);
+            SUMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.eStandard, (byte)0x06, (byte)0x0a);
+            SUMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.eStandard, (byte)0x06, (byte)0x0b);
+            SUMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.eStandard, (byte)0x06, (byte)0x0c);
+            SUMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.eStandard, (byte)0x06, (byte)0x0d);
 
 
-            SUMsgDLL.SendPacket(SOURCE_DEST.USDCG, PROTOCOL.US_COMMON, (byte)0x86, (byte)0x01);
-            SUMsgDLL.SendPacket(SOURCE_DEST.USDCG, PROTOCOL.US_COMMON, (byte)0x86, (byte)0x02);
-            SUMsgDLL.SendPacket(SOURCE_DEST.USDCG, PROTOCOL.US_COMMON, (byte)0x86, (byte)0x03);
-            SUMsgDLL.SendPacket(SOURCE_DEST.USDCG, PROTOCOL.US_COMMON, (byte)0x86, (byte)0x04);
-            SUMsgDLL.SendPacket(SOURCE_DEST.USDCG, PROTOCOL.US_COMMON, (byte)0x86, (byte)0x05);
-            SUMsgDLL.SendPacket(SOURCE_DEST.USDCG, PROTOCOL.US_COMMON, (byte)0x86, (byte)0x06);
-            SUMsgDLL.SendPacket(SOURCE_DEST.USDCG, PROTOCOL.US_COMMON, (byte)0x86, (byte)0x07);
+            SUMsgDLL.SendPacket(SOURCE_DEST.eCGA, PROTOCOL.eStandard, (byte)0x86, (byte)0x01);
+            SUMsgDLL.SendPacket(SOURCE_DEST.eCGA, PROTOCOL.eStandard, (byte)0x86, (byte)0x02);
+            SUMsgDLL.SendPacket(SOURCE_DEST.eCGA, PROTOCOL.eStandard, (byte)0x86, (byte)0x03);
+            SUMsgDLL.SendPacket(SOURCE_DEST.eCGA, PROTOCOL.eStandard, (byte)0x86, (byte)0x04);
+            SUMsgDLL.SendPacket(SOURCE_DEST.eCGA, PROTOCOL.eStandard, (byte)0x86, (byte)0x05);
+            SUMsgDLL.SendPacket(SOURCE_DEST.eCGA, PROTOCOL.eStandard, (byte)0x86, (byte)0x06);
+            SUMsgDLL.SendPacket(SOURCE_DEST.eCGA, PROTOCOL.eStandard, (byte)0x86, (byte)0x07);
 
 
             byte[] SensorAppBoard = new byte[4] { 0x01, 0x00, 0x00, 0x83 };
-            SUMsgDLL.SendPacket(SOURCE_DEST.USDCG, PROTOCOL.US_COMMON, (byte)0x99, SensorAppBoard);
+            SUMsgDLL.SendPacket(SOURCE_DEST.eCGA, PROTOCOL.eStandard, (byte)0x99, SensorAppBoard);
             byte[] CMOSBoard = new byte[4] { 0x02, 0x00, 0x00, 0x83 };
-            SUMsgDLL.SendPacket(SOURCE_DEST.USDCG, PROTOCOL.US_COMMON, (byte)0x99, CMOSBoard);
+            SUMsgDLL.SendPacket(SOURCE_DEST.eCGA, PROTOCOL.eStandard, (byte)0x99, CMOSBoard);
             OpenCameraICCProfile(0x01);
             OpenCameraICCProfile(0x02);
-            SUMsgDLL.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_DERIV, (byte)0x37, (byte)0x01);
+            SUMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.eDiag_Std, (byte)0x37, (byte)0x01);
         }
 
         private void OpenCameraICCProfile(byte whichCamera)
         {
             byte[] tempByte = new byte[2] { whichCamera, 0x01 };
 
-            SUMsgDLL.SendPacket(SOURCE_DEST.USDCG, PROTOCOL.US_COMMON, (byte)0x9A, tempByte);
+            SUMsgDLL.SendPacket(SOURCE_DEST.eCGA, PROTOCOL.eStandard, (byte)0x9A, tempByte);
         }
 
         private void ReadCameraICCProfile(byte whichCamera)
         {
             byte[] tempByte = new byte[2] { whichCamera, 0x02 };
 
-            SUMsgDLL.SendPacket(SOURCE_DEST.USDCG, PROTOCOL.US_COMMON, (byte)0x9A, tempByte);
+            SUMsgDLL.SendPacket(SOURCE_DEST.eCGA, PROTOCOL.eStandard, (byte)0x9A, tempByte);
         }
 
         // panelBase_Paint: Event handler function for base Paint...
@@ -3300,7 +3300,7 @@ namespace ScannerUtility
             timer1.Interval = 5000;
             if (monitor == false)
             {
-                SUMsgDLL.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_PUSH, (byte)0x05, (byte)0x01);
+                SUMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.ePush_CMD, (byte)0x05, (byte)0x01);
                 SendMessagesForScannerLogs();
             }
             else

@@ -1070,7 +1070,7 @@ namespace ScannerUtility
             cData[0] = 0x01;
             cData[1] = p;
             cData[2] = 0x02;
-            theMsgDll.SendPacket(SOURCE_DEST.SOURCE, PROTOCOL.APPLICATION, (byte)CMD_ICD_APP.WRITE_USER_PREFERENCE, cData);
+            theMsgDll.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.eDiag_Std, (byte)CMD_ICD_APP.WRITE_USER_PREFERENCE, cData);
         }
 
         /// <summary>

@@ -1142,8 +1142,8 @@ namespace ScannerUtility
             dataBytes[1] = subCommand;
             // Packet body: destination 1, subcommand 1, then the sequence value.
             dataBytes[2] = (byte)cameracommand2;
-            theMsgDll.SendPacket(SOURCE_DEST.CONTROL_SOURCE,
-                                      PROTOCOL.SECONDARY_PROTOCOL,
+            theMsgDll.SendPacket(SOURCE_DEST.eMachine_Controller,
+                                      PROTOCOL.eDiag_Std,
                                       (byte)CmdId_Scanner.CAMERA_CAL,
                                       dataBytes);
         }
@@ -1216,7 +1216,7 @@ public string GetString(int Temp)
                 dataBytes[15] = 0x20;
                 dataBytes[17] = 0x20;
                 dataBytes[19] = 0x20;
-                theMsgDll.SendPacket(SOURCE_DEST.DATA_SOURCE, PROTOCOL.PRIMARY_PROTOCOL,
+                theMsgDll.SendPacket(SOURCE_DEST.eCGA, PROTOCOL.ePush_CMD,
                               2, dataBytes);
 
             }
@@ -1237,8 +1237,8 @@ public string GetString(int Temp)
             dataBytes[1] = cmID;
             dataBytes[2] = subcmd;
 
-            theMsgDll.SendPacket(SOURCE_DEST.DATA_SOURCE,
-                                 PROTOCOL.PRIMARY_PROTOCOL,
+            theMsgDll.SendPacket(SOURCE_DEST.eCGA,
+                                 PROTOCOL.ePush_CMD,
                                  cmID,
                                  dataBytes);
 
@@ -1312,8 +1312,8 @@ public string GetString(int Temp)
 
                 //Send CameraCalibrate message [ 0=Front, 1=Back; 1; index; msb; lsb ; generatewa;lut ]
                 dataBytes = new byte[7] { camera, calCmd, calIndex, LineSynchMSB, LineSynchLSB, GenerateWA, LUTvalue };
-                theMsgDll.SendPacket(SOURCE_DEST.DATA_SOURCE,
-                                          PROTOCOL.PRIMARY_PROTOCOL,
+                theMsgDll.SendPacket(SOURCE_DEST.eCGA,
+                                          PROTOCOL.ePush_CMD,
                                           (byte)CmdId_ScannerToController.CAMERA_CALI_RESP,
                                           dataBytes);
 
@@ -1340,8 +1340,8 @@ public string GetString(int Temp)
             // The cancel packet has the same layout as CalibrateCamera's, with command 0 and index
             // 1. The other fields still hold the last row sent.
             dataBytes = new byte[7] { whichCamera, calCmd, calIndex, LineSynchMSB, LineSynchLSB, GenerateWA, LUTvalue };
-            theMsgDll.SendPacket(SOURCE_DEST.DATA_SOURCE,
-                                      PROTOCOL.PRIMARY_PROTOCOL,
+            theMsgDll.SendPacket(SOURCE_DEST.eCGA,
+                                      PROTOCOL.ePush_CMD,
                                      (byte)CmdId_ScannerToController.CAMERA_CALI_RESP,
                                       dataBytes);
            
@@ -1474,8 +1474,8 @@ public string GetString(int Temp)
             {
                 dataBytes[2] = (byte)i;
 
-                theMsgDll.SendPacket(SOURCE_DEST.DATA_SOURCE,
-                 PROTOCOL.BASE_PROTOCOL,
+                theMsgDll.SendPacket(SOURCE_DEST.eCGA,
+                 PROTOCOL.eStandard,
                 (byte)CmdId_ScannerToController.CAMERA_CALI_REQUEST_RSP,
                  dataBytes);
             }
@@ -1496,8 +1496,8 @@ public string GetString(int Temp)
             dataBytes[1] = CalDataTable;
             dataBytes[2] = (byte)index;
 
-            theMsgDll.SendPacket(SOURCE_DEST.DATA_SOURCE,
-             PROTOCOL.BASE_PROTOCOL,
+            theMsgDll.SendPacket(SOURCE_DEST.eCGA,
+             PROTOCOL.eStandard,
             (byte)CmdId_ScannerToController.CAMERA_CALI_REQUEST_RSP,
              dataBytes);
         }
@@ -2074,8 +2074,8 @@ public string GetString(int Temp)
             // CARD cage addr, subaddr
             dataBytes = new byte[2] { 0, 1 };
 
-            theMsgDll.SendPacket(SOURCE_DEST.CONTROL_SOURCE,
-                                      PROTOCOL.SECONDARY_PROTOCOL,
+            theMsgDll.SendPacket(SOURCE_DEST.eMachine_Controller,
+                                      PROTOCOL.eDiag_Std,
                                       (byte)CmdId_Scanner.DYNAMIC,
                                       dataBytes);
         }
@@ -2093,8 +2093,8 @@ public string GetString(int Temp)
             dataBytes = new byte[3] { source_Dest, subCmd, size };
 
             //SkimmerRoller
-            theMsgDll.SendPacket(SOURCE_DEST.CONTROL_SOURCE,
-                                      PROTOCOL.SECONDARY_PROTOCOL,
+            theMsgDll.SendPacket(SOURCE_DEST.eMachine_Controller,
+                                      PROTOCOL.eDiag_Std,
                                       (byte)CmdId_Scanner.MAINTENANCE_REMINDER,
                                       dataBytes);
 
@@ -2102,8 +2102,8 @@ public string GetString(int Temp)
             subCmd = (byte)ScannerMaintenanceReminders._TRANSPORT_SEPARATOR_ROLLER;
             dataBytes = new byte[3] { source_Dest, subCmd, size };
 
-            theMsgDll.SendPacket(SOURCE_DEST.CONTROL_SOURCE,
-                                      PROTOCOL.SECONDARY_PROTOCOL,
+            theMsgDll.SendPacket(SOURCE_DEST.eMachine_Controller,
+                                      PROTOCOL.eDiag_Std,
                                       (byte)CmdId_Scanner.MAINTENANCE_REMINDER,
                                       dataBytes);
 
@@ -2112,8 +2112,8 @@ public string GetString(int Temp)
             subCmd = (byte)ScannerMaintenanceReminders._OPTICS;
             dataBytes = new byte[3] { source_Dest, subCmd, size };
 
-            theMsgDll.SendPacket(SOURCE_DEST.CONTROL_SOURCE,
-                                      PROTOCOL.SECONDARY_PROTOCOL,
+            theMsgDll.SendPacket(SOURCE_DEST.eMachine_Controller,
+                                      PROTOCOL.eDiag_Std,
                                       (byte)CmdId_Scanner.MAINTENANCE_REMINDER,
                                       dataBytes);
 
@@ -2121,8 +2121,8 @@ public string GetString(int Temp)
             subCmd = (byte)ScannerMaintenanceReminders._REPLACE_SKIMMER_ROLLER;
             dataBytes = new byte[3] { source_Dest, subCmd, size };
 
-            theMsgDll.SendPacket(SOURCE_DEST.CONTROL_SOURCE,
-                                      PROTOCOL.SECONDARY_PROTOCOL,
+            theMsgDll.SendPacket(SOURCE_DEST.eMachine_Controller,
+                                      PROTOCOL.eDiag_Std,
                                       (byte)CmdId_Scanner.MAINTENANCE_REMINDER,
                                       dataBytes);
 
@@ -2130,8 +2130,8 @@ public string GetString(int Temp)
             subCmd = (byte)ScannerMaintenanceReminders._FRONT_INK_CARTRIDGE_STATUS;
             dataBytes = new byte[3] { source_Dest, subCmd, size };
 
-            theMsgDll.SendPacket(SOURCE_DEST.CONTROL_SOURCE,
-                                      PROTOCOL.SECONDARY_PROTOCOL,
+            theMsgDll.SendPacket(SOURCE_DEST.eMachine_Controller,
+                                      PROTOCOL.eDiag_Std,
                                       (byte)CmdId_Scanner.MAINTENANCE_REMINDER,
                                       dataBytes);
 
@@ -2139,8 +2139,8 @@ public string GetString(int Temp)
             subCmd = (byte)ScannerMaintenanceReminders._BACK_INK_CARTRIDGE_STATUS;
             dataBytes = new byte[3] { source_Dest, subCmd, size };
 
-            theMsgDll.SendPacket(SOURCE_DEST.CONTROL_SOURCE,
-                              PROTOCOL.SECONDARY_PROTOCOL,
+            theMsgDll.SendPacket(SOURCE_DEST.eMachine_Controller,
+                              PROTOCOL.eDiag_Std,
                               (byte)CmdId_Scanner.MAINTENANCE_REMINDER,
                               dataBytes);
 
@@ -2148,16 +2148,16 @@ public string GetString(int Temp)
             subCmd = (byte)ScannerMaintenanceReminders._FRONT_CAMERA_CALIBRATION;
             dataBytes = new byte[3] { source_Dest, subCmd, size };
 
-            theMsgDll.SendPacket(SOURCE_DEST.CONTROL_SOURCE,
-                              PROTOCOL.SECONDARY_PROTOCOL,
+            theMsgDll.SendPacket(SOURCE_DEST.eMachine_Controller,
+                              PROTOCOL.eDiag_Std,
                               (byte)CmdId_Scanner.MAINTENANCE_REMINDER,
                               dataBytes);
             ////BackCalibration
             subCmd = (byte)ScannerMaintenanceReminders._BACK_CAMERA_CALIBRATION;
             dataBytes = new byte[3] { source_Dest, subCmd, size };
 
-            theMsgDll.SendPacket(SOURCE_DEST.CONTROL_SOURCE,
-                              PROTOCOL.SECONDARY_PROTOCOL,
+            theMsgDll.SendPacket(SOURCE_DEST.eMachine_Controller,
+                              PROTOCOL.eDiag_Std,
                               (byte)CmdId_Scanner.MAINTENANCE_REMINDER,
                               dataBytes);
 
@@ -2322,8 +2322,8 @@ public string GetString(int Temp)
             dataBytes[7] = (byte)((data & 0x0000FF00) >> 8);
             dataBytes[8] = (byte)((data & 0x000000FF) >> 0);
 
-            theMsgDll.SendPacket(SOURCE_DEST.CONTROL_SOURCE,
-                                      PROTOCOL.SECONDARY_PROTOCOL,
+            theMsgDll.SendPacket(SOURCE_DEST.eMachine_Controller,
+                                      PROTOCOL.eDiag_Std,
                                       (byte)CmdId_Scanner.SET_MAINTENANCE_REMINDER,
                                       dataBytes);
 
@@ -2343,8 +2343,8 @@ public string GetString(int Temp)
             dataBytes[7] = (byte)((data & 0x0000FF00) >> 8);
             dataBytes[8] = (byte)((data & 0x000000FF) >> 0);
 
-            theMsgDll.SendPacket(SOURCE_DEST.CONTROL_SOURCE,
-                                      PROTOCOL.SECONDARY_PROTOCOL,
+            theMsgDll.SendPacket(SOURCE_DEST.eMachine_Controller,
+                                      PROTOCOL.eDiag_Std,
                                       (byte)CmdId_Scanner.SET_MAINTENANCE_REMINDER,
                                       dataBytes);
 
@@ -2366,8 +2366,8 @@ public string GetString(int Temp)
             dataBytes[7] = (byte)((data & 0x0000FF00) >> 8);
             dataBytes[8] = (byte)((data & 0x000000FF) >> 0);
 
-            theMsgDll.SendPacket(SOURCE_DEST.CONTROL_SOURCE,
-                                      PROTOCOL.SECONDARY_PROTOCOL,
+            theMsgDll.SendPacket(SOURCE_DEST.eMachine_Controller,
+                                      PROTOCOL.eDiag_Std,
                                       (byte)CmdId_Scanner.SET_MAINTENANCE_REMINDER,
                                       dataBytes);
 
@@ -2388,8 +2388,8 @@ public string GetString(int Temp)
             dataBytes[7] = (byte)((data & 0x0000FF00) >> 8);
             dataBytes[8] = (byte)((data & 0x000000FF) >> 0);
 
-            theMsgDll.SendPacket(SOURCE_DEST.CONTROL_SOURCE,
-                                      PROTOCOL.SECONDARY_PROTOCOL,
+            theMsgDll.SendPacket(SOURCE_DEST.eMachine_Controller,
+                                      PROTOCOL.eDiag_Std,
                                       (byte)CmdId_Scanner.SET_MAINTENANCE_REMINDER,
                                       dataBytes);
             // Taking the snapshot last makes the just-saved values the new baseline and disables

@@ -327,8 +327,8 @@ namespace ScannerUtility
             myPacketData[0] = 0x01;
             myPacketData[1] = 0x01;
 
-            _theMsgDLL.SendPacket(SOURCE_DEST.MONO_OUT_PORT,
-                                  PROTOCOL.COLOR_PROTOCOL,
+            _theMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller,
+                                  PROTOCOL.eDiag_Std,
                                   (byte)ScannerCommand.GetCustomFunctionKeys,
                                   myPacketData);
 
@@ -337,8 +337,8 @@ namespace ScannerUtility
             ImageSizeOffsetCommand[0] = 0x00;
             ImageSizeOffsetCommand[1] = 0x01;
             ImageSizeOffsetCommand[2] = 0x01;
-            _theMsgDLL.SendPacket(SOURCE_DEST.MONO_OUT_PORT,
-                                  PROTOCOL.COLOR_PROTOCOL,
+            _theMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller,
+                                  PROTOCOL.eDiag_Std,
                                   (byte)ScannerCommand.GetImageSizeOffset,
                                   ImageSizeOffsetCommand);
 
@@ -346,32 +346,32 @@ namespace ScannerUtility
             ImageSizeOffsetCommand[0] = 0x00;
             ImageSizeOffsetCommand[1] = 0x02;
             ImageSizeOffsetCommand[2] = 0x01;
-            _theMsgDLL.SendPacket(SOURCE_DEST.MONO_OUT_PORT,
-                                  PROTOCOL.COLOR_PROTOCOL,
+            _theMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller,
+                                  PROTOCOL.eDiag_Std,
                                   (byte)ScannerCommand.GetImageSizeOffset,
                                   ImageSizeOffsetCommand);
 
             myPacketData[0] = 0x00;
             myPacketData[1] = 0x01;
 
-            _theMsgDLL.SendPacket(SOURCE_DEST.MONO_OUT_PORT,
-                                  PROTOCOL.COLOR_PROTOCOL,
+            _theMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller,
+                                  PROTOCOL.eDiag_Std,
                                   (byte)ScannerCommand.GetEnergyStar,
                                   myPacketData);
 
             myPacketData[0] = 0x00;
             myPacketData[1] = 0x01;
 
-            _theMsgDLL.SendPacket(SOURCE_DEST.MONO_OUT_PORT,
-                                  PROTOCOL.COLOR_PROTOCOL,
+            _theMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller,
+                                  PROTOCOL.eDiag_Std,
                                   (byte)ScannerCommand.GetAudioSettings,
                                   myPacketData);
 
             myPacketData[0] = 0x00;
             myPacketData[1] = 0x01;
 
-            _theMsgDLL.SendPacket(SOURCE_DEST.MONO_OUT_PORT,
-                                  PROTOCOL.COLOR_PROTOCOL,
+            _theMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller,
+                                  PROTOCOL.eDiag_Std,
                                   (byte)ScannerCommand.GetMFDetectionRange,
                                   myPacketData);
 
@@ -709,8 +709,8 @@ namespace ScannerUtility
             myPacketData[2] = 0x01;
             myPacketData[3] = MFDetectionRange;
 
-            _theMsgDLL.SendPacket(SOURCE_DEST.MONO_OUT_PORT,
-                                       PROTOCOL.COLOR_PROTOCOL,
+            _theMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller,
+                                       PROTOCOL.eDiag_Std,
                                        (byte)ScannerCommand.SetMFDetectionRange,
                                        myPacketData);
         }
@@ -736,8 +736,8 @@ namespace ScannerUtility
             myPacketData[3] = 0x01;
             myPacketData[4] = F1key;
 			
-            _theMsgDLL.SendPacket(SOURCE_DEST.MONO_OUT_PORT,
-                                       PROTOCOL.COLOR_PROTOCOL,
+            _theMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller,
+                                       PROTOCOL.eDiag_Std,
                                        (byte)ScannerCommand.SetCustomFunctionKeys,
                                        myPacketData);
 
@@ -754,8 +754,8 @@ namespace ScannerUtility
             myPacketData[3] = 0x01;
             myPacketData[4] = F2key;
  
-            _theMsgDLL.SendPacket(SOURCE_DEST.MONO_OUT_PORT,
-                                       PROTOCOL.COLOR_PROTOCOL,
+            _theMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller,
+                                       PROTOCOL.eDiag_Std,
                                        (byte)ScannerCommand.SetCustomFunctionKeys,
                                        myPacketData);
         }
@@ -779,8 +779,8 @@ namespace ScannerUtility
             myPacketData[2] = 0x02;
             myPacketData[3] = zeroCharSlash; //0 = Zero (Normal), 1 = Zero (Slash), 2 = none, 3 = not available
             myPacketData[4] = indexSettingReversedPrint; //1 = "Front", 2 = "Back", 0 = "None"
-            _theMsgDLL.SendPacket(SOURCE_DEST.MONO_OUT_PORT,
-                                       PROTOCOL.COLOR_PROTOCOL,
+            _theMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller,
+                                       PROTOCOL.eDiag_Std,
                                        (byte)ScannerCommand.SetImprinter,
                                        myPacketData);
             
@@ -856,8 +856,8 @@ namespace ScannerUtility
             // value.
             myPacketData[5] = (byte)SleepTime;
 
-            _theMsgDLL.SendPacket(SOURCE_DEST.MONO_OUT_PORT,
-                                PROTOCOL.COLOR_PROTOCOL,
+            _theMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller,
+                                PROTOCOL.eDiag_Std,
                                      (byte)ScannerCommand.SetEnergyStar,
                                      myPacketData);
         }
@@ -881,8 +881,8 @@ namespace ScannerUtility
             myPacketData[4] = (byte)SoundID;// 0 No Sound, 1 Error Tone 1, 2 Error Tone 2
             myPacketData[5] =  (byte)_iNONE;// none
 
-            _theMsgDLL.SendPacket(SOURCE_DEST.MONO_OUT_PORT,
-                                PROTOCOL.COLOR_PROTOCOL,
+            _theMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller,
+                                PROTOCOL.eDiag_Std,
                                      (byte)ScannerCommand.AudioControl,
                                      myPacketData);
         }
@@ -915,8 +915,8 @@ namespace ScannerUtility
             // IDSubMode is set to NoSound (0) in the constructor.
             myPacketData[4] = IDSubMode;
 
-            _theMsgDLL.SendPacket(SOURCE_DEST.MONO_OUT_PORT,
-                                       PROTOCOL.COLOR_PROTOCOL,
+            _theMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller,
+                                       PROTOCOL.eDiag_Std,
                                        (byte)ScannerCommand.AudioControl,
                                        myPacketData);
         }
@@ -1175,15 +1175,15 @@ namespace ScannerUtility
         private void advancedSettings_SaveImagesizeOffsetData(object sender, EventArgs e)
         {
             byte[] myPackData = (byte[])sender;
-            _theMsgDLL.SendPacket(SOURCE_DEST.MONO_OUT_PORT,
-                                  PROTOCOL.COLOR_PROTOCOL,
+            _theMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller,
+                                  PROTOCOL.eDiag_Std,
                                   (byte)ScannerCommand.SetImageSizeOffset,
                                   myPackData);
 
             byte[] myPackDataTemp = new byte[9];
             myPackDataTemp[0] = 0x03;
             Array.Copy(myPackData, 3, myPackDataTemp, 1, 8);
-            _theMsgDLL.SendPacket(SOURCE_DEST.HOST,
+            _theMsgDLL.SendPacket(SOURCE_DEST.ePC,
                                   PROTOCOL.USB_PRINTER_PROTOCOL,
                                   (byte)ScannerCommand.DriverIoControl,
                                   myPackDataTemp);

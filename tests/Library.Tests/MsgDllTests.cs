@@ -84,7 +84,7 @@ namespace Tests
         {
             ConnectOn("usb");
             Assert.True(Dll.WriteThread.IsBackground);
-            Dll.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_COMMON, 0x06, 0x01);
+            Dll.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.eStandard, 0x06, 0x01);
             byte[] reply = WaitForReply(0x06);
             Assert.NotNull(reply);
             Assert.Equal(new byte[] { 0x7E, 0x03, 0x01, 0x01 }, reply.Take(4));
@@ -103,14 +103,14 @@ namespace Tests
             {
                 for (DateTime end = DateTime.Now.AddSeconds(1); DateTime.Now < end; )
                 {
-                    Assert.Contains("text.06.01=" + Dll.GetPacketString(SOURCE_DEST.USDPLATFORM, 0x06, 0x01) + "\n", state);
+                    Assert.Contains("text.06.01=" + Dll.GetPacketString(SOURCE_DEST.eMachine_Controller, 0x06, 0x01) + "\n", state);
                 }
             }
             finally
             {
                 Dll.PollingRate = 100;
             }
-            byte[] reply = Dll.GetPacketByteArray(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_COMMON, 0x06, 0x01);
+            byte[] reply = Dll.GetPacketByteArray(SOURCE_DEST.eMachine_Controller, PROTOCOL.eStandard, 0x06, 0x01);
             int start = Array.IndexOf(reply, (byte)0x7E);
             Assert.Equal(reply.Length - start, 5 + reply[start + 4]);
             Assert.Equal(0x06, reply[start + 7]);
@@ -129,7 +129,7 @@ namespace Tests
             ConnectOn("usb");
             string log = Path.Combine(Dll.LogDirectory, "failedPacket.txt");
             File.Delete(log);
-            Dll.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_COMMON, 0x7D, 0x01);
+            Dll.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.eStandard, 0x7D, 0x01);
             Assert.Equal((byte)CMD_TYPE.eNACK, WaitForReply(0x7D)[5]);
             Thread.Sleep(200);
             Assert.Contains("NACK", File.ReadAllText(log));
@@ -139,7 +139,7 @@ namespace Tests
         public void ALaterMsgDllWithLogsOnOutlivesANack()
         {
             MsgDll dll = LaterDllOnUsb(true);
-            dll.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_COMMON, 0x7D, 0x01);
+            dll.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.eStandard, 0x7D, 0x01);
             Thread.Sleep(500);
             Assert.True(dll.WriteThread.IsAlive);
             dll.WriteThread.Abort();
@@ -152,10 +152,10 @@ namespace Tests
             try
             {
                 Scanner.Current.Answering = false;
-                dll.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_COMMON, 0x06, 0x01);
+                dll.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.eStandard, 0x06, 0x01);
                 Thread.Sleep(11000);
                 Scanner.Current.Answering = true;
-                dll.SendPacket(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_COMMON, 0x06, 0x01);
+                dll.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.eStandard, 0x06, 0x01);
                 Thread.Sleep(500);
                 Assert.True(dll.isAllPacketsResponded);
             }

@@ -28,11 +28,11 @@ namespace Tests
                 }
                 key.SetValue("PortName", Port);
                 Assert.Equal(7, Dll.ChooseThePort("SERIAL"));
-                string version = Dll.GetPacketString(SOURCE_DEST.USDPLATFORM, 0x06, 0x01);
+                string version = Dll.GetPacketString(SOURCE_DEST.eMachine_Controller, 0x06, 0x01);
                 Assert.Contains("text.06.01=" + version, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "scanner.state")));
-                string reply = Encoding.ASCII.GetString(Dll.GetPacketByteArray(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_COMMON, 0x07));
+                string reply = Encoding.ASCII.GetString(Dll.GetPacketByteArray(SOURCE_DEST.eMachine_Controller, PROTOCOL.eStandard, 0x07));
                 Assert.Matches("^0401010502[0-9A-F]{2}07[0-9A-F]{4}\r$", reply);
-                reply = Encoding.ASCII.GetString(Dll.GetPacketByteArray(SOURCE_DEST.USDPLATFORM, PROTOCOL.US_COMMON, 0x06, 0x01));
+                reply = Encoding.ASCII.GetString(Dll.GetPacketByteArray(SOURCE_DEST.eMachine_Controller, PROTOCOL.eStandard, 0x06, 0x01));
                 Assert.Matches("^[0-9A-F]{2}0101[0-9A-F]{2}02[0-9A-F]{2}0601", reply);
             }
             finally
