@@ -3325,11 +3325,11 @@ namespace ScannerUtility
                     mbox1 = true;
                     if (theUserControlSettings.formstate == true)
                     {
-                        theUserControlSettings.AdvanceControl();
+                        theUserControlSettings.CloseAdvancedSettings();
                         timer1.Interval = 1000;
                     }
                 }
-                if (theUserControlSettings.AdvanceControlDisposed() == false)
+                if (theUserControlSettings.IsAdvancedSettingsVisible() == false)
                 {
                     Communication dlg = new Communication(this);
                     mbox = true;

@@ -1143,14 +1143,14 @@ namespace ScannerUtility
             advancedSettings.ShowDialog(this);
         }
 
-        public void AdvanceControl()
+        public void CloseAdvancedSettings()
         {
             advancedSettings.Close();
         }
         /// <summary>
         /// Returns true while the dialog is visible.
         /// </summary>
-        public bool AdvanceControlDisposed()
+        public bool IsAdvancedSettingsVisible()
         {
             if (advancedSettings.Visible)
                 return true;
