@@ -274,17 +274,14 @@ namespace Library
                 }               
 
             }                       
-            catch (UnauthorizedAccessException ex)
+            catch (UnauthorizedAccessException)
             {
-                System.String temp = ex.Message;
             }
-            catch (DirectoryNotFoundException ex)
+            catch (DirectoryNotFoundException)
             {
-                System.String temp = ex.Message;
             }
-            catch (FileNotFoundException ex)
+            catch (FileNotFoundException)
             {
-                System.String temp = ex.Message;
             }                                    
         }
 
@@ -359,7 +356,7 @@ namespace Library
                 serialPort.PortName = serialPortSetting.portNum;
                 serialPort.BaudRate = serialPortSetting.baudRate;
                 serialPort.Parity = serialPortSetting.parity;
-                serialPort.DataBits = (int)serialPortSetting.dataLength;
+                serialPort.DataBits = serialPortSetting.dataLength;
                 serialPort.StopBits = serialPortSetting.stopBits;
                 serialPort.Handshake = serialPortSetting.handShake;
                 // Serial mode starts no polling thread. Serial replies are read only by the
@@ -457,14 +454,13 @@ namespace Library
                 }
 
                 //Only allow reset light to go out if the scanner is still in sleep
-                if (ScannerInSleep && writePacket[3] !=4 && writePacket[3] != 5)
+                if (ScannerInSleep && writePacket[3] != (byte)PROTOCOL.eDiag_Std && writePacket[3] != (byte)PROTOCOL.eDiag_Push_CMD)
                 {
                     lock (PacketPendingToWrite_Q)
                     {
                         PacketPendingToWrite_Q.Enqueue(writePacket);
                     }
-                    byte[] sleepPacket = { 0x7e, 0x01, 0x03, 0x02, 0x04, 0x01, 0x16, 0x05, 0x01 };
-                    writePacket = sleepPacket;
+                    writePacket = new byte[] { 0x7e, 0x01, 0x03, 0x02, 0x04, 0x01, 0x16, 0x05, 0x01 };
                 }
 
                 // Any interface other than SCSI is treated as USB here. The polling thread is only
@@ -552,11 +548,11 @@ namespace Library
             try
             {
                 // Offsets here are counted from the 0x7E start byte: 3 is the protocol, 5 the
-                // status, 6 the opcode and 7 the destination. A reply shorter than 8 bytes ends in
+                // status, 6 the counter and 7 the opcode. A reply shorter than 8 bytes ends in
                 // the IndexOutOfRangeException handler with nothing removed.
                 PROTOCOL tempProtocol = (PROTOCOL)tempPacket[3];
-                byte tempDST = tempPacket[7];
-                byte tempOpcode = tempPacket[6];
+                byte tempOpcode = tempPacket[7];
+                byte tempCounter = tempPacket[6];
 
                 byte tempStatus = tempPacket[5];
                 // Push-status packets are unsolicited, so they never clear an outstanding command.
@@ -571,17 +567,15 @@ namespace Library
                             for (int i = 0; i < Router_PacketList.Count; i++)
                             {
 
-                                // A reply matches any outstanding packet with the same destination
-                                // and opcode bytes. The counter byte is not compared, so two
-                                // pending commands with the same opcode can be cleared by one
-                                // reply each, in list order.
-                                if ((tempDST == Router_PacketList[i].Pkt[7]) && (tempOpcode == Router_PacketList[i].Pkt[6]))
+                                // A reply matches the outstanding packet with the same opcode
+                                // and counter bytes.
+                                if ((tempOpcode == Router_PacketList[i].Pkt[7]) && (tempCounter == Router_PacketList[i].Pkt[6]))
                                 {
 
-                                    // Status 4 is the same value as CMD_TYPE.eNACK. A NACKed
-                                    // packet is removed only when it is logged. Otherwise it stays
-                                    // in the list until a later reply matches it or it times out.
-                                    if (tempStatus != 4)
+                                    // A NACKed packet is removed only when it is logged. Otherwise
+                                    // it stays in the list until a later reply matches it or it
+                                    // times out.
+                                    if (tempStatus != (byte)CMD_TYPE.eNACK)
                                     {
                                         Router_PacketList.RemoveAt(i);
                                         i--;
@@ -593,18 +587,17 @@ namespace Library
                                         {
                                             // Each line in the log has the form tag, date, time,
                                             // then the packet in hex, all separated by commas.
-                                            StreamWriter FromDevicePkt = packetLogs.AppendText();
-                                            FromDevicePkt.Write("NACK   ,");
-                                            FromDevicePkt.Write(Router_PacketList[i].TimeStamp.ToShortDateString() + ",");
-                                            FromDevicePkt.Write(Router_PacketList[i].TimeStamp.ToShortTimeString() + ",");
-                                            FromDevicePkt.WriteLine(HexEncoding.ToString(Router_PacketList[i].Pkt));
+                                            StreamWriter logWriter = packetLogs.AppendText();
+                                            logWriter.Write("NACK   ,");
+                                            logWriter.Write(Router_PacketList[i].TimeStamp.ToShortDateString() + ",");
+                                            logWriter.Write(Router_PacketList[i].TimeStamp.ToShortTimeString() + ",");
+                                            logWriter.WriteLine(HexEncoding.ToString(Router_PacketList[i].Pkt));
                                             Router_PacketList.RemoveAt(i);
                                             i--;
-                                            FromDevicePkt.Close();
+                                            logWriter.Close();
                                         }
-                                        catch (UnauthorizedAccessException ex)
+                                        catch (UnauthorizedAccessException)
                                         {
-                                            System.String temp = ex.Message;
                                         }
                                     }
                                 }
@@ -614,16 +607,15 @@ namespace Library
                                     {
                                         try
                                         {
-                                            StreamWriter FromDevicePkt = packetLogs.AppendText();
-                                            FromDevicePkt.Write("Timeout,");
-                                            FromDevicePkt.Write(Router_PacketList[i].TimeStamp.ToShortDateString() + ",");
-                                            FromDevicePkt.Write(Router_PacketList[i].TimeStamp.ToShortTimeString() + ",");
-                                            FromDevicePkt.WriteLine(HexEncoding.ToString(Router_PacketList[i].Pkt));
-                                            FromDevicePkt.Close();
+                                            StreamWriter logWriter = packetLogs.AppendText();
+                                            logWriter.Write("Timeout,");
+                                            logWriter.Write(Router_PacketList[i].TimeStamp.ToShortDateString() + ",");
+                                            logWriter.Write(Router_PacketList[i].TimeStamp.ToShortTimeString() + ",");
+                                            logWriter.WriteLine(HexEncoding.ToString(Router_PacketList[i].Pkt));
+                                            logWriter.Close();
                                         }
-                                        catch (UnauthorizedAccessException ex)
+                                        catch (UnauthorizedAccessException)
                                         {
-                                            System.String temp = ex.Message;
                                         }
                                     }
                                     // A timed-out packet leaves the list whether or not it was logged.
@@ -635,16 +627,14 @@ namespace Library
                         }
                 }
             }
-            catch (IndexOutOfRangeException ex)
+            catch (IndexOutOfRangeException)
             {
-                System.String temp = ex.Message;
             }
 
         }
         private void AddPacketToRouter(byte[] PacketBytes)
         {
-            DateTime timeStamp = DateTime.Now;
-            Router_PacketList.Add(new PacketWithTimeStamp(timeStamp, PacketBytes));
+            Router_PacketList.Add(new PacketWithTimeStamp(DateTime.Now, PacketBytes));
         }       
 
         public void SendPacket(byte[] packetWithoutFirstByte)
@@ -658,8 +648,7 @@ namespace Library
 
             if (selectedInterface == "SERIAL")
             {
-                string newpacket = HexEncoding.ToStringNoSpace(packetWithoutFirstByte);
-                serialPort.Write("P" + newpacket + "\r");
+                serialPort.Write("P" + HexEncoding.ToStringNoSpace(packetWithoutFirstByte) + "\r");
                 // On serial, the packet is written immediately and is not added to the router
                 // list, so it never times out or logs.
                 lock (PacketWriteToScanner_Q)
@@ -752,13 +741,12 @@ namespace Library
             byte numDataBytes = (byte)(dataBytes.Length + 3);
             if (selectedInterface == "SERIAL")
             {                
-                Header serialHeader = new Header(dest, SOURCE_DEST.ePC_Diagnostic, procol, (byte)numDataBytes);
+                Header serialHeader = new Header(dest, SOURCE_DEST.ePC_Diagnostic, procol, numDataBytes);
                 Packet SerialPacket = new Packet(serialHeader, id, dataBytes);
                 byte[] packet = new byte[SerialPacket.ToByteArray().Length + 1];
                 packet[0] = 0x7E;
                 Array.Copy(SerialPacket.ToByteArray(), 0, packet, 1, SerialPacket.ToByteArray().Length);
-                String data = SerialPacket.ToString();
-                serialPort.Write("P" + data + "\r");
+                                serialPort.Write("P" + SerialPacket.ToString() + "\r");
                 lock (PacketWriteToScanner_Q)
                 {
                     PacketWriteToScanner_Q.Enqueue(packet);
@@ -766,7 +754,7 @@ namespace Library
             }
             else
             {
-                Header usbHeader = new Header(dest, SOURCE_DEST.ePC, procol, (byte)numDataBytes);
+                Header usbHeader = new Header(dest, SOURCE_DEST.ePC, procol, numDataBytes);
                 Packet USBPacket = new Packet(usbHeader, id, dataBytes);
                 byte[] tempPkt = new byte[USBPacket.ToByteArray().Length + 1];
                 tempPkt[0] = 0x7E;
@@ -797,10 +785,9 @@ namespace Library
             byte numDataBytes = 3;
             if (selectedInterface == "SERIAL")
             {                
-                Header serialHeader = new Header(dest, SOURCE_DEST.ePC_Diagnostic, procol, (byte)numDataBytes);
+                Header serialHeader = new Header(dest, SOURCE_DEST.ePC_Diagnostic, procol, numDataBytes);
                 Packet SerialPacket = new Packet(serialHeader, id);                
-                string data = SerialPacket.ToString();
-                serialPort.Write("P" + data + "\r");                
+                                serialPort.Write("P" + SerialPacket.ToString() + "\r");                
                 
                 try
                 {
@@ -815,17 +802,14 @@ namespace Library
                         return retBuffer;
                     }
                 }
-                catch (TimeoutException ex)
+                catch (TimeoutException)
                 {
-                    System.String temp = ex.Message;
                 }
-                catch (IOException ex)
+                catch (IOException)
                 {
-                    System.String temp = ex.Message;
                 }
-                catch (ObjectDisposedException ex)
+                catch (ObjectDisposedException)
                 {
-                    System.String temp = ex.Message;
                 }
             }
             else
@@ -883,10 +867,9 @@ namespace Library
             {
                 // This serial path names ePC as the source, where the other serial paths name
                 // ePC_Diagnostic.
-                Header serialHeader = new Header(dest, SOURCE_DEST.ePC, procol, (byte)numDataBytes);
+                Header serialHeader = new Header(dest, SOURCE_DEST.ePC, procol, numDataBytes);
                 Packet SerialPacket = new Packet(serialHeader, id, dataBytes);
-                string data = SerialPacket.ToString();
-                serialPort.Write("P" + data + "\r");
+                                serialPort.Write("P" + SerialPacket.ToString() + "\r");
 
                 try
                 {
@@ -899,22 +882,19 @@ namespace Library
                         return retBuffer;
                     }
                 }
-                catch (TimeoutException ex)
+                catch (TimeoutException)
                 {
-                    System.String temp = ex.Message;
                 }
-                catch (IOException ex)
+                catch (IOException)
                 {
-                    System.String temp = ex.Message;
                 }
-                catch (ObjectDisposedException ex)
+                catch (ObjectDisposedException)
                 {
-                    System.String temp = ex.Message;
                 }
             }
             else
             {
-                Header usbHeader = new Header(dest, SOURCE_DEST.ePC, procol, (byte)numDataBytes);
+                Header usbHeader = new Header(dest, SOURCE_DEST.ePC, procol, numDataBytes);
                 Packet USBPacket = new Packet(usbHeader, id, dataBytes);
                 byte[] tempPkt = new byte[USBPacket.ToByteArray().Length + 1];
                 tempPkt[0] = 0x7E;
@@ -956,14 +936,12 @@ namespace Library
             ID id = new ID(CMD_TYPE.eSEND, counterValue, opCode);
             byte[] dataBytes = DataBytes;
             byte numDataBytes = (byte)(dataBytes.Length + 3);
-            ASCIIEncoding retbuffer;
-            string asciidisp="";
+            ASCIIEncoding ascii;
             if (selectedInterface == "SERIAL")
             {
-                Header serialHeader = new Header(dest, SOURCE_DEST.ePC_Diagnostic, PROTOCOL.eStandard, (byte)numDataBytes);
+                Header serialHeader = new Header(dest, SOURCE_DEST.ePC_Diagnostic, PROTOCOL.eStandard, numDataBytes);
                 Packet SerialPacket = new Packet(serialHeader, id, dataBytes);
-                string data = SerialPacket.ToString();
-                serialPort.Write("P" + data + "\r");                
+                                serialPort.Write("P" + SerialPacket.ToString() + "\r");                
                 // Without this delay the command is not transmitted before the read starts.
                 Thread.Sleep(100); //Something should be wrong and removing this sleep will cause the command not to be transmitted
 
@@ -974,46 +952,42 @@ namespace Library
                     if (BytesRead > 1)
                     {
                         //Convert byte to ascii
-                        retbuffer = new ASCIIEncoding();
+                        ascii = new ASCIIEncoding();
                         // The whole 8304-byte buffer is decoded, and trailing NULs are trimmed
                         // afterwards. The text is then split on carriage returns, and the last
                         // piece is skipped as incomplete.
-                        System.String TempString = retbuffer.GetString(buffer);
-                        string ReadData = TempString.Trim('\0');
+                        string ReadData = ascii.GetString(buffer).Trim('\0');
                         char[] ch = new char[1];
                         ch[0] = '\r';
                         string[] TempArray = ReadData.Split(ch);
 
                         for (int i = 0; i < TempArray.Length - 1; i++)
                         {
-                            int bytes;
-                            byte[] gotPacket = HexEncoding.GetBytes(TempArray[i], out bytes);
+                            int discarded;
+                            byte[] gotPacket = HexEncoding.GetBytes(TempArray[i], out discarded);
                             if (gotPacket.Length > 10)
                             {
                                 // In a decoded reply, byte 8 holds the text length and the text
                                 // starts at offset 9.
-                                return asciidisp = retbuffer.GetString(gotPacket, 9, gotPacket[8]);
+                                return ascii.GetString(gotPacket, 9, gotPacket[8]);
                             }
                         }
 
                     }
                 }
-                catch (TimeoutException ex)
+                catch (TimeoutException)
                 {
-                    System.String temp = ex.Message;
                 }
-                catch (IOException ex)
+                catch (IOException)
                 {
-                    System.String temp = ex.Message;
                 }
-                catch (ObjectDisposedException ex)
+                catch (ObjectDisposedException)
                 {
-                    System.String temp = ex.Message;
                 }
             }
             else  //If selectedInterface is USB or SCSI
             {
-                Header usbHeader = new Header(dest, SOURCE_DEST.ePC, PROTOCOL.eStandard, (byte)numDataBytes);
+                Header usbHeader = new Header(dest, SOURCE_DEST.ePC, PROTOCOL.eStandard, numDataBytes);
                 Packet USBPacket = new Packet(usbHeader, id, dataBytes);
                 byte[] tempPkt = new byte[USBPacket.ToByteArray().Length + 1];
                 tempPkt[0] = 0x7E;
@@ -1038,7 +1012,7 @@ namespace Library
                 if (retBuffer.Length > 14)
                 {
                     //Convert byte to ascii
-                    retbuffer = new ASCIIEncoding();
+                    ascii = new ASCIIEncoding();
                     // The reply starts with its two byte-count bytes, so frames are looked for from 2 on.
                     for (int i = 2; i < retBuffer.Length; i++)
                     {
@@ -1051,7 +1025,7 @@ namespace Library
                             if (retBuffer[i + 4] != 0x00 && tempBuffer.Length > 9)  //To make sure it doesn't remove the packet when byte 0 = 0 (byte 0 count is not included here)
                             {
                                 Array.Copy(retBuffer, i + 1, tempBuffer, 0, tempBuffer.Length);
-                                justAsciiStr = retbuffer.GetString(tempBuffer, 9, tempBuffer[8]);
+                                justAsciiStr = ascii.GetString(tempBuffer, 9, tempBuffer[8]);
                             }
                             i = i + 4 + retBuffer[i + 4]; //index is now where packet ends
                             // Only the first packet found in the buffer is used. The method

@@ -18,13 +18,13 @@ namespace TeltaFen
         /// <summary>
         /// The event is dropped without error when no handler is attached.
         /// </summary>
-        public void KssfuStatus(int a, int b)
+        public void KssfuStatus(int lStatus, int lDetail)
         {
             if (m_KssfuStatusDelegate != null)
             {
                 // The handler runs on whatever thread COM uses to deliver the event. UI code must
                 // marshal back to its own thread itself.
-                m_KssfuStatusDelegate(a, b);
+                m_KssfuStatusDelegate(lStatus, lDetail);
             }
         }
         internal _IKssfuCtrlEvents_SinkHelper()
@@ -49,11 +49,11 @@ namespace TeltaFen
         /// The event is dropped when no handler is attached. The three arguments are forwarded
         /// unchanged in event order.
         /// </summary>
-        public void Kss_FlashDwnloadStatusEvent(HVRS_FLASH_STATE a, int b, int c)
+        public void Kss_FlashDwnloadStatusEvent(HVRS_FLASH_STATE eFlashState, int lFlashProgress, int lFlashResult)
         {
             if (m_Kss_FlashDwnloadStatusEventDelegate != null)
             {
-                m_Kss_FlashDwnloadStatusEventDelegate(a, b, c);
+                m_Kss_FlashDwnloadStatusEventDelegate(eFlashState, lFlashProgress, lFlashResult);
             }
         }
         internal _IKssfuCtrlExEvents_SinkHelper()
