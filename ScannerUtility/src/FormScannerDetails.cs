@@ -1,7 +1,6 @@
 using Library;
 using System;
 using System.Drawing;
-using System.Text;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.IO;
@@ -29,31 +28,31 @@ namespace ScannerUtility
             groupBoxCamera.Text = _theForm.StringValue("SL_Camera");
 
             // Captions in a single part pass this empty second part to FormatString.
-            string space = "";
+            string noSecondPart = "";
 
-            labelFrontICCDate.Text = _theForm.FormatString(_theForm.StringValue("SL_FrICC"), space, labelFrontICCDate.Width);
+            labelFrontICCDate.Text = _theForm.FormatString(_theForm.StringValue("SL_FrICC"), noSecondPart, labelFrontICCDate.Width);
 
-            labelBackICCDate.Text = _theForm.FormatString(_theForm.StringValue("SL_BkICC"), space, labelBackICCDate.Width);
+            labelBackICCDate.Text = _theForm.FormatString(_theForm.StringValue("SL_BkICC"), noSecondPart, labelBackICCDate.Width);
 
-            labelFrontSerialNum.Text = _theForm.FormatString(_theForm.StringValue("SL_FrSNo"), space, labelFrontSerialNum.Width); 
+            labelFrontSerialNum.Text = _theForm.FormatString(_theForm.StringValue("SL_FrSNo"), noSecondPart, labelFrontSerialNum.Width); 
 
-            labelFrontFirmware.Text = _theForm.FormatString(_theForm.StringValue("SL_FrFirmware"), space, labelFrontFirmware.Width); 
+            labelFrontFirmware.Text = _theForm.FormatString(_theForm.StringValue("SL_FrFirmware"), noSecondPart, labelFrontFirmware.Width); 
 
-            labelFrontPCB.Text = _theForm.FormatString(_theForm.StringValue("SL_FrPCB"), space, labelFrontPCB.Width);
+            labelFrontPCB.Text = _theForm.FormatString(_theForm.StringValue("SL_FrPCB"), noSecondPart, labelFrontPCB.Width);
 
-            labelBackSerialNum.Text = _theForm.FormatString(_theForm.StringValue("SL_BkSNo"), space, labelBackSerialNum.Width);
+            labelBackSerialNum.Text = _theForm.FormatString(_theForm.StringValue("SL_BkSNo"), noSecondPart, labelBackSerialNum.Width);
 
-            labelBackFirmware.Text = _theForm.FormatString(_theForm.StringValue("SL_BkFirmware"), space, labelBackFirmware.Width);
+            labelBackFirmware.Text = _theForm.FormatString(_theForm.StringValue("SL_BkFirmware"), noSecondPart, labelBackFirmware.Width);
 
-            labelBackPCB.Text = _theForm.FormatString(_theForm.StringValue("SL_BkPCB"), space, labelBackPCB.Width);
+            labelBackPCB.Text = _theForm.FormatString(_theForm.StringValue("SL_BkPCB"), noSecondPart, labelBackPCB.Width);
 
             groupBoxCGA.Text = _theForm.StringValue("STR_CGA");
 
-            labelCPLD.Text = _theForm.FormatString(_theForm.StringValue("SL_CPLD"), space, labelCPLD.Width);
+            labelCPLD.Text = _theForm.FormatString(_theForm.StringValue("SL_CPLD"), noSecondPart, labelCPLD.Width);
 
-            labelSoftwareVersion.Text = _theForm.FormatString(_theForm.StringValue("SL_SwVer"), space, labelSoftwareVersion.Width);
+            labelSoftwareVersion.Text = _theForm.FormatString(_theForm.StringValue("SL_SwVer"), noSecondPart, labelSoftwareVersion.Width);
 
-            labelHardware.Text = _theForm.FormatString(_theForm.StringValue("SL_Hardware"), space, labelHardware.Width);
+            labelHardware.Text = _theForm.FormatString(_theForm.StringValue("SL_Hardware"), noSecondPart, labelHardware.Width);
 
             // Two-part captions send both parts and the label width to FormatString, whose result
             // may hold a line break.
@@ -93,7 +92,7 @@ namespace ScannerUtility
 
             labelText = _theForm.StringValue("SL_CamInterface");
             labelWidth = labelCameraIF.Width;
-            labelCameraIF.Text = _theForm.FormatString(labelText, space, labelWidth);
+            labelCameraIF.Text = _theForm.FormatString(labelText, noSecondPart, labelWidth);
 
             groupBoxMC.Text = _theForm.StringValue("STR_MCController");
 
@@ -127,7 +126,7 @@ namespace ScannerUtility
 
             labelMCDownloader.Text = displayLine;
 
-            labelSPDownloader.Text = _theForm.FormatString(_theForm.StringValue("STR_SPLoader"), space, labelSPDownloader.Width);
+            labelSPDownloader.Text = _theForm.FormatString(_theForm.StringValue("STR_SPLoader"), noSecondPart, labelSPDownloader.Width);
 
             labelText = _theForm.StringValue("STR_ModelSecurityString");
 
@@ -144,13 +143,13 @@ namespace ScannerUtility
 
             labelSecurityString.Text = displayLine;
 
-            labelScannerModel.Text = _theForm.FormatString(_theForm.StringValue("SL_ScnrModel"), space, labelScannerModel.Width); 
+            labelScannerModel.Text = _theForm.FormatString(_theForm.StringValue("SL_ScnrModel"), noSecondPart, labelScannerModel.Width); 
 
-            labelMCVersion.Text = _theForm.FormatString(_theForm.StringValue("SL_MCVer"), space, labelMCVersion.Width); 
+            labelMCVersion.Text = _theForm.FormatString(_theForm.StringValue("SL_MCVer"), noSecondPart, labelMCVersion.Width); 
 
-            labelSensorProcessor.Text = _theForm.FormatString(_theForm.StringValue("STR_SensProcessor"), space, labelSensorProcessor.Width);
+            labelSensorProcessor.Text = _theForm.FormatString(_theForm.StringValue("STR_SensProcessor"), noSecondPart, labelSensorProcessor.Width);
 
-            labelOIVersion.Text = _theForm.FormatString(_theForm.StringValue("SL_ConPanel"), space, labelOIVersion.Width);
+            labelOIVersion.Text = _theForm.FormatString(_theForm.StringValue("SL_ConPanel"), noSecondPart, labelOIVersion.Width);
 
             labelText = _theForm.StringValue("SL_FrImpVer");
 
@@ -495,33 +494,32 @@ namespace ScannerUtility
                 // Reads a combined firmware text. Splitting on both space and hyphen keeps empty
                 // entries. So "Front 1.2 - Back 3.4" yields Front, 1.2, "", "", Back, 3.4, which
                 // sets the front label to 1.2 and the back label to 3.4.
-                string strvalue = value;
-                string[] theArr = strvalue.Split(' ', '-');
-                for (int i = 0; i < theArr.Length; i++)
+                string[] tokens = value.Split(' ', '-');
+                for (int i = 0; i < tokens.Length; i++)
                 {
                     // Keywords match exactly and case-sensitively. A value is taken only from the
                     // token right after its keyword, so two separators in a row leave an empty
                     // token there instead. Each keyword must be followed by its value token, and
                     // by one more when that value is "Not", since i + 1 and i + 2 are read
                     // directly.
-                    if (theArr[i] == "Back")
+                    if (tokens[i] == "Back")
                     {
-                        labelBackFirmwareVal.Text = theArr[i + 1].Trim();
+                        labelBackFirmwareVal.Text = tokens[i + 1].Trim();
                             // A lone "Not" is widened to two tokens, e.g. Not and X give "Not X".
                             // Any other value stays a single token.
                             if(labelBackFirmwareVal.Text == "Not")
                             {
-                            labelBackFirmwareVal.Text = theArr[i + 1].Trim() + " " + theArr[i + 2].Trim(); 
+                            labelBackFirmwareVal.Text = tokens[i + 1].Trim() + " " + tokens[i + 2].Trim(); 
                             }
                     }
-                    if (theArr[i] == "Front")
+                    if (tokens[i] == "Front")
                     {
                         // Goes through CameraFrontFW, which writes labelFrontFirmwareVal. That is
                         // the same label the "Not" case below overwrites.
-                        CameraFrontFW = theArr[i + 1].Trim();
+                        CameraFrontFW = tokens[i + 1].Trim();
                             if(CameraFrontFW == "Not")
                             {
-                            labelFrontFirmwareVal.Text = theArr[i + 1].Trim() + " " + theArr[i + 2].Trim(); 
+                            labelFrontFirmwareVal.Text = tokens[i + 1].Trim() + " " + tokens[i + 2].Trim(); 
                             }
                     }
                 }
@@ -597,7 +595,6 @@ namespace ScannerUtility
         /// </summary>
         private void saveItems(string fileName)
         {
-            StringFormat stringFormat = new StringFormat();
             FileInfo fi = new System.IO.FileInfo(fileName);
             try
             {
@@ -727,9 +724,7 @@ namespace ScannerUtility
         /// </summary>
         private void linkLabel2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            StringBuilder strBdr = new StringBuilder(4096);
             string outputClipBdString;
-            string format = "{0, -20} {1, -1}  {2}";
             const string NewLine = "\n";
             const string Equals = " = ";
             const string Hyphens = "--------------------";
