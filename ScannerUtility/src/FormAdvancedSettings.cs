@@ -17,9 +17,8 @@ namespace ScannerUtility
         int ImageSizePanel_Height = 220;
         public bool formstatus;
 
-        public string Temp1 = null;
-        public string Temp2 = null;
-        public string Temp3 = null;
+        public string InvalidValueMessage = null;
+        public string InvalidValueCaption = null;
 
         public event EventHandler SaveImagesizeOffsetData;
 
@@ -102,37 +101,37 @@ namespace ScannerUtility
        
         private void panelImageSize_Paint(object sender, PaintEventArgs e)
         {
-            Int32 x1, x2, y1, y2;
+            Int32 xLeft, xRight, yTop, yBottom;
 
             try
             {
-                double temp = Double.Parse(textBoxImageOffsetLeft.Text);
+                double offset = Double.Parse(textBoxImageOffsetLeft.Text);
                 // Offsets under 0.05 inch in magnitude are scaled by 100 px per inch so that they
                 // remain visible. Larger ones use 40 px per inch: 0.04 gives 4 px, 0.25 gives 10 px
                 // and 0.5 gives 20 px. That matches the 20 px margin around panelImageSize inside
                 // panelImageBaseSize.
-                if ((double)temp < 0.05 && (double)temp > -0.05)
-                    x1 = (Int32)(temp * 100);
+                if (offset < 0.05 && offset > -0.05)
+                    xLeft = (Int32)(offset * 100);
                 else
-                    x1 = (Int32)(temp * 40);
+                    xLeft = (Int32)(offset * 40);
 
-                temp = Double.Parse(textBoxImageOffsetRight.Text);
-                if ((double)temp < 0.05 && (double)temp > -0.05)
-                    x2 = (Int32)(temp * 100);
+                offset = Double.Parse(textBoxImageOffsetRight.Text);
+                if (offset < 0.05 && offset > -0.05)
+                    xRight = (Int32)(offset * 100);
                 else
-                    x2 = (Int32)(temp * 40);
+                    xRight = (Int32)(offset * 40);
 
-                temp = Double.Parse(textBoxImageOffsetTop.Text);
-                if ((double)temp < 0.05 && (double)temp > -0.05)
-                    y1 = (Int32)(temp * 100);
+                offset = Double.Parse(textBoxImageOffsetTop.Text);
+                if (offset < 0.05 && offset > -0.05)
+                    yTop = (Int32)(offset * 100);
                 else
-                    y1 = (Int32)(temp * 40);
+                    yTop = (Int32)(offset * 40);
 
-                temp = Double.Parse(textBoxImageOffsetBottom.Text);
-                if ((double)temp < 0.05 && (double)temp > -0.05)
-                    y2 = (Int32)(temp * 100);
+                offset = Double.Parse(textBoxImageOffsetBottom.Text);
+                if (offset < 0.05 && offset > -0.05)
+                    yBottom = (Int32)(offset * 100);
                 else
-                    y2 = (Int32)(temp * 40);
+                    yBottom = (Int32)(offset * 40);
             }
             catch (FormatException)
             {
@@ -140,52 +139,52 @@ namespace ScannerUtility
                 return;
             }
 
-            Point A = new Point();
-            Point B = new Point();
-            Point C = new Point();
-            Point D = new Point();
+            Point topLeft = new Point();
+            Point bottomLeft = new Point();
+            Point topRight = new Point();
+            Point bottomRight = new Point();
            
 
-            // A negative offset crops inside the page. Corners A (top-left), B (bottom-left), C
-            // (top-right) and D (bottom-right) move inward by that many pixels.
-            if (x1 >= 0) A.X = B.X = 0;
-            else A.X = B.X = Math.Abs(x1);
+            // A negative offset crops inside the page. Corners topLeft, bottomLeft, topRight and
+            // bottomRight move inward by that many pixels.
+            if (xLeft >= 0) topLeft.X = bottomLeft.X = 0;
+            else topLeft.X = bottomLeft.X = Math.Abs(xLeft);
 
-            if (y1 >= 0) A.Y = C.Y = 0;
-            else A.Y = C.Y = Math.Abs(y1);
+            if (yTop >= 0) topLeft.Y = topRight.Y = 0;
+            else topLeft.Y = topRight.Y = Math.Abs(yTop);
 
-            if (x2 >= 0) C.X = D.X = ImageSizePanel_Width;
-            else C.X = D.X = (ImageSizePanel_Width + x2);
+            if (xRight >= 0) topRight.X = bottomRight.X = ImageSizePanel_Width;
+            else topRight.X = bottomRight.X = (ImageSizePanel_Width + xRight);
 
 
-            if (y2 >= 0) B.Y = D.Y = ImageSizePanel_Height;
-            else B.Y = D.Y = (ImageSizePanel_Height + y2);
+            if (yBottom >= 0) bottomLeft.Y = bottomRight.Y = ImageSizePanel_Height;
+            else bottomLeft.Y = bottomRight.Y = (ImageSizePanel_Height + yBottom);
 
-            Pen skyBluePen = new Pen(Color.Black);
+            Pen blackPen = new Pen(Color.Black);
 
             // This runs after RepaintThePanelImageOffset has made all banners visible. Sides with
             // an offset of zero or less swap their banner for an inset line.
-            if (x1 <= 0)
+            if (xLeft <= 0)
             {
                 LeftBanner.Visible = false;
-                e.Graphics.DrawLine(skyBluePen, A, B);
+                e.Graphics.DrawLine(blackPen, topLeft, bottomLeft);
             }
-            if (y1 <= 0)
+            if (yTop <= 0)
             {
                 TopBanner.Visible = false;
-                e.Graphics.DrawLine(skyBluePen, A, C);
+                e.Graphics.DrawLine(blackPen, topLeft, topRight);
             }
-            if (x2 <= 0)
+            if (xRight <= 0)
             {
                 RightBanner.Visible = false;
-                e.Graphics.DrawLine(skyBluePen, C, D);
+                e.Graphics.DrawLine(blackPen, topRight, bottomRight);
             }
-            if (y2 <= 0)
+            if (yBottom <= 0)
             {
                 BottomBanner.Visible = false;
-                e.Graphics.DrawLine(skyBluePen, B, D);
+                e.Graphics.DrawLine(blackPen, bottomLeft, bottomRight);
             }
-            skyBluePen.Dispose();
+            blackPen.Dispose();
         }
         //--------------------------------------------
         private void DisableEnableButtons(bool bValue)
@@ -230,30 +229,30 @@ namespace ScannerUtility
             {
                 Int32 xLeft, xRight, yTop, yBottom;
 
-                double temp = Double.Parse(textBoxImageOffsetLeft.Text);
-                if ((double)temp <0.05 && (double)temp >-0.05)
-   	                xLeft=(Int32)(temp*100);
+                double offset = Double.Parse(textBoxImageOffsetLeft.Text);
+                if (offset <0.05 && offset >-0.05)
+   	                xLeft=(Int32)(offset*100);
                 else
-                    xLeft = (Int32)(temp * 40);
+                    xLeft = (Int32)(offset * 40);
 
-                temp = Double.Parse(textBoxImageOffsetRight.Text);
-                if ((double)temp < 0.05 && (double)temp > -0.05)
-	                xRight = (Int32)(temp*100);
+                offset = Double.Parse(textBoxImageOffsetRight.Text);
+                if (offset < 0.05 && offset > -0.05)
+	                xRight = (Int32)(offset*100);
                 else
-                    xRight = (Int32)(temp * 40);
+                    xRight = (Int32)(offset * 40);
 
-                temp = Double.Parse(textBoxImageOffsetTop.Text);
-                if ((double)temp < 0.05 && (double)temp > -0.05)
-                    yTop = (Int32)(temp*100);
+                offset = Double.Parse(textBoxImageOffsetTop.Text);
+                if (offset < 0.05 && offset > -0.05)
+                    yTop = (Int32)(offset*100);
                 else
-                    yTop = (Int32)(temp * 40);
+                    yTop = (Int32)(offset * 40);
 
 
-                temp = Double.Parse(textBoxImageOffsetBottom.Text);
-                if ((double)temp < 0.05 && (double)temp > -0.05)
-	                yBottom=(Int32)(temp*100);
+                offset = Double.Parse(textBoxImageOffsetBottom.Text);
+                if (offset < 0.05 && offset > -0.05)
+	                yBottom=(Int32)(offset*100);
                 else 
-                    yBottom=(Int32)(temp*40);
+                    yBottom=(Int32)(offset*40);
 
               
                 // Positive offsets extend black banners outward from the page edge. Width or
@@ -354,9 +353,9 @@ namespace ScannerUtility
 
             if (bTopError == true || bLeftError == true || bRightError == true || bBottomError == true)
             {
-                // Temp1 and Temp2 hold the message text and caption, which are set by the owner of
-                // the dialog.
-                MessageBox.Show(Temp1, Temp2,
+                // InvalidValueMessage and InvalidValueCaption hold the message text and caption,
+                // which are set by the owner of the dialog.
+                MessageBox.Show(InvalidValueMessage, InvalidValueCaption,
                     MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
@@ -372,32 +371,32 @@ namespace ScannerUtility
 
                 //Top
                 currentImageOffsetTop = Double.Parse(textBoxImageOffsetTop.Text);
-                Int16 iTemp;
+                Int16 offsetCounts;
 
                 // Offsets go to the device as signed 16-bit counts of 1/1200 inch, truncated
                 // toward zero: 0.5 gives 600 (0x02 0x58) and -0.25 gives -300 (0xFE 0xD4). The
                 // ±0.5 check above keeps values within ±600, far inside Int16.
-                iTemp = (Int16)(currentImageOffsetTop * 1200);
-                data[3] = (byte)((iTemp >> 8) & 0x00FF);
-                data[4] = (byte)(iTemp & 0x00FF);
+                offsetCounts = (Int16)(currentImageOffsetTop * 1200);
+                data[3] = (byte)((offsetCounts >> 8) & 0x00FF);
+                data[4] = (byte)(offsetCounts & 0x00FF);
 
                 //Bottom
                 currentImageOffsetBottom = Double.Parse(textBoxImageOffsetBottom.Text);
-                iTemp = (Int16)(currentImageOffsetBottom * 1200);
-                data[5] = (byte)((iTemp >> 8) & 0x00FF);
-                data[6] = (byte)(iTemp & 0x00FF);
+                offsetCounts = (Int16)(currentImageOffsetBottom * 1200);
+                data[5] = (byte)((offsetCounts >> 8) & 0x00FF);
+                data[6] = (byte)(offsetCounts & 0x00FF);
 
                 //Left
                 currentImageOffsetLeft = Double.Parse(textBoxImageOffsetLeft.Text);
-                iTemp = (Int16)(currentImageOffsetLeft * 1200);
-                data[7] = (byte)((iTemp >> 8) & 0x00FF);
-                data[8] = (byte)(iTemp & 0x00FF);
+                offsetCounts = (Int16)(currentImageOffsetLeft * 1200);
+                data[7] = (byte)((offsetCounts >> 8) & 0x00FF);
+                data[8] = (byte)(offsetCounts & 0x00FF);
 
                 //Right
                 currentImageOffsetRight = Double.Parse(textBoxImageOffsetRight.Text);
-                iTemp = (Int16)(currentImageOffsetRight * 1200);
-                data[9] = (byte)((iTemp >> 8) & 0x00FF);
-                data[10] = (byte)(iTemp & 0x00FF);
+                offsetCounts = (Int16)(currentImageOffsetRight * 1200);
+                data[9] = (byte)((offsetCounts >> 8) & 0x00FF);
+                data[10] = (byte)(offsetCounts & 0x00FF);
 
                 // The byte array is passed as the sender, so subscribers must cast sender to
                 // byte[] rather than to the form.
@@ -410,24 +409,24 @@ namespace ScannerUtility
         }
         //--------------------------------------------
 
-        private bool HighLightTextBoxes(DigitTextControl textBoxImageOffsetTemp)
+        private bool HighLightTextBoxes(DigitTextControl textBoxImageOffset)
         {
             
-            double temp;
+            double offset;
             try
             {
-                temp = Double.Parse(textBoxImageOffsetTemp.Text);
+                offset = Double.Parse(textBoxImageOffset.Text);
             }
             catch (FormatException)
             {
                 // An empty or half-typed box is marked as invalid too.
-                textBoxImageOffsetTemp.BackColor = System.Drawing.Color.Red;
+                textBoxImageOffset.BackColor = System.Drawing.Color.Red;
                 return true;
             }
             // The accepted range is inclusive, -0.5 to 0.5 inches.
-            if (temp > 0.5 || temp < -0.5)
+            if (offset > 0.5 || offset < -0.5)
             {
-                textBoxImageOffsetTemp.BackColor = System.Drawing.Color.Red;
+                textBoxImageOffset.BackColor = System.Drawing.Color.Red;
                 return true;
             }
             else
@@ -436,33 +435,33 @@ namespace ScannerUtility
         //-----------------------------------------
         public void DisplayImagesizeOffset(Byte[] dataValues)
         {
-            Byte[] tempData = new Byte[2];
+            Byte[] bytePair = new Byte[2];
 
             // dataValues must hold at least 8 bytes, or Array.Copy throws. Reversing converts the
             // device's big-endian pair for BitConverter, which reads in host order (little-endian
             // on x86 Windows).
-            Array.Copy(dataValues, 0, tempData, 0, 2);
-            Array.Reverse(tempData);
+            Array.Copy(dataValues, 0, bytePair, 0, 2);
+            Array.Reverse(bytePair);
             // Counts are 1/1200 inch, so 600 reads back as 0.5 and is shown as "0.500". The value is
             // kept as shown, to three decimals, so that a box left as loaded counts as unchanged.
-            currentImageOffsetTop = Math.Round(BitConverter.ToInt16(tempData, 0) / (double)1200, 3);
+            currentImageOffsetTop = Math.Round(BitConverter.ToInt16(bytePair, 0) / (double)1200, 3);
             // Each Text assignment raises TextChanged and a repaint. The explicit call at the end
             // covers the case where the text did not change.
             textBoxImageOffsetTop.Text = currentImageOffsetTop.ToString("F3");
 
-            Array.Copy(dataValues, 2, tempData, 0, 2);
-            Array.Reverse(tempData);
-            currentImageOffsetBottom = Math.Round(BitConverter.ToInt16(tempData, 0) / (double)1200, 3);
+            Array.Copy(dataValues, 2, bytePair, 0, 2);
+            Array.Reverse(bytePair);
+            currentImageOffsetBottom = Math.Round(BitConverter.ToInt16(bytePair, 0) / (double)1200, 3);
             textBoxImageOffsetBottom.Text = currentImageOffsetBottom.ToString("F3");
 
-            Array.Copy(dataValues, 4, tempData, 0, 2);
-            Array.Reverse(tempData);
-            currentImageOffsetLeft = Math.Round(BitConverter.ToInt16(tempData, 0) / (double)1200, 3);
+            Array.Copy(dataValues, 4, bytePair, 0, 2);
+            Array.Reverse(bytePair);
+            currentImageOffsetLeft = Math.Round(BitConverter.ToInt16(bytePair, 0) / (double)1200, 3);
             textBoxImageOffsetLeft.Text = currentImageOffsetLeft.ToString("F3");
 
-            Array.Copy(dataValues, 6, tempData, 0, 2);
-            Array.Reverse(tempData);
-            currentImageOffsetRight = Math.Round(BitConverter.ToInt16(tempData, 0) / (double)1200, 3);
+            Array.Copy(dataValues, 6, bytePair, 0, 2);
+            Array.Reverse(bytePair);
+            currentImageOffsetRight = Math.Round(BitConverter.ToInt16(bytePair, 0) / (double)1200, 3);
             textBoxImageOffsetRight.Text = currentImageOffsetRight.ToString("F3");
 
             RepaintThePanelImageOffset(textBoxImageOffsetRight);

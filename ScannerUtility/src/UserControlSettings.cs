@@ -117,7 +117,7 @@ namespace ScannerUtility
         /// <summary>
         /// Static, so every instance and the imprinter packet share one value.
         /// </summary>
-        public static byte indexSettingReversedPrint = 1; //Front = 1, Back = 2
+        public static byte indexSettingReversedPrint = (byte)FormMain.ImprinterSettings.Front; //Front = 1, Back = 2
         /// <summary>
         /// Static, and kept as the inverse of the Save button state by EnableDisabletheButtons.
         /// </summary>
@@ -134,9 +134,9 @@ namespace ScannerUtility
         byte currentMFDetectionRange = 0;
         byte currentCheckBoxTimeDelay = 0;
 
-        string Temp1 = "";
-        string Temp2 = "";
-        string Temp3 = "";
+        string sleepAudioText = "";
+        string sleepModeText = "";
+        string sleepWaitText = "";
         public int SleepTime = 0;
         byte SleeptimeCheckedEnable = 0;
 
@@ -184,7 +184,7 @@ namespace ScannerUtility
             numericUpDownTimeDelay.Value = (decimal)15;
             // The designer already sets 15, so the assignment above raises no ValueChanged. The
             // handler is called directly so the hours:minutes text box gets filled.
-            numericUpDown1_ValueChanged(null, null);
+            numericUpDownTimeDelay_ValueChanged(null, null);
 
 
             comboBoxReservePrinter.Items.Add(_theFORM.StringValue("SL_CustomNone"));
@@ -234,10 +234,9 @@ namespace ScannerUtility
             string str1 = _theFORM.StringValue("SL_TimeDelay");
             string str2 = _theFORM.StringValue("SL_TimeDelay1");
             // add a centered new line after word fit in given width
-            int lbl1_width = label11.Width;
             // FormatString receives the label width. When the result has no line break, the single
             // line is centered.
-            string str = _theFORM.FormatString(str1, str2, lbl1_width);           
+            string str = _theFORM.FormatString(str1, str2, label11.Width);           
             if (!str.Contains("\n"))
             {
                 label11.TextAlign = ContentAlignment.MiddleCenter;
@@ -248,8 +247,7 @@ namespace ScannerUtility
             str1 = _theFORM.StringValue("SL_DetRange");
             str2 = _theFORM.StringValue("SL_DetRange1");
             // add a centered new line after word fit in given width
-            int lbl2_width = label10.Width;
-            str = _theFORM.FormatString(str1, str2, lbl2_width);           
+            str = _theFORM.FormatString(str1, str2, label10.Width);           
             if (!str.Contains("\n"))
             {
                 label10.TextAlign = ContentAlignment.MiddleCenter;
@@ -427,13 +425,13 @@ namespace ScannerUtility
            // CustomFuncKeyString has four entries, so key codes above 3 are shown and stored as
            // None to keep the index in range.
            if (F1key > 3)
-                F1key = 0;
+                F1key = (byte)CustomFunctionKeys.None;
             // Setting Text on a drop-down list selects the matching item and raises
             // SelectedIndexChanged, which recomputes F1key from that text.
             comboBoxF1.Text = CustomFuncKeyString[F1key];
 
             if (F2key > 3)
-                F2key = 0;
+                F2key = (byte)CustomFunctionKeys.None;
             comboBoxF2.Text = CustomFuncKeyString[F2key];
 
             currentCustomFunKey1 = F1key;
@@ -494,7 +492,7 @@ namespace ScannerUtility
 
         #region UI Methods
 
-        private void numericUpDown1_ValueChanged(object sender, EventArgs e)
+        private void numericUpDownTimeDelay_ValueChanged(object sender, EventArgs e)
         {
             FormatSleepTimeout(numericUpDownTimeDelay.Value);
             if (IsSettingsChanged())
@@ -514,7 +512,7 @@ namespace ScannerUtility
         /// </summary>
         public void FormatSleepTimeout(decimal value)
         {
-            int sleepTime;
+            int sleepTimeMins;
 
             SleepTime = Convert.ToInt32(value);
 
@@ -536,15 +534,15 @@ namespace ScannerUtility
             {
                 sleepTimeHrs = SleepTime / 60;
             }
-            sleepTime = SleepTime % 60;
-            textBoxTimeDelay.Text = String.Format("{0:D1}:{1:D2}", sleepTimeHrs, sleepTime);
+            sleepTimeMins = SleepTime % 60;
+            textBoxTimeDelay.Text = String.Format("{0:D1}:{1:D2}", sleepTimeHrs, sleepTimeMins);
         }
 
         /// <summary>
         /// The read-only text box lies over the up-down control's text area. Focus is passed to the
         /// up-down so keyboard stepping still works.
         /// </summary>
-        private void textBox1_Enter(object sender, EventArgs e)
+        private void textBoxTimeDelay_Enter(object sender, EventArgs e)
         {
             if (numericUpDownTimeDelay.CanFocus)
             {
@@ -629,11 +627,11 @@ namespace ScannerUtility
             
             // Index 0 and -1 (nothing selected) both map to 0, None.
             if (comboBoxReservePrinter.SelectedIndex == 1)
-                indexSettingReversedPrint = 1; //Front
+                indexSettingReversedPrint = (byte)FormMain.ImprinterSettings.Front; //Front
             else if (comboBoxReservePrinter.SelectedIndex == 2)
-                indexSettingReversedPrint = 2; //Back
+                indexSettingReversedPrint = (byte)FormMain.ImprinterSettings.Back; //Back
             else
-                indexSettingReversedPrint = 0; //None
+                indexSettingReversedPrint = (byte)FormMain.ImprinterSettings.None; //None
 
             // ImprinterClicked is set only by the combo's Click event, so setting SelectedIndex
             // from code updates the stored side without enabling Save. The flag is cleared so the
@@ -873,12 +871,12 @@ namespace ScannerUtility
 
             byte[] myPacketData = new byte[6];
 
-            myPacketData[0] = (byte)storage; //0 = RAM, 1 = RAM + NVRAM
+            myPacketData[0] = storage; //0 = RAM, 1 = RAM + NVRAM
 
             myPacketData[1] = 0x01;
-            myPacketData[2] = 0x03;//Varibale/control length
-            myPacketData[3] = (byte)audioVolume;//0 %(Mute) -33% (Low) - 66% (Mid) - 100% (High)
-            myPacketData[4] = (byte)SoundID;// 0 No Sound, 1 Error Tone 1, 2 Error Tone 2
+            myPacketData[2] = (byte)WriteAudioMsgLen.AllVariant;//Varibale/control length
+            myPacketData[3] = audioVolume;//0 %(Mute) -33% (Low) - 66% (Mid) - 100% (High)
+            myPacketData[4] = SoundID;// 0 No Sound, 1 Error Tone 1, 2 Error Tone 2
             myPacketData[5] =  (byte)_iNONE;// none
 
             _theMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller,
@@ -894,12 +892,11 @@ namespace ScannerUtility
             // instead.
             if (_theFORM.SleepStatus_value == 1)
             {
-                this.Temp1 = _theFORM.StringValue("SM_SleepAudio");
-                this.Temp2 = _theFORM.StringValue("SM_Sleepmode");
-                this.Temp3 = _theFORM.StringValue("SM_SleepWait");
-                string Temp4 = Temp1 + "\n" + Temp2 + "\n" + Temp3;
+                this.sleepAudioText = _theFORM.StringValue("SM_SleepAudio");
+                this.sleepModeText = _theFORM.StringValue("SM_Sleepmode");
+                this.sleepWaitText = _theFORM.StringValue("SM_SleepWait");
 
-                _theFORM.SleepDiaplay(Temp4);
+                _theFORM.SleepDiaplay(sleepAudioText + "\n" + sleepModeText + "\n" + sleepWaitText);
                 return;
             }
             // The test writes the edited audio settings to RAM only, so the sound plays with them
@@ -1035,15 +1032,15 @@ namespace ScannerUtility
             else
                 numericUpDownTimeDelay.Value = (decimal)currentSleepTime;
 
-            if (currentAudioVol == 0)
+            if (currentAudioVol == (byte)DeviceVolSetting.Mute)
             {
                 trackBarVolume.Value = 1;
             }
-            else if (currentAudioVol == 33)
+            else if (currentAudioVol == (byte)DeviceVolSetting.Low)
             {
                 trackBarVolume.Value = 2;
             }
-            else if (currentAudioVol == 66)
+            else if (currentAudioVol == (byte)DeviceVolSetting.Mid)
             {
                 trackBarVolume.Value = 3;
             }
@@ -1117,7 +1114,7 @@ namespace ScannerUtility
             GetErrorSoundSetting();
         }
 
-        private void groupBox1_Enter(object sender, EventArgs e)
+        private void groupBoxImprinter_Enter(object sender, EventArgs e)
         {
 
         }
@@ -1133,8 +1130,8 @@ namespace ScannerUtility
             if (_theFORM.ImageSizeOffsetValues != null)
             {
                 advancedSettings.DisplayImagesizeOffset(_theFORM.ImageSizeOffsetValues);
-                advancedSettings.Temp1 = _theFORM.StringValue("SM_InvalidValue");
-                advancedSettings.Temp2 = _theFORM.StringValue("STR_NOU_Settings");
+                advancedSettings.InvalidValueMessage = _theFORM.StringValue("SM_InvalidValue");
+                advancedSettings.InvalidValueCaption = _theFORM.StringValue("STR_NOU_Settings");
             }
             advancedSettings.SaveImagesizeOffsetData -= new System.EventHandler(advancedSettings_SaveImagesizeOffsetData);
             advancedSettings.SaveImagesizeOffsetData += new System.EventHandler(advancedSettings_SaveImagesizeOffsetData);
@@ -1161,9 +1158,9 @@ namespace ScannerUtility
         /// Combines two bytes with the second argument as the high byte. For example, (0x34, 0x12)
         /// gives 0x1234, which is 4660.
         /// </summary>
-        int ConvertBigEndianToLittle(byte MSB, byte LSB)
+        int ConvertBigEndianToLittle(byte LSB, byte MSB)
         {
-            return (LSB << 8 | MSB);
+            return (MSB << 8 | LSB);
         }
 
         /// <summary>
@@ -1180,13 +1177,13 @@ namespace ScannerUtility
                                   (byte)ScannerCommand.SetImageSizeOffset,
                                   myPackData);
 
-            byte[] myPackDataTemp = new byte[9];
-            myPackDataTemp[0] = 0x03;
-            Array.Copy(myPackData, 3, myPackDataTemp, 1, 8);
+            byte[] driverPacket = new byte[9];
+            driverPacket[0] = 0x03;
+            Array.Copy(myPackData, 3, driverPacket, 1, 8);
             _theMsgDLL.SendPacket(SOURCE_DEST.ePC,
                                   PROTOCOL.USB_PRINTER_PROTOCOL,
                                   (byte)ScannerCommand.DriverIoControl,
-                                  myPackDataTemp);
+                                  driverPacket);
         }
 
         private void comboBoxMultifeed_SelectedIndexChanged(object sender, EventArgs e)
@@ -1495,7 +1492,7 @@ namespace ScannerUtility
             this.groupBoxImprinter.TabStop = false;
             this.groupBoxImprinter.Text = "Imprinter                ";
             this.groupBoxImprinter.Visible = false;
-            this.groupBoxImprinter.Enter += new System.EventHandler(this.groupBox1_Enter);
+            this.groupBoxImprinter.Enter += new System.EventHandler(this.groupBoxImprinter_Enter);
             // 
             // radioButtonNormal
             // 
@@ -1916,7 +1913,7 @@ namespace ScannerUtility
             this.textBoxTimeDelay.TabIndex = 51;
             this.textBoxTimeDelay.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.textBoxTimeDelay.WordWrap = false;
-            this.textBoxTimeDelay.Enter += new System.EventHandler(this.textBox1_Enter);
+            this.textBoxTimeDelay.Enter += new System.EventHandler(this.textBoxTimeDelay_Enter);
             // 
             // numericUpDownTimeDelay
             // 
@@ -1943,7 +1940,7 @@ namespace ScannerUtility
             0,
             0,
             0});
-            this.numericUpDownTimeDelay.ValueChanged += new System.EventHandler(this.numericUpDown1_ValueChanged);
+            this.numericUpDownTimeDelay.ValueChanged += new System.EventHandler(this.numericUpDownTimeDelay_ValueChanged);
             // 
             // label5
             // 
