@@ -200,38 +200,38 @@ namespace ScannerUtility
             GetCurrentSettigs();
 
             //...Maintenance lables translations
-            string strOnTime, strOnTime1;
-            strOnTime = _theFORM.StringValue("SL_OnTime");
-            strOnTime1 = _theFORM.StringValue("SL_OnTime1");
+            string textPart1, textPart2;
+            textPart1 = _theFORM.StringValue("SL_OnTime");
+            textPart2 = _theFORM.StringValue("SL_OnTime1");
             int widthlabel = labelScannedHours.Width;
-            string strOutput1 = _theFORM.FormatString(strOnTime, strOnTime1, widthlabel);
+            string labelText = _theFORM.FormatString(textPart1, textPart2, widthlabel);
             // FormatString's result is centred only when it fits on one line. Wrapped text keeps
             // the designer alignment.
-            if (!strOutput1.Contains("\n"))
+            if (!labelText.Contains("\n"))
             {
                 labelScannedHours.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             }
-            labelScannedHours.Text = strOutput1;
+            labelScannedHours.Text = labelText;
 
-            strOnTime = _theFORM.StringValue("SL_TotalPages");
-            strOnTime1 = _theFORM.StringValue("SL_TotalPages1");
+            textPart1 = _theFORM.StringValue("SL_TotalPages");
+            textPart2 = _theFORM.StringValue("SL_TotalPages1");
             widthlabel = labelPages.Width;
-            strOutput1 = _theFORM.FormatString(strOnTime, strOnTime1, widthlabel);
-            if (!strOutput1.Contains("\n"))
+            labelText = _theFORM.FormatString(textPart1, textPart2, widthlabel);
+            if (!labelText.Contains("\n"))
             {
                 labelPages.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             }
-            labelPages.Text = strOutput1;
+            labelPages.Text = labelText;
 
-            strOnTime = _theFORM.StringValue("SL_ScannedPages");
-            strOnTime1 = _theFORM.StringValue("SL_ScannedPages1");
+            textPart1 = _theFORM.StringValue("SL_ScannedPages");
+            textPart2 = _theFORM.StringValue("SL_ScannedPages1");
             widthlabel = labelTotalScannedPages.Width;
-            strOutput1 = _theFORM.FormatString(strOnTime, strOnTime1, widthlabel);
-            if (!strOutput1.Contains("\n"))
+            labelText = _theFORM.FormatString(textPart1, textPart2, widthlabel);
+            if (!labelText.Contains("\n"))
             {
                 labelTotalScannedPages.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             }
-            labelTotalScannedPages.Text = strOutput1;
+            labelTotalScannedPages.Text = labelText;
 
             labelMaintenance.Text = _theFORM.StringValue("SB_Maintenance");
             labelPageInterval.Text = _theFORM.StringValue("SL_PageInterval");
@@ -256,8 +256,7 @@ namespace ScannerUtility
 
         /// <summary>
         /// These values match the TableType argument of ValidateCamCalibTable: 0 after a file read,
-        /// 1 for the table read from the scanner. The callers pass the numbers directly, not these
-        /// members.
+        /// 1 for the table read from the scanner. The callers pass these members.
         /// </summary>
         private enum CalibTabelType
         {
@@ -266,7 +265,7 @@ namespace ScannerUtility
 
         }
         /// <summary>
-        /// Same bounds as the literals in ValidateCamCalibTable, which excludes both ends.
+        /// The bounds ValidateCamCalibTable checks against, excluding both ends.
         /// </summary>
         private enum CamCaliValidRange
         {
@@ -291,12 +290,12 @@ namespace ScannerUtility
         private bool _isCancelCaliIssued = false;
         private bool _cameraCaliCompleted = false;
         private bool DefaultCamCaliFile = false;
-        private bool doneDone = false;
+        private bool sequenceEnded = false;
         private bool IsScannerCaliTableRead = false;
         private bool ExteralFileNotFound = false;
         private DateTime Starttime;
         private int PreviousValue = 0;
-        private bool ReadFileStep3 = false;
+        private bool isFallbackFileRead = false;
         public static bool IsLogFileEnabled = false;
         public static bool IsLogFileEnabled1 = false;
         public static bool IsBothLineDataZero = false;
@@ -405,7 +404,7 @@ namespace ScannerUtility
             byte LSB)
         {
             // MSB first: 0x01 and 0x2C give 0x012C = 300.
-            return ((UInt32)(((UInt32)MSB) << 8 | (UInt32)LSB));
+            return (UInt32)MSB << 8 | LSB;
         }
 
         private decimal ConvertToDecimal(
@@ -475,14 +474,14 @@ namespace ScannerUtility
         /// Loads the camera calibration table from a text file into the FormMain arrays. With a
         /// null path the user picks the file in a dialog. It returns true only if the header, rows
         /// and WA index all check out. On every false return that showed or logged an error,
-        /// doneDone is set so the caller ends the sequence without further prompts. When
-        /// ReadFileStep3 is set, the file is the second attempt after the scanner table failed, and
+        /// sequenceEnded is set so the caller ends the sequence without further prompts. When
+        /// isFallbackFileRead is set, the file is the second attempt after the scanner table failed, and
         /// the messages add the read-table text and use OK/Cancel. The button pressed is not acted
         /// on.
         /// </summary>
         public bool ReadBBHCamCaliFile(string path)
         {
-           string DefaultFile = Application.StartupPath +
+           string filePath = Application.StartupPath +
                  @"\BBHCamCalib.txt";
            
             if (path == null)
@@ -490,37 +489,37 @@ namespace ScannerUtility
 
                 // Default initial folder for camera calibration exteral file;
 
-                DefaultFile = Application.StartupPath +
+                filePath = Application.StartupPath +
                                                     @"\BBHCamCalib.txt";
-                openFileDialogBrowse.FileName = DefaultFile;
+                openFileDialogBrowse.FileName = filePath;
 
-                // If the default file is absent, this returns false without setting doneDone. The
+                // If the default file is absent, this returns false without setting sequenceEnded. The
                 // caller takes that as "no file" and falls back to the table already read from the
-                // scanner. A cancelled dialog instead sets doneDone, so the caller stops.
-                if (!File.Exists(DefaultFile) && DefaultCamCaliFile == true)
+                // scanner. A cancelled dialog instead sets sequenceEnded, so the caller stops.
+                if (!File.Exists(filePath) && DefaultCamCaliFile == true)
                 {
                     return false;
                 }
 
                 if (openFileDialogBrowse.ShowDialog() == DialogResult.OK)
                 {
-                    DefaultFile = openFileDialogBrowse.FileName;
+                    filePath = openFileDialogBrowse.FileName;
                 }
                 else
                 {
-                    doneDone = true;
+                    sequenceEnded = true;
                     return false;
                 }
             }
             else // user selected a file 
-            { DefaultFile = path; }
+            { filePath = path; }
 
             // read the configuration file 
             byte[] bytes = new byte[2];
 
             Int32 length = 0;
 
-            StreamReader inputStream = File.OpenText(DefaultFile);
+            StreamReader inputStream = File.OpenText(filePath);
             string inputLine = inputStream.ReadLine();
 
             // The first line must be exactly this text, with no leading or trailing characters. An
@@ -528,19 +527,17 @@ namespace ScannerUtility
             if (inputLine != "BBH_Camera_Calibration")
             {
                 inputStream.Close();
-                Temp1 = _theFORM.StringValue("SM_InvalidFormat") + ".";
-                Temp2 = _theFORM.StringValue("STR_NOU_CamCal");
-                Temp3 = _theFORM.StringValue("SM_ReadCalTbl");
+                msgText = _theFORM.StringValue("SM_InvalidFormat") + ".";
+                msgCaption = _theFORM.StringValue("STR_NOU_CamCal");
+                msgHint = _theFORM.StringValue("SM_ReadCalTbl");
 
 
-                if (ReadFileStep3 == false)
+                if (isFallbackFileRead == false)
                 {
-                    string str = "Not a Valid File Format To Perform a Camera Calibration.";
+                    SULogMessage("Not a Valid File Format To Perform a Camera Calibration.", true);
 
-                    SULogMessage(str, true);
-
-                    if (MessageBox.Show(this, Temp1,
-                       Temp2,
+                    if (MessageBox.Show(this, msgText,
+                       msgCaption,
                         MessageBoxButtons.OK,
                         MessageBoxIcon.Warning) ==
                         DialogResult.Cancel)
@@ -550,9 +547,9 @@ namespace ScannerUtility
                 }
                 else
                 {
-                    Temp1 = Temp1 + ";" + Temp3;
-                    if (MessageBox.Show(this, Temp1,
-                      Temp2,
+                    msgText = msgText + ";" + msgHint;
+                    if (MessageBox.Show(this, msgText,
+                      msgCaption,
                        MessageBoxButtons.OKCancel,
                        MessageBoxIcon.Warning) ==
                        DialogResult.Cancel)
@@ -563,13 +560,11 @@ namespace ScannerUtility
                 }
 
 
-                string str1 = "Not a Valid File Format To Perform a Camera Calibration.";
-
-                SULogMessage(str1, true);
+                SULogMessage("Not a Valid File Format To Perform a Camera Calibration.", true);
 
                 CloseLogMsg();
 
-                doneDone = true;
+                sequenceEnded = true;
                 return false;
             }
 
@@ -582,8 +577,7 @@ namespace ScannerUtility
             CurrentLineSyncIndex = 1;
             inputLine = inputStream.ReadLine();
 
-            string tokenDouble = " ";
-            string tempDouble;
+            string lutText;
             string tokenString;
             byte index = 0;
             int i;
@@ -605,11 +599,11 @@ namespace ScannerUtility
                 // invalid file.
                 for (i = 0; i < 8; i++)
                 {
-                    tempDouble = string.Copy(inputLine);
+                    lutText = string.Copy(inputLine);
 
                     // Each row keeps its LUT value as two decimal digits at offset 13.
-                    tempDouble = tempDouble.Substring(13, 2);
-                    _theFORM.CamClibLUTArrary[i] = Convert.ToByte(tempDouble);
+                    lutText = lutText.Substring(13, 2);
+                    _theFORM.CamClibLUTArrary[i] = Convert.ToByte(lutText);
 
 
                     // The four characters at offset 8 are passed to HexEncoding.GetBytes. The
@@ -644,14 +638,14 @@ namespace ScannerUtility
                 inputStream.Close();
                 ErrString = exc.ToString();
 
-                Temp1 = _theFORM.StringValue("SM_InvalidFormat") + ".";
-                Temp2 = _theFORM.StringValue("STR_NOU_CamCal");
-                Temp3 = _theFORM.StringValue("SM_ReadCalTbl");
+                msgText = _theFORM.StringValue("SM_InvalidFormat") + ".";
+                msgCaption = _theFORM.StringValue("STR_NOU_CamCal");
+                msgHint = _theFORM.StringValue("SM_ReadCalTbl");
 
-                if (!ReadFileStep3)
+                if (!isFallbackFileRead)
                 {
-                    if (MessageBox.Show(this, Temp1,
-                       Temp2,
+                    if (MessageBox.Show(this, msgText,
+                       msgCaption,
                         MessageBoxButtons.OK,
                         MessageBoxIcon.Warning) ==
                         DialogResult.Cancel)
@@ -661,10 +655,10 @@ namespace ScannerUtility
                 }
                 else
                 {
-                    Temp1 = Temp1 + ";" + Temp3;
+                    msgText = msgText + ";" + msgHint;
 
-                    if (MessageBox.Show(this, Temp1,
-                      Temp2,
+                    if (MessageBox.Show(this, msgText,
+                      msgCaption,
                        MessageBoxButtons.OKCancel,
                        MessageBoxIcon.Warning) ==
                        DialogResult.Cancel)
@@ -679,22 +673,22 @@ namespace ScannerUtility
                 SULogMessage("Not a Valid File Format To Perform a Camera Calibration", true);
                 CloseLogMsg();
 
-                doneDone = true;
+                sequenceEnded = true;
                 return false;
             }
 
             // check for invalid table like values all are 0
-            if (ValidateCamCalibTable(0) == false)
+            if (ValidateCamCalibTable((int)CalibTabelType.ExternalFile) == false)
             {
-                Temp1 = _theFORM.StringValue("SM_InvalidData");
-                Temp2 = _theFORM.StringValue("STR_NOU_CamCal");
-                Temp3 =  _theFORM.StringValue("SM_ReadCalTbl");
+                msgText = _theFORM.StringValue("SM_InvalidData");
+                msgCaption = _theFORM.StringValue("STR_NOU_CamCal");
+                msgHint =  _theFORM.StringValue("SM_ReadCalTbl");
 
-                if (!ReadFileStep3)
+                if (!isFallbackFileRead)
                 {
-                    SULogMessage( Temp1,true);
-                    if (MessageBox.Show(this, Temp1 + ".",
-                      Temp2,
+                    SULogMessage( msgText,true);
+                    if (MessageBox.Show(this, msgText + ".",
+                      msgCaption,
                         MessageBoxButtons.OK,
                         MessageBoxIcon.Warning) ==
                         DialogResult.Cancel)
@@ -706,9 +700,9 @@ namespace ScannerUtility
                 }
                 else
                 {
-                    Temp1 = Temp1 + ";" + Temp3;
-                    if (MessageBox.Show(this, Temp1,
-                      Temp2,
+                    msgText = msgText + ";" + msgHint;
+                    if (MessageBox.Show(this, msgText,
+                      msgCaption,
                        MessageBoxButtons.OKCancel,
                        MessageBoxIcon.Warning) ==
                        DialogResult.Cancel)
@@ -721,22 +715,22 @@ namespace ScannerUtility
                 SULogMessage("Not a Valid File Format To Perform a Camera Calibration", true);
                 CloseLogMsg();
 
-                doneDone = true;
+                sequenceEnded = true;
                 return false;
             }
             // Check if the WAIndex matches 
 
             if (_theFORM.TotalValidLsync <= index)
             {
-                Temp1 = _theFORM.StringValue("SM_InvalidWaIndex");
-                Temp2 = _theFORM.StringValue("STR_NOU_CamCal");
-                Temp3 = _theFORM.StringValue("SM_ReadCalTbl");
-                string str = Temp1.Substring(0, 16);
+                msgText = _theFORM.StringValue("SM_InvalidWaIndex");
+                msgCaption = _theFORM.StringValue("STR_NOU_CamCal");
+                msgHint = _theFORM.StringValue("SM_ReadCalTbl");
+                string str = msgText.Substring(0, 16);
 
-                if (!ReadFileStep3)
+                if (!isFallbackFileRead)
                 {
                     if (MessageBox.Show(this, str+ ".",
-                       Temp2,
+                       msgCaption,
                         MessageBoxButtons.OK,
                         MessageBoxIcon.Warning) ==
                         DialogResult.Cancel)
@@ -747,10 +741,10 @@ namespace ScannerUtility
                 else
                 {
                     str =
-                    str + ";" + Temp3;
+                    str + ";" + msgHint;
 
                     if (MessageBox.Show(this, str,
-                     Temp2,
+                     msgCaption,
                       MessageBoxButtons.OKCancel,
                       MessageBoxIcon.Warning) ==
                       DialogResult.Cancel)
@@ -760,11 +754,10 @@ namespace ScannerUtility
                     }
                 }
 
-                string msg = string.Format("Invalid WA Index Found  WA={0} Total Valid Line={1}", index, _theFORM.TotalValidLsync);
-                SULogMessage(msg, true);
+                SULogMessage(string.Format("Invalid WA Index Found  WA={0} Total Valid Line={1}", index, _theFORM.TotalValidLsync), true);
                 CloseLogMsg();
 
-                doneDone = true; return false;
+                sequenceEnded = true; return false;
             }
 
             _theFORM.CamCalibWAIndex = index;
@@ -803,7 +796,7 @@ namespace ScannerUtility
 
             // TableType 1 is the table read from the scanner. Its stored WA index must point at
             // one of the valid rows, e.g. with 5 valid rows only 0..4 pass.
-            if (TableType == 1 && _theFORM.CamCalibWAIndex >= _theFORM.TotalValidLsync)
+            if (TableType == (int)CalibTabelType.ScannerCalTable && _theFORM.CamCalibWAIndex >= _theFORM.TotalValidLsync)
             {
                 PreviousValue = 0;
                 return false;
@@ -816,9 +809,8 @@ namespace ScannerUtility
                 // A row is valid only if its line sync lies strictly between 160 and 896 and is
                 // strictly greater than the row before it. Both bounds are excluded, so 160 and
                 // 896 are rejected. The value is built as MSB * 256 + LSB; for example MSB 0x01
-                // and LSB 0x2C give 300. These are the same bounds as CamCaliValidRange, written
-                // here as literals.
-                if (value > 160 && value < 896
+                // and LSB 0x2C give 300. The bounds are the CamCaliValidRange members.
+                if (value > (int)CamCaliValidRange.Min && value < (int)CamCaliValidRange.Max
                     && value > PreviousValue)
                 {
                     PreviousValue = value;
@@ -883,8 +875,8 @@ namespace ScannerUtility
 
             CameraCalCounter = 0;
             ExteralFileNotFound = false;
-            doneDone = false;
-            ReadFileStep3 = false;
+            sequenceEnded = false;
+            isFallbackFileRead = false;
             IsLogFileEnabled = false;
             DefaultCamCaliFile = true;
 
@@ -899,26 +891,26 @@ namespace ScannerUtility
 
 
 
-            // doneDone true means the flow was already ended, by a cancel or a reported error.
+            // sequenceEnded true means the flow was already ended, by a cancel or a reported error.
             // false with no table means the scanner table has to be used or replaced.
             if (ReadBBHCamCaliFile(null) == false)
             {
-                if (doneDone == true)//done
+                if (sequenceEnded == true)//done
                 {
 
                     return;
                 }
 
 
-                Temp2 = _theFORM.StringValue("STR_NOU_CamCal");
-                Temp3 = _theFORM.StringValue("SM_ReadExtFile");
-                Temp1 = _theFORM.StringValue("Sm_CalLoad");
+                msgCaption = _theFORM.StringValue("STR_NOU_CamCal");
+                msgHint = _theFORM.StringValue("SM_ReadExtFile");
+                msgText = _theFORM.StringValue("Sm_CalLoad");
                 // Nothing came back from the scanner, so the only way on is an external file
                 // picked here.
                 if (_theFORM.TotalValidLsync == 0)
                 {
-                    DialogResult result = MessageBox.Show(this, Temp1 + "-" + Temp3,
-                       Temp2,
+                    DialogResult result = MessageBox.Show(this, msgText + "-" + msgHint,
+                       msgCaption,
                         MessageBoxButtons.OKCancel,
                         MessageBoxIcon.Warning);
 
@@ -929,17 +921,14 @@ namespace ScannerUtility
                         return;
                     }
 
-                    ReadFileStep3 = true;
+                    isFallbackFileRead = true;
 
                     if (openFileDialogBrowse.ShowDialog() == DialogResult.OK)
                     {
                         DefaultCamCaliFile = true;
 
-                        string DefaultFile = openFileDialogBrowse.FileName;
-
-
-                        if (ReadBBHCamCaliFile(DefaultFile) == false
-                            && doneDone == true)
+                        if (ReadBBHCamCaliFile(openFileDialogBrowse.FileName) == false
+                            && sequenceEnded == true)
                         {
 
 
@@ -950,13 +939,13 @@ namespace ScannerUtility
 
 
                 }
-                else if (ValidateCamCalibTable(1) == false) //from machine table with wa index wrong
+                else if (ValidateCamCalibTable((int)CalibTabelType.ScannerCalTable) == false) //from machine table with wa index wrong
                 {
-                    Temp1 = _theFORM.StringValue("SM_InvalidDataCalTbl");
-                    Temp1 = Temp1 + ";" + Temp3;
+                    msgText = _theFORM.StringValue("SM_InvalidDataCalTbl");
+                    msgText = msgText + ";" + msgHint;
 
-                    DialogResult result = MessageBox.Show(this, Temp1,
-                      Temp2,
+                    DialogResult result = MessageBox.Show(this, msgText,
+                      msgCaption,
                        MessageBoxButtons.OKCancel,
                        MessageBoxIcon.Warning);
 
@@ -966,21 +955,17 @@ namespace ScannerUtility
                     {
                         return;
                     }
-                    string DefaultFile;
                     // The scanner table is discarded before the file is read, so a failed read
                     // cannot leave the bad rows counted.
                     _theFORM.TotalValidLsync = 0;
 
-                    ReadFileStep3 = true;
+                    isFallbackFileRead = true;
                     if (openFileDialogBrowse.ShowDialog() == DialogResult.OK)
                     {
-                        DefaultFile = openFileDialogBrowse.FileName;
-
-
                         DefaultCamCaliFile = true;
 
-                        if (ReadBBHCamCaliFile(DefaultFile) == false
-                            && doneDone == true)
+                        if (ReadBBHCamCaliFile(openFileDialogBrowse.FileName) == false
+                            && sequenceEnded == true)
                         {
 
                             return;
@@ -999,13 +984,13 @@ namespace ScannerUtility
 
                 // A table read from a file is run for both cameras, after the user confirms.
                 // Cancelling ends the sequence.
-                if (whichCamera != 3)
+                if (whichCamera != (byte)CamAssignID.CM_BOTH)
                 {
-                    Temp1 = _theFORM.StringValue("SM_CalBoth");
-                    Temp2 = _theFORM.StringValue("FH_CamCal");
+                    msgText = _theFORM.StringValue("SM_CalBoth");
+                    msgCaption = _theFORM.StringValue("FH_CamCal");
 
-                    if (MessageBox.Show(Temp1,
-                     Temp2,
+                    if (MessageBox.Show(msgText,
+                     msgCaption,
                      MessageBoxButtons.OKCancel,
                      MessageBoxIcon.Asterisk) ==
                      DialogResult.Cancel)
@@ -1054,33 +1039,33 @@ namespace ScannerUtility
             CamCaliProgress.CaliProgressForm.strToDisplay = null;
             CaliProgressThread.Start();
             Starttime = DateTime.Now;
-            string s = Starttime.ToString();
-            string s1 = null;
+            string startTimeText = Starttime.ToString();
+            string serialText = null;
 
             switch (whichCamera)
             {
                 case (int)CamAssignID.CM_FRONT:
                     CameraType = _theFORM.StringValue("RB_Front");
-                    s1 = CameraType + " Camera S/N = " + _theFORM.theScannerDetailDialog.CameraFrontSerial;
+                    serialText = CameraType + " Camera S/N = " + _theFORM.theScannerDetailDialog.CameraFrontSerial;
                     break;
 
 
                 case (int)CamAssignID.CM_BACK:
                     CameraType = _theFORM.StringValue("RB_Back");
-                    s1 = CameraType + " Camera S/N = " + _theFORM.theScannerDetailDialog.CameraBackSerial;
+                    serialText = CameraType + " Camera S/N = " + _theFORM.theScannerDetailDialog.CameraBackSerial;
                     break;
 
 
                 case (int)CamAssignID.CM_BOTH:
                     CameraType = _theFORM.StringValue("RB_Both");
-                    s1 = " \tFront Camera S/N= " + _theFORM.theScannerDetailDialog.CameraFrontSerial;
-                    s1 = s1 + " \tBack Camera S/N = " + _theFORM.theScannerDetailDialog.CameraBackSerial;
+                    serialText = " \tFront Camera S/N= " + _theFORM.theScannerDetailDialog.CameraFrontSerial;
+                    serialText = serialText + " \tBack Camera S/N = " + _theFORM.theScannerDetailDialog.CameraBackSerial;
                     break;
             }
-            str = string.Format("{0} Camera Calibration:\t{1}", CameraType, s1);
+            str = string.Format("{0} Camera Calibration:\t{1}", CameraType, serialText);
             SULogMessage(str, true);
             SULogMessage("Calibration Start: ", false);
-            SULogMessage(s, true);
+            SULogMessage(startTimeText, true);
 
             //Start camera calibration
             CalibrateCamera(whichCamera,   //camera
@@ -1131,7 +1116,7 @@ namespace ScannerUtility
 
             CameraCalibrationSeqCommand(cameracommand);
         }
-        public void CameraCalibrationSeqCommand(int cameracommand2)
+        public void CameraCalibrationSeqCommand(int sequenceCommand)
         {
             byte[] dataBytes;
             byte destination = 01;
@@ -1141,7 +1126,7 @@ namespace ScannerUtility
             dataBytes[0] = destination;
             dataBytes[1] = subCommand;
             // Packet body: destination 1, subcommand 1, then the sequence value.
-            dataBytes[2] = (byte)cameracommand2;
+            dataBytes[2] = (byte)sequenceCommand;
             theMsgDll.SendPacket(SOURCE_DEST.eMachine_Controller,
                                       PROTOCOL.eDiag_Std,
                                       (byte)CmdId_Scanner.CAMERA_CAL,
@@ -1183,10 +1168,10 @@ caliProg.ShowDialog();
 _theFORM.CameraCalState = (int)FormMain.CalControlStates.KCalStop;
 }
 
-public string GetString(int Temp)
+public string GetString(int errorIndex)
                 {
-        // Temp indexes CaliErrorString and must be 0..6.
-        return _theFORM.StringValue(CaliErrorString[Temp]);
+        // errorIndex indexes CaliErrorString and must be 0..6.
+        return _theFORM.StringValue(CaliErrorString[errorIndex]);
 
         }
 
@@ -1434,7 +1419,7 @@ public string GetString(int Temp)
 
 
             _theFORM.TotalValidLsync = 0;
-            int total = 16;
+            int total = FormMain.MAXLSYNCVALUE;
 
             _theFORM.LsyncMSBDataArray = new byte[total];
             _theFORM.LsyncLSBDataArray = new byte[total];
@@ -1558,7 +1543,7 @@ public string GetString(int Temp)
 
             // The header is written once per camera, before row 0. Rows of other camera values get
             // no header.
-            if (dataBytes[0] == 1 && dataBytes[2] == 0)//print the header
+            if (dataBytes[0] == (byte)CamAssignID.CM_FRONT && dataBytes[2] == 0)//print the header
             {
                 SULogMessage("Front Calibration table saved to flash... ", true);
                 str = string.Format("{0}\t{1}\t{2}\t{3}\t{4}\t{5}\t{6}\t{7}\t{8}\t{9}\t{10}\t{11}\t{12}\t{13}\t{14}\t{15}\t{16}",
@@ -1566,7 +1551,7 @@ public string GetString(int Temp)
                 SULogMessage(str, true);
             }
 
-            if (dataBytes[0] == 2 && dataBytes[2] == 0)//print the header
+            if (dataBytes[0] == (byte)CamAssignID.CM_BACK && dataBytes[2] == 0)//print the header
             {
                 SULogMessage("Back Calibration table saved to flash... ", true);
                 str = string.Format("{0}\t{1}\t{2}\t{3}\t{4}\t{5}\t{6}\t{7}\t{8}\t{9}\t{10}\t{11}\t{12}\t{13}\t{14}\t{15}\t{16}",
@@ -1584,7 +1569,7 @@ public string GetString(int Temp)
 
             // Only row 7 of camera value 2 closes the log. A run that never reports it leaves the
             // log open until CloseLogMsg is called elsewhere.
-            if (dataBytes[2] == 7 && dataBytes[0] == 2)
+            if (dataBytes[2] == 7 && dataBytes[0] == (byte)CamAssignID.CM_BACK)
             {
                 CloseLogMsg();
             }
@@ -1620,62 +1605,60 @@ public string GetString(int Temp)
         /// </summary>
         public void DiagnosticMsg()
         {
-            Temp1 = _theFORM.StringValue("SM_InvalidFormat") + ".";
-            Temp2 = _theFORM.StringValue("STR_NOU_CamCal");
-            Temp3 = _theFORM.StringValue("SM_ReadCalTbl");
+            msgText = _theFORM.StringValue("SM_InvalidFormat") + ".";
+            msgCaption = _theFORM.StringValue("STR_NOU_CamCal");
+            msgHint = _theFORM.StringValue("SM_ReadCalTbl");
 
 
-            MessageBox.Show(this, Temp1,
-               Temp2,
+            MessageBox.Show(this, msgText,
+               msgCaption,
                 MessageBoxButtons.OK,
                 MessageBoxIcon.Warning);
 
-            string topLbl2 = Temp1 + ";" + Temp3;
-
-            MessageBox.Show(this, topLbl2,
-               Temp2,
+            MessageBox.Show(this, msgText + ";" + msgHint,
+               msgCaption,
                 MessageBoxButtons.OKCancel,
                 MessageBoxIcon.Warning);
 
 
-            Temp2 = _theFORM.StringValue("STR_NOU_CamCal");
-            Temp3 = _theFORM.StringValue("SM_ReadExtFile");
-            Temp1 = _theFORM.StringValue("Sm_CalLoad");
+            msgCaption = _theFORM.StringValue("STR_NOU_CamCal");
+            msgHint = _theFORM.StringValue("SM_ReadExtFile");
+            msgText = _theFORM.StringValue("Sm_CalLoad");
 
-            MessageBox.Show(this, Temp1 + "-" + Temp3,
-               Temp2,
+            MessageBox.Show(this, msgText + "-" + msgHint,
+               msgCaption,
                 MessageBoxButtons.OKCancel,
                 MessageBoxIcon.Warning
                 );
 
-            Temp1 = _theFORM.StringValue("SM_InvalidDataCalTbl");
-            Temp1 = Temp1 + ";" + Temp3;
+            msgText = _theFORM.StringValue("SM_InvalidDataCalTbl");
+            msgText = msgText + ";" + msgHint;
 
 
-            MessageBox.Show(this, Temp1,
-              Temp2,
+            MessageBox.Show(this, msgText,
+              msgCaption,
                MessageBoxButtons.OKCancel,
                MessageBoxIcon.Warning);
 
 
-            Temp1 = _theFORM.StringValue("SM_CalBoth");
-            Temp2 = _theFORM.StringValue("FH_CamCal");
+            msgText = _theFORM.StringValue("SM_CalBoth");
+            msgCaption = _theFORM.StringValue("FH_CamCal");
 
-            MessageBox.Show(Temp1,
-             Temp2,
+            MessageBox.Show(msgText,
+             msgCaption,
              MessageBoxButtons.OKCancel,
              MessageBoxIcon.Asterisk);
 
 
             //First Msg:
-            Temp1 = _theFORM.StringValue("SM_SettingsFailed");
+            msgText = _theFORM.StringValue("SM_SettingsFailed");
             //SecondMsg.
-            Temp2 = _theFORM.StringValue("SM_Settings");
-            MessageBox.Show(Temp1, Temp2, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+            msgCaption = _theFORM.StringValue("SM_Settings");
+            MessageBox.Show(msgText, msgCaption, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
 
-            Temp1 = _theFORM.StringValue("SM_ModelFail");
-            Temp2 = _theFORM.StringValue("SM_Settings");
-            MessageBox.Show(Temp1, Temp2, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+            msgText = _theFORM.StringValue("SM_ModelFail");
+            msgCaption = _theFORM.StringValue("SM_Settings");
+            MessageBox.Show(msgText, msgCaption, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
         }
 
         protected override void Dispose(bool disposing)
@@ -2045,10 +2028,10 @@ public string GetString(int Temp)
 
 
 
-        private uint CurrentTransRollertemp1 = 0;
-        private uint CurrentOpticstemp1 = 0;
-        private uint CurrentReplSkmtemp1 = 0;
-        private uint CurrentnumericUpDown1temp1 = 0;
+        private uint LoadedTransportInterval = 0;
+        private uint LoadedOpticsInterval = 0;
+        private uint LoadedReplaceSkimmerInterval = 0;
+        private uint LoadedSkimmerInterval = 0;
 
         private bool IsCurrentSkmRollerChecked = false;
         private bool IsCurrentTransportRollerChecked = false;
@@ -2058,9 +2041,9 @@ public string GetString(int Temp)
         private bool IsBackInkChecked = false;
         private Boolean IssettingsChanged = false;
 
-        string Temp1;
-        string Temp2;
-        string Temp3;
+        string msgText;
+        string msgCaption;
+        string msgHint;
 
        #region Maintenance reminders code
 
@@ -2273,10 +2256,10 @@ public string GetString(int Temp)
 
         public void SaveMaintenanceConfigSave_Click(object sender, EventArgs e)
         {
-            Temp1 = _theFORM.StringValue("SM_SaveOK");
-            Temp2 = _theFORM.StringValue("STR_NOU_Settings1");
-            if (MessageBox.Show(Temp1,
-                Temp2,
+            msgText = _theFORM.StringValue("SM_SaveOK");
+            msgCaption = _theFORM.StringValue("STR_NOU_Settings1");
+            if (MessageBox.Show(msgText,
+                msgCaption,
                 MessageBoxButtons.OKCancel,
                 MessageBoxIcon.Asterisk) ==
                 DialogResult.Cancel)
@@ -2475,12 +2458,12 @@ public string GetString(int Temp)
         /// </summary>
         public Boolean IsMaintenanceRemindersChanged()
         {
-            // Intervals are compared with the values saveReminderValues last loaded (the ...temp1
+            // Intervals are compared with the values saveReminderValues last loaded (the Loaded...
             // fields). Check boxes are compared with the GetCurrentSettigs snapshot.
-            if (CurrentnumericUpDown1temp1 != (uint)numericUpDown1.Value ||
-              CurrentTransRollertemp1 != (uint)numericUpDownCleanTransportInterval.Value ||
-              CurrentOpticstemp1 != (uint)numericUpDownCleanOpticsInterval.Value ||
-              CurrentReplSkmtemp1 != (uint)numericUpDownReplaceSkimmerInterval.Value ||
+            if (LoadedSkimmerInterval != (uint)numericUpDown1.Value ||
+              LoadedTransportInterval != (uint)numericUpDownCleanTransportInterval.Value ||
+              LoadedOpticsInterval != (uint)numericUpDownCleanOpticsInterval.Value ||
+              LoadedReplaceSkimmerInterval != (uint)numericUpDownReplaceSkimmerInterval.Value ||
               IsCurrentSkmRollerChecked != checkBoxCleanSkimmerRollers.Checked ||
               IsCurrentTransportRollerChecked != checkBoxCleanTransportRollers.Checked ||
               IsCurrentOpticsChecked != checkBoxCleanOptics.Checked ||
@@ -2528,10 +2511,10 @@ public string GetString(int Temp)
         {
             // Records the baseline that Restore returns to. It reads the ...Value fields, not the
             // controls, so it reflects the last save or scanner read.
-            CurrnetSkmRoller = (uint)numericUpDown1Value;
-            CurrentTransRoller = (uint)numericUpDownCleanTransportIntervalValue;
-            CurrentOptics = (uint)numericUpDownCleanOpticsIntervalValue;
-            CurrentReplSkm = (uint)numericUpDownReplaceSkimmerIntervalValue;
+            CurrnetSkmRoller = numericUpDown1Value;
+            CurrentTransRoller = numericUpDownCleanTransportIntervalValue;
+            CurrentOptics = numericUpDownCleanOpticsIntervalValue;
+            CurrentReplSkm = numericUpDownReplaceSkimmerIntervalValue;
             IsCurrentSkmRollerChecked = checkBoxCleanSkimmerRollers.Checked;
             IsCurrentTransportRollerChecked = checkBoxCleanTransportRollers.Checked;
             IsCurrentOpticsChecked = checkBoxCleanOptics.Checked;
@@ -2621,7 +2604,7 @@ public string GetString(int Temp)
             // The save flag is only ever set here, when the value differs from the loaded
             // baseline. Leaving with the value changed back does not clear it;
             // buttonReminderRestore_Data does.
-            if (CurrentnumericUpDown1temp1 != (uint)numericUpDown1.Value)
+            if (LoadedSkimmerInterval != (uint)numericUpDown1.Value)
             {
                 _theFORM.SaveReminders_skimmer = true;
             }
@@ -2642,7 +2625,7 @@ public string GetString(int Temp)
             numericUpDownCleanTransportInterval.ThousandsSeparator = true;
             Check_Reminders_Changed();
 
-            if (CurrentTransRollertemp1 != (uint)numericUpDownCleanTransportInterval.Value)
+            if (LoadedTransportInterval != (uint)numericUpDownCleanTransportInterval.Value)
             {
                 _theFORM.SaveReminders_transportseparator = true;
             }
@@ -2664,7 +2647,7 @@ public string GetString(int Temp)
 
             Check_Reminders_Changed();
 
-            if (CurrentOpticstemp1 != (uint)numericUpDownCleanOpticsInterval.Value)
+            if (LoadedOpticsInterval != (uint)numericUpDownCleanOpticsInterval.Value)
             {
                 _theFORM.SaveReminders_opticsCleaning = true;
             }
@@ -2686,7 +2669,7 @@ public string GetString(int Temp)
 
             Check_Reminders_Changed();
 
-            if (CurrentReplSkmtemp1 != (uint)numericUpDownReplaceSkimmerInterval.Value)
+            if (LoadedReplaceSkimmerInterval != (uint)numericUpDownReplaceSkimmerInterval.Value)
             {
                 _theFORM.SaveReminders_replaceSkimmer = true;
             }
@@ -2774,11 +2757,11 @@ public string GetString(int Temp)
 
             // These become the interval baselines for IsMaintenanceRemindersChanged and the Leave
             // handlers. They are set only here.
-            CurrentTransRollertemp1 = (uint)numericUpDownCleanTransportInterval.Value;
+            LoadedTransportInterval = (uint)numericUpDownCleanTransportInterval.Value;
 
-            CurrentOpticstemp1 = (uint)numericUpDownCleanOpticsInterval.Value;
-            CurrentReplSkmtemp1 = (uint)numericUpDownReplaceSkimmerInterval.Value;
-            CurrentnumericUpDown1temp1 = (uint)numericUpDown1.Value;
+            LoadedOpticsInterval = (uint)numericUpDownCleanOpticsInterval.Value;
+            LoadedReplaceSkimmerInterval = (uint)numericUpDownReplaceSkimmerInterval.Value;
+            LoadedSkimmerInterval = (uint)numericUpDown1.Value;
 
             numericUpDownCleanOpticsInterval.ThousandsSeparator = true;
             numericUpDown1.ThousandsSeparator = true;
