@@ -405,14 +405,14 @@ namespace ScannerUtility
             this.panelBackCameraCalibrate.BackColor = System.Drawing.Color.DarkSeaGreen;
             resources.ApplyResources(this.panelBackCameraCalibrate, "panelBackCameraCalibrate");
             this.panelBackCameraCalibrate.Name = "panelBackCameraCalibrate";
-            this.panelBackCameraCalibrate.Paint += new System.Windows.Forms.PaintEventHandler(this.panelBottom_Paint);
+            this.panelBackCameraCalibrate.Paint += new System.Windows.Forms.PaintEventHandler(this.panelReminderBar_Paint);
             // 
             // panelFrontCameraCalibrate
             // 
             this.panelFrontCameraCalibrate.BackColor = System.Drawing.Color.DarkSeaGreen;
             resources.ApplyResources(this.panelFrontCameraCalibrate, "panelFrontCameraCalibrate");
             this.panelFrontCameraCalibrate.Name = "panelFrontCameraCalibrate";
-            this.panelFrontCameraCalibrate.Paint += new System.Windows.Forms.PaintEventHandler(this.panelBottom_Paint);
+            this.panelFrontCameraCalibrate.Paint += new System.Windows.Forms.PaintEventHandler(this.panelReminderBar_Paint);
             // 
             // labelFrontCameraCalibrate
             // 
@@ -429,7 +429,7 @@ namespace ScannerUtility
             this.linklabelCleanTransportRollers.LinkColor = System.Drawing.Color.Navy;
             this.linklabelCleanTransportRollers.Name = "linklabelCleanTransportRollers";
             this.linklabelCleanTransportRollers.TabStop = true;
-            this.linklabelCleanTransportRollers.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linklabelReplacerollers2_LinkClicked);
+            this.linklabelCleanTransportRollers.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linklabelCleanTransportRollers_LinkClicked);
             // 
             // linkLabelRefillBackInk
             // 
@@ -523,7 +523,7 @@ namespace ScannerUtility
             this.panelCleantransportRollers.BackColor = System.Drawing.Color.DarkSeaGreen;
             resources.ApplyResources(this.panelCleantransportRollers, "panelCleantransportRollers");
             this.panelCleantransportRollers.Name = "panelCleantransportRollers";
-            this.panelCleantransportRollers.Paint += new System.Windows.Forms.PaintEventHandler(this.panelBottom_Paint);
+            this.panelCleantransportRollers.Paint += new System.Windows.Forms.PaintEventHandler(this.panelReminderBar_Paint);
             // 
             // labelCleanTransportRollers
             // 
@@ -537,35 +537,35 @@ namespace ScannerUtility
             this.panelBackInk.BackColor = System.Drawing.Color.DarkSeaGreen;
             resources.ApplyResources(this.panelBackInk, "panelBackInk");
             this.panelBackInk.Name = "panelBackInk";
-            this.panelBackInk.Paint += new System.Windows.Forms.PaintEventHandler(this.panelBottom_Paint);
+            this.panelBackInk.Paint += new System.Windows.Forms.PaintEventHandler(this.panelReminderBar_Paint);
             // 
             // panelFrontInk
             // 
             this.panelFrontInk.BackColor = System.Drawing.Color.DarkSeaGreen;
             resources.ApplyResources(this.panelFrontInk, "panelFrontInk");
             this.panelFrontInk.Name = "panelFrontInk";
-            this.panelFrontInk.Paint += new System.Windows.Forms.PaintEventHandler(this.panelBottom_Paint);
+            this.panelFrontInk.Paint += new System.Windows.Forms.PaintEventHandler(this.panelReminderBar_Paint);
             // 
             // panelReplRollers
             // 
             this.panelReplRollers.BackColor = System.Drawing.Color.DarkSeaGreen;
             resources.ApplyResources(this.panelReplRollers, "panelReplRollers");
             this.panelReplRollers.Name = "panelReplRollers";
-            this.panelReplRollers.Paint += new System.Windows.Forms.PaintEventHandler(this.panelBottom_Paint);
+            this.panelReplRollers.Paint += new System.Windows.Forms.PaintEventHandler(this.panelReminderBar_Paint);
             // 
             // panelCleanOptics
             // 
             this.panelCleanOptics.BackColor = System.Drawing.Color.DarkSeaGreen;
             resources.ApplyResources(this.panelCleanOptics, "panelCleanOptics");
             this.panelCleanOptics.Name = "panelCleanOptics";
-            this.panelCleanOptics.Paint += new System.Windows.Forms.PaintEventHandler(this.panelBottom_Paint);
+            this.panelCleanOptics.Paint += new System.Windows.Forms.PaintEventHandler(this.panelReminderBar_Paint);
             // 
             // panelCleanSkimmerRollers
             // 
             this.panelCleanSkimmerRollers.BackColor = System.Drawing.Color.DarkSeaGreen;
             resources.ApplyResources(this.panelCleanSkimmerRollers, "panelCleanSkimmerRollers");
             this.panelCleanSkimmerRollers.Name = "panelCleanSkimmerRollers";
-            this.panelCleanSkimmerRollers.Paint += new System.Windows.Forms.PaintEventHandler(this.panelBottom_Paint);
+            this.panelCleanSkimmerRollers.Paint += new System.Windows.Forms.PaintEventHandler(this.panelReminderBar_Paint);
             // 
             // labelReplaceSkimmerRollers
             // 

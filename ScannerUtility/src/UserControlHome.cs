@@ -35,31 +35,29 @@ namespace ScannerUtility
         private int _iIndexCtr = 0;
         private int _iBatchCtr = 0;
 
-        public int num1 = 0;
-        public int num2 = 0;
-        public int num3 = 0;
+        public int faultLineCount = 0;
         int num4 = 0;
-        int num5 = 0;
-        int num6 = 0;
-        int num7 = 0;
+        int emptyMessageTickCount = 0;
+        int commFailureTickCount = 0;
+        int dynamicDataTickCount = 0;
         private Int32 _iFULL;
         private Int32 _iMIN;
         bool front = false;
         bool back = false;
-        bool blink1 = false;
-        bool blink2 = false;
+        bool warningActive = false;
+        bool blinkOn = false;
 
-        int inc2 = 0;
-        int inc3 = 0;
-        int inc4 = 0;
-        int inc5 = 0;
-        int inc6 = 0;
-        int inc7 = 0;
-        int inc8 = 0;
-        int inc9 = 0;
+        int opticsResetSteps = 0;
+        int skimmerCleanResetSteps = 0;
+        int replaceSkimmerResetSteps = 0;
+        int transportCleanResetSteps = 0;
+        int frontCameraResetSteps = 0;
+        int backCameraResetSteps = 0;
+        int frontInkResetSteps = 0;
+        int backInkResetSteps = 0;
 
-        long testvalue = 0;
-        uint valutemp = 0;
+        long remainingCount = 0;
+        uint barWidth = 0;
         public string scannerName
         {
             get { return this.labelScannerName.Text; }
@@ -160,14 +158,12 @@ namespace ScannerUtility
             {
                 // This marshals the call onto the UI thread that owns the text box. The nested
                 // call then takes the else branch.
-                DisplayStatuDel d = new DisplayStatuDel(DisplayConnectivityStatus);
-                this.Invoke(d, new object[] { ScannerModelNum });
+                this.Invoke(new DisplayStatuDel(DisplayConnectivityStatus), new object[] { ScannerModelNum });
             }
             else
             {
 
-                Temp1 = _theFORM.StringValue("STR_Via");
-                this.textBoxHostConnection.Text = ScannerModelNum + " " + Temp1 + " " + FormMain.HostConnectionPortType;
+                this.textBoxHostConnection.Text = ScannerModelNum + " " + _theFORM.StringValue("STR_Via") + " " + FormMain.HostConnectionPortType;
 
                 // The label's first font is its parent's, which stays in use; only the label's own
                 // font from an earlier call is disposed.
@@ -214,9 +210,9 @@ namespace ScannerUtility
                         _theFORM.Homestate = "Fault";
                     }
 
-                    // num1 counts fault lines currently in the message. timer1_Tick uses it to
+                    // faultLineCount counts fault lines currently in the message. timer1_Tick uses it to
                     // switch the vertical scroll bar on above 3 lines.
-                    num1++;
+                    faultLineCount++;
 
                     _theFORM.message += fault + "\r\n";
                 }
@@ -225,16 +221,14 @@ namespace ScannerUtility
                 // message or follow a "\r\n", and end with one.
                 if ((("\r\n" + _theFORM.message).Contains("\r\n" + fault + "\r\n") == true) && (_theFORM.faultstatus == false))
                 {
-                    if (num1 > 0)
+                    if (faultLineCount > 0)
                     {
-                        num1--;
+                        faultLineCount--;
                     }
-                    num2 = fault.Length;
-                    num3 = ("\r\n" + _theFORM.message).IndexOf("\r\n" + fault + "\r\n");
                     // The length + 2 also removes the "\r\n" added with the fault. For example,
                     // with message "A\r\nB\r\n" and fault "A", index 0 and 3 characters are
                     // removed, leaving "B\r\n".
-                    _theFORM.message = _theFORM.message.Remove(num3, num2 + 2);
+                    _theFORM.message = _theFORM.message.Remove(("\r\n" + _theFORM.message).IndexOf("\r\n" + fault + "\r\n"), fault.Length + 2);
 
                     // Removing the last fault line returns the home state to Normal.
                     if (_theFORM.message == "")
@@ -251,52 +245,52 @@ namespace ScannerUtility
 
         }
 
-        private void panelBottom_Paint(object sender, PaintEventArgs e)
+        private void panelReminderBar_Paint(object sender, PaintEventArgs e)
         {
-            // Here panel1 is a local variable for the bar being painted, and it hides the panel1
-            // field. The same handler paints all eight bars.
-            Panel panel1 = (Panel)sender;
+            // Here barPanel is a local variable for the bar being painted. The same handler paints
+            // all eight bars.
+            Panel barPanel = (Panel)sender;
 
-            Color gradientBottom = Color.Black;
-            Color gradientTop = Color.Silver;
+            Color gradientLeft = Color.Black;
+            Color gradientRight = Color.Silver;
 
-            GetPanelColor(panel1, ref gradientBottom, ref gradientTop);
+            GetPanelColor(barPanel, ref gradientLeft, ref gradientRight);
 
             // The fill is 2 px wider than the panel, so the gradient's right edge reaches the
             // panel border.
-            Rectangle rectangle = new Rectangle(0, 0, panel1.Width + 2, panel1.Height);
-            System.Drawing.Brush aBrush = (System.Drawing.Brush)new System.Drawing.Drawing2D.LinearGradientBrush(rectangle, gradientBottom, gradientTop, System.Drawing.Drawing2D.LinearGradientMode.Horizontal);
+            Rectangle rectangle = new Rectangle(0, 0, barPanel.Width + 2, barPanel.Height);
+            System.Drawing.Brush aBrush = new System.Drawing.Drawing2D.LinearGradientBrush(rectangle, gradientLeft, gradientRight, System.Drawing.Drawing2D.LinearGradientMode.Horizontal);
             e.Graphics.FillRectangle(aBrush, rectangle);
             aBrush.Dispose();
         }
 
         // now there are multiple bits to this progress bar, each lurching left and right at different times
         // and with different colours, we keep them up to date of their 'progress point' 
-        public void GetPanelColor(Panel thePanel, ref Color theColor1, ref Color theColor2)
+        public void GetPanelColor(Panel thePanel, ref Color startColor, ref Color endColor)
         {
             // Strict comparisons set the band edges: 61 px and up is green, 31 to 60 px is khaki,
             // and 30 px or less is red. For example, a 60 px bar is khaki.
             if (thePanel.Width > _iYELLOW)
             {
-                theColor1 = Color.Green;
-                theColor2 = Color.DarkSeaGreen;
+                startColor = Color.Green;
+                endColor = Color.DarkSeaGreen;
             }
             else if (thePanel.Width > _iRED)
             {
-                theColor1 = Color.DarkKhaki;
-                theColor2 = Color.Khaki;
+                startColor = Color.DarkKhaki;
+                endColor = Color.Khaki;
             }
             else
             {
-                theColor1 = Color.DarkRed;
-                theColor2 = Color.Salmon;
+                startColor = Color.DarkRed;
+                endColor = Color.Salmon;
             }
             // A Gray BackColor marks a disabled reminder and overrides the width-based colour. The
             // enable flags in timer1_Tick set this BackColor on every tick.
             if (thePanel.BackColor == Color.Gray)
             {
-                theColor1 = Color.Gray;
-                theColor2 = Color.LightGray;
+                startColor = Color.Gray;
+                endColor = Color.LightGray;
             }
         }
 
@@ -308,7 +302,7 @@ namespace ScannerUtility
 
         private void buttonIndexReset_Click(object sender, EventArgs e)
         {
-            _iIndexCtr = UserControlImprinter.InmtCntImprinter;
+            _iIndexCtr = UserControlImprinter.IncrementalCntImprinter;
         }
 
         private void buttonBatchReset_Click(object sender, EventArgs e)
@@ -370,10 +364,10 @@ namespace ScannerUtility
                 {
                     this.textBoxSelfTest.ForeColor = Color.Black;
                 }
-                // Resetting num6 here means the failure count only builds up while init_Home is
+                // Resetting commFailureTickCount here means the failure count only builds up while init_Home is
                 // false.
                 num4 = 0;
-                num6 = 0;
+                commFailureTickCount = 0;
 
 
                 this.pictureBoxFaultStatus1.Visible = false;
@@ -401,13 +395,13 @@ namespace ScannerUtility
                 }
             }
 
-            // Once the bar has passed 240 with no initialisation, num6 counts ticks. On the 11th
-            // tick (num6 = 11) a communications failure is shown, about 11 s later.
+            // Once the bar has passed 240 with no initialisation, commFailureTickCount counts ticks. On the 11th
+            // tick (commFailureTickCount = 11) a communications failure is shown, about 11 s later.
             if ((this.progressEx2.Value > 240) && (this.textBox1.Text != "Communications Failure"))
                 if ((this.progressEx2.Value > 240) && (_theFORM.init_Home == false) && (_theFORM.Homestate != "NoScanner"))
                 {
-                    num6 = num6 + 1;
-                    if (num6 > 10)
+                    commFailureTickCount = commFailureTickCount + 1;
+                    if (commFailureTickCount > 10)
                     {
                         this.textBox1.Text = _theFORM.StringValue("SM_ComFailure");
                         this.textBox1.ForeColor = Color.Red;
@@ -437,17 +431,17 @@ namespace ScannerUtility
 
             _theFORM.GetCurrentGraphSettings();
 
-            if (num6 < 10 && _theFORM.init_Home)
+            if (commFailureTickCount < 10 && _theFORM.init_Home)
             {
                 if (_theFORM.message == "" && string.IsNullOrEmpty(faultvalue))
                 {
                     // An empty message with no pending fault must be seen on two consecutive
                     // qualifying ticks before the self-test result is written.
-                    num5++;
+                    emptyMessageTickCount++;
 
-                    if (num5 > 1)
+                    if (emptyMessageTickCount > 1)
                     {
-                        num5 = 0;
+                        emptyMessageTickCount = 0;
 
                         this.textBoxSelfTest.ForeColor = Color.Black;
 
@@ -476,13 +470,13 @@ namespace ScannerUtility
             this.textBoxSelfTest.Text = _theFORM.message;
 
             // The ScrollBars property is compared before it is assigned, so it changes only when
-            // num1 crosses between 3 and 4.
-            if (num1 > 3 && this.textBoxSelfTest.ScrollBars != ScrollBars.Vertical)
+            // faultLineCount crosses between 3 and 4.
+            if (faultLineCount > 3 && this.textBoxSelfTest.ScrollBars != ScrollBars.Vertical)
             {
                 this.textBoxSelfTest.ScrollBars = ScrollBars.Vertical;
             }
 
-            else if ((num1 < 4) && (this.textBoxSelfTest.ScrollBars != ScrollBars.None))
+            else if ((faultLineCount < 4) && (this.textBoxSelfTest.ScrollBars != ScrollBars.None))
             {
                 this.textBoxSelfTest.ScrollBars = ScrollBars.None;
             }
@@ -516,9 +510,9 @@ namespace ScannerUtility
                             this.progressEx2.Value = 10;
                         }
 
-                        // Clearing num6 drops any partial communications-failure count from before
+                        // Clearing commFailureTickCount drops any partial communications-failure count from before
                         // the reconnect.
-                        this.num6 = 0;
+                        this.commFailureTickCount = 0;
                     }
                     else if (iPingReturn == 1)
                     {
@@ -615,10 +609,10 @@ namespace ScannerUtility
             SetCameraGraphs(front, back);
 
             // Dynamic data is requested at most every second tick.
-            num7++;
-            if (num7 >= 2)
+            dynamicDataTickCount++;
+            if (dynamicDataTickCount >= 2)
             {
-                num7 = 0;
+                dynamicDataTickCount = 0;
                 // No new read starts while HomeDynamicData is true. The flag is set before
                 // ReadDynamicData runs.
                 if (!_theFORM.HomeDynamicData)
@@ -634,28 +628,28 @@ namespace ScannerUtility
                 // is our schedule/mode enabled...
                 if (_theFORM.SaveReminders_opticsCleaning == false)
                 {
-                    // The OpticsCI check above guards the division below against zero. inc2 is an
+                    // The OpticsCI check above guards the division below against zero. opticsResetSteps is an
                     // offset in units of 800 subtracted from OpticsPR, and a confirmed optics
                     // reset sets it back to 0. While SaveReminders_opticsCleaning is true, this
                     // block is skipped and the bar keeps its last width.
-                    testvalue = _theFORM.OpticsPR - (inc2 * 800);
+                    remainingCount = _theFORM.OpticsPR - (opticsResetSteps * 800);
 
 
-                    if (testvalue < 0)
+                    if (remainingCount < 0)
                     {
-                        testvalue = 0;
+                        remainingCount = 0;
                     }
 
                     // The remaining count is scaled to the full bar width. For example, with
-                    // _iFULL 240, testvalue 250 and OpticsCI 1000, the width is 240 × 250 / 1000 =
-                    // 60 px. testvalue is a long, so the product is computed in 64 bits: 240 ×
-                    // 10,000,000 = 2.4 billion would overflow an int. testvalue is clamped at 0
+                    // _iFULL 240, remainingCount 250 and OpticsCI 1000, the width is 240 × 250 / 1000 =
+                    // 60 px. remainingCount is a long, so the product is computed in 64 bits: 240 ×
+                    // 10,000,000 = 2.4 billion would overflow an int. remainingCount is clamped at 0
                     // above, so the uint cast never receives a negative value.
-                    valutemp = (uint)(_iFULL * testvalue / _theFORM.OpticsCI);
+                    barWidth = (uint)(_iFULL * remainingCount / _theFORM.OpticsCI);
                     // A bar never shrinks below _iMIN, so an overdue item still shows a sliver of
                     // colour instead of vanishing.
-                    if (valutemp > _iMIN)
-                        this.panelCleanOptics.Width = Convert.ToInt32(valutemp);
+                    if (barWidth > _iMIN)
+                        this.panelCleanOptics.Width = Convert.ToInt32(barWidth);
                     else
                         this.panelCleanOptics.Width = _iMIN;
                 }
@@ -674,15 +668,15 @@ namespace ScannerUtility
                 {
                     // This is the same scaling as the optics bar, with an offset step of 80.
                     // SkimerRollerCI being non-zero guards the division.
-                    testvalue = _theFORM.SkimmerRollerPR - (inc3 * 80);
+                    remainingCount = _theFORM.SkimmerRollerPR - (skimmerCleanResetSteps * 80);
 
-                    if (testvalue < 0)
+                    if (remainingCount < 0)
                     {
-                        testvalue = 0;
+                        remainingCount = 0;
                     }
-                    valutemp = (uint)(_iFULL * testvalue / _theFORM.SkimerRollerCI);
-                    if (valutemp > _iMIN)
-                        this.panelCleanSkimmerRollers.Width = Convert.ToInt32(valutemp);
+                    barWidth = (uint)(_iFULL * remainingCount / _theFORM.SkimerRollerCI);
+                    if (barWidth > _iMIN)
+                        this.panelCleanSkimmerRollers.Width = Convert.ToInt32(barWidth);
                     else
                         this.panelCleanSkimmerRollers.Width = _iMIN;
                 }
@@ -702,18 +696,18 @@ namespace ScannerUtility
                 {
                     // This is the same scaling, with an offset step of 8000 for the replace-roller
                     // bar.
-                    testvalue = _theFORM.ReplaceSkimmerSeparatorRollerPR - (inc4 * 8000);
+                    remainingCount = _theFORM.ReplaceSkimmerSeparatorRollerPR - (replaceSkimmerResetSteps * 8000);
 
 
-                    if (testvalue < 0)
+                    if (remainingCount < 0)
                     {
-                        testvalue = 0;
+                        remainingCount = 0;
                     }
 
-                    valutemp = (uint)(_iFULL * testvalue / _theFORM.ReplaceSkimmerRollerCI);
+                    barWidth = (uint)(_iFULL * remainingCount / _theFORM.ReplaceSkimmerRollerCI);
 
-                    if (valutemp > _iMIN)
-                        this.panelReplRollers.Width = Convert.ToInt32(valutemp);
+                    if (barWidth > _iMIN)
+                        this.panelReplRollers.Width = Convert.ToInt32(barWidth);
                     else
                         this.panelReplRollers.Width = _iMIN;
                 }
@@ -730,19 +724,19 @@ namespace ScannerUtility
                 // is our schedule/mode enabled...
                 if (_theFORM.SaveReminders_transportseparator == false)
                 {
-                    testvalue = _theFORM.TransportSeparatorRollerPR - (inc5 * 800);
+                    remainingCount = _theFORM.TransportSeparatorRollerPR - (transportCleanResetSteps * 800);
 
 
-                    if (testvalue < 0)
+                    if (remainingCount < 0)
                     {
-                        testvalue = 0;
+                        remainingCount = 0;
                     }
 
 
-                    valutemp = (uint)(_iFULL * testvalue / _theFORM.TransportSeparatorRollerCI);
+                    barWidth = (uint)(_iFULL * remainingCount / _theFORM.TransportSeparatorRollerCI);
 
-                    if (valutemp > _iMIN)
-                        this.panelCleantransportRollers.Width = Convert.ToInt32(valutemp);
+                    if (barWidth > _iMIN)
+                        this.panelCleantransportRollers.Width = Convert.ToInt32(barWidth);
                     else
                         this.panelCleantransportRollers.Width = _iMIN;
 
@@ -763,18 +757,18 @@ namespace ScannerUtility
                 if (_theFORM.FrontCameraCalbCI != 0)
                 {
 
-                    testvalue = _theFORM.FrontCameraCalbPR - (inc6 * 80);
+                    remainingCount = _theFORM.FrontCameraCalbPR - (frontCameraResetSteps * 80);
 
 
-                    if (testvalue < 0)
+                    if (remainingCount < 0)
                     {
-                        testvalue = 0;
+                        remainingCount = 0;
                     }
 
-                    valutemp = (uint)(_iFULL * testvalue / _theFORM.FrontCameraCalbCI);
+                    barWidth = (uint)(_iFULL * remainingCount / _theFORM.FrontCameraCalbCI);
 
-                    if (valutemp > _iMIN)
-                        this.panelFrontCameraCalibrate.Width = Convert.ToInt32(valutemp);
+                    if (barWidth > _iMIN)
+                        this.panelFrontCameraCalibrate.Width = Convert.ToInt32(barWidth);
                     else
                         this.panelFrontCameraCalibrate.Width = _iMIN;
                 }
@@ -789,18 +783,18 @@ namespace ScannerUtility
                 if (_theFORM.BackCameraCalbCI != 0)
                 {
 
-                    testvalue = _theFORM.BackCameraCalbPR - (inc7 * 80);
+                    remainingCount = _theFORM.BackCameraCalbPR - (backCameraResetSteps * 80);
 
 
-                    if (testvalue < 0)
+                    if (remainingCount < 0)
                     {
-                        testvalue = 0;
+                        remainingCount = 0;
                     }
 
-                    valutemp = (uint)(_iFULL * testvalue / _theFORM.BackCameraCalbCI);
+                    barWidth = (uint)(_iFULL * remainingCount / _theFORM.BackCameraCalbCI);
 
-                    if (valutemp > _iMIN)
-                        this.panelBackCameraCalibrate.Width = Convert.ToInt32(valutemp);
+                    if (barWidth > _iMIN)
+                        this.panelBackCameraCalibrate.Width = Convert.ToInt32(barWidth);
                     else
                         this.panelBackCameraCalibrate.Width = _iMIN;
                 }
@@ -817,20 +811,20 @@ namespace ScannerUtility
 
                     // The ink bars use an offset step of 8,000,000. With large counts like these,
                     // the 64-bit product in the width line matters most.
-                    testvalue = _theFORM.FrontInkPR - (inc8 * 8000000);
+                    remainingCount = _theFORM.FrontInkPR - (frontInkResetSteps * 8000000);
 
 
-                    if (testvalue < 0)
+                    if (remainingCount < 0)
                     {
-                        testvalue = 0;
+                        remainingCount = 0;
                     }
 
 
 
-                    valutemp = (uint)(_iFULL * testvalue / _theFORM.FrontInkCI);
+                    barWidth = (uint)(_iFULL * remainingCount / _theFORM.FrontInkCI);
 
-                    if (valutemp > _iMIN)
-                        this.panelFrontInk.Width = Convert.ToInt32(valutemp);
+                    if (barWidth > _iMIN)
+                        this.panelFrontInk.Width = Convert.ToInt32(barWidth);
                     else
                         this.panelFrontInk.Width = _iMIN;
                 }
@@ -845,17 +839,17 @@ namespace ScannerUtility
                 if (_theFORM.BackInkCI != 0)
                 {
 
-                    testvalue = _theFORM.BackInkPR - (inc9 * 8000000);
+                    remainingCount = _theFORM.BackInkPR - (backInkResetSteps * 8000000);
 
-                    if (testvalue < 0)
+                    if (remainingCount < 0)
                     {
-                        testvalue = 0;
+                        remainingCount = 0;
                     }
 
-                    valutemp = (uint)(_iFULL * testvalue / _theFORM.BackInkCI);
+                    barWidth = (uint)(_iFULL * remainingCount / _theFORM.BackInkCI);
 
-                    if (valutemp > _iMIN)
-                        this.panelBackInk.Width = Convert.ToInt32(valutemp);
+                    if (barWidth > _iMIN)
+                        this.panelBackInk.Width = Convert.ToInt32(barWidth);
                     else
                         this.panelBackInk.Width = _iMIN;
                 }
@@ -876,16 +870,16 @@ namespace ScannerUtility
             {
                 this.pictureBoxWrenchOrange.Visible = true;
                 this.pictureBoxWrenchBlue.Visible = false;
-                blink1 = true;
-                // blink2 toggles once per tick only while a warning is active, so warning icons
+                warningActive = true;
+                // blinkOn toggles once per tick only while a warning is active, so warning icons
                 // are shown and hidden on alternate seconds.
-                blink2 = !blink2;
+                blinkOn = !blinkOn;
             }
             else
             {
                 this.pictureBoxWrenchOrange.Visible = false;
                 this.pictureBoxWrenchBlue.Visible = true;
-                blink1 = false;
+                warningActive = false;
             }
 
             // per-bit: Your Front Ink
@@ -902,39 +896,39 @@ namespace ScannerUtility
                 // These per-item visibility writes run after SetInkGraphs and SetCameraGraphs,
                 // which set the same icons solidly visible or hidden. The blink result must be the
                 // last write on each tick.
-                this.pictureBoxFrontInk.Visible = blink2;
+                this.pictureBoxFrontInk.Visible = blinkOn;
             }
             else
                 this.pictureBoxFrontInk.Visible = false;
             if (_theFORM.WarningStatus_value2 == 2)
-                this.pictureBoxBackInk.Visible = blink2;
+                this.pictureBoxBackInk.Visible = blinkOn;
             else
                 this.pictureBoxBackInk.Visible = false;
             if (_theFORM.WarningStatus_value3 == 3)
-                this.pictureBoxFrontCamera.Visible = blink2;
+                this.pictureBoxFrontCamera.Visible = blinkOn;
             else
                 this.pictureBoxFrontCamera.Visible = false;
             if (_theFORM.WarningStatus_value4 == 4)
-                this.pictureBoxBackCamera.Visible = blink2;
+                this.pictureBoxBackCamera.Visible = blinkOn;
             else
                 this.pictureBoxBackCamera.Visible = false;
             if (_theFORM.WarningStatus_value5 == 5)
-                this.pictureBoxSkimeerClean.Visible = blink2;
+                this.pictureBoxSkimeerClean.Visible = blinkOn;
             else
                 this.pictureBoxSkimeerClean.Visible = false;
             if (_theFORM.WarningStatus_value6 == 6)
-                this.pictureBoxTransportClean.Visible = blink2;
+                this.pictureBoxTransportClean.Visible = blinkOn;
             else
                 this.pictureBoxTransportClean.Visible = false;
             if (_theFORM.WarningStatus_value7 == 7)
             {
-                if (blink1)
-                    this.pictureBoxOpticsClean.Visible = blink2;
+                if (warningActive)
+                    this.pictureBoxOpticsClean.Visible = blinkOn;
             }
             else
                 this.pictureBoxOpticsClean.Visible = false;
             if (_theFORM.WarningStatus_value8 == 8)
-                this.pictureBoxReplaceSkimmer.Visible = blink2;
+                this.pictureBoxReplaceSkimmer.Visible = blinkOn;
             else
                 this.pictureBoxReplaceSkimmer.Visible = false;
 
@@ -1038,16 +1032,14 @@ namespace ScannerUtility
         /// </summary>
         private void linkLabelResetOptics_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Temp1 = _theFORM.StringValue("SM_OpticsClnComplete");
-            Temp2 = _theFORM.StringValue("SM_Confirm");
             // The default button is No, so pressing Enter does not confirm a reset.
-            DialogResult dialogResult = MessageBox.Show(this, Temp1, Temp2, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+            DialogResult dialogResult = MessageBox.Show(this, _theFORM.StringValue("SM_OpticsClnComplete"), _theFORM.StringValue("SM_Confirm"), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
             {
                 if (dialogResult == DialogResult.Yes)
                 {
 
-                    ResetMaintenanceReminders(3);
-                    inc2 = 0;
+                    ResetMaintenanceReminders((byte)ScannerMaintenanceReminders._OPTICS);
+                    opticsResetSteps = 0;
                     _theFORM.Timer2Interval = 1000;
                     this.groupBox3.Refresh();
                 }
@@ -1057,18 +1049,18 @@ namespace ScannerUtility
         /// <summary>
         /// reset Maintenance
         /// </summary>
-        /// <param name="p"></param>
-        public void ResetMaintenanceReminders(byte p)
+        /// <param name="reminderId"></param>
+        public void ResetMaintenanceReminders(byte reminderId)
         {
 
             // Maintenance Home Reset Reminders
             // you can reset the reminders here
             Byte[] cData = new Byte[3];
-            // The packet is three bytes. The middle byte p selects the reminder, and the link
+            // The packet is three bytes. The middle byte reminderId selects the reminder, and the link
             // handlers pass 1 feed clean, 2 transport clean, 3 optics, 4 replace feed rollers, 7
             // front ink and 8 back ink. These codes differ from the WarningStatus indices.
             cData[0] = 0x01;
-            cData[1] = p;
+            cData[1] = reminderId;
             cData[2] = 0x02;
             theMsgDll.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.eDiag_Std, (byte)CMD_ICD_APP.WRITE_USER_PREFERENCE, cData);
         }
@@ -1078,15 +1070,13 @@ namespace ScannerUtility
         /// </summary>
         private void linkLabelCleanRollers_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Temp1 = _theFORM.StringValue("SM_FeedClnComplete");
-            Temp2 = _theFORM.StringValue("SM_Confirm");
-            DialogResult dialogResult = MessageBox.Show(this, Temp1, Temp2, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2); ;
+            DialogResult dialogResult = MessageBox.Show(this, _theFORM.StringValue("SM_FeedClnComplete"), _theFORM.StringValue("SM_Confirm"), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2); ;
             {
                 if (dialogResult == DialogResult.Yes)
                 {
 
-                    ResetMaintenanceReminders(1);
-                    inc3 = 0;
+                    ResetMaintenanceReminders((byte)ScannerMaintenanceReminders._SKIMMER_ROLLER);
+                    skimmerCleanResetSteps = 0;
                     _theFORM.Timer2Interval = 1000;
                     this.groupBox3.Refresh();
                 }
@@ -1098,15 +1088,13 @@ namespace ScannerUtility
         /// </summary>
         private void linkLabelReplRollers_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Temp1 = _theFORM.StringValue("SM_FeedNuInstl");
-            Temp2 = _theFORM.StringValue("SM_Confirm");
-            DialogResult dialogResult = MessageBox.Show(this, Temp1, Temp2, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+            DialogResult dialogResult = MessageBox.Show(this, _theFORM.StringValue("SM_FeedNuInstl"), _theFORM.StringValue("SM_Confirm"), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
             {
                 if (dialogResult == DialogResult.Yes)
                 {
 
-                    ResetMaintenanceReminders(4);
-                    inc4 = 0;
+                    ResetMaintenanceReminders((byte)ScannerMaintenanceReminders._REPLACE_SKIMMER_ROLLER);
+                    replaceSkimmerResetSteps = 0;
                     _theFORM.Timer2Interval = 1000;
                     this.groupBox3.Refresh();
                 }
@@ -1118,16 +1106,14 @@ namespace ScannerUtility
         /// </summary>
         private void linkLabelRefillFrontInk_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Temp1 = _theFORM.StringValue("SM_InkCrtrdgInstl");
-            Temp2 = _theFORM.StringValue("SM_Confirm");
-            DialogResult dialogResult = MessageBox.Show(this, Temp1, Temp2, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2); ;
+            DialogResult dialogResult = MessageBox.Show(this, _theFORM.StringValue("SM_InkCrtrdgInstl"), _theFORM.StringValue("SM_Confirm"), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2); ;
             {
                 if (dialogResult == DialogResult.Yes)
                 {
 
-                    ResetMaintenanceReminders(7);
+                    ResetMaintenanceReminders((byte)ScannerMaintenanceReminders._FRONT_INK_CARTRIDGE_STATUS);
                     _theFORM.Timer2Interval = 1000;
-                    inc8 = 0;
+                    frontInkResetSteps = 0;
                     this.groupBox3.Refresh();
                 }
             }
@@ -1138,17 +1124,15 @@ namespace ScannerUtility
         /// </summary>
         private void linkLabelRefillBackInk_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Temp1 = _theFORM.StringValue("SM_InkCrtrdgInstl");
-            Temp2 = _theFORM.StringValue("SM_Confirm");
-            DialogResult dialogResult = MessageBox.Show(this, Temp1, Temp2, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2); ;
+            DialogResult dialogResult = MessageBox.Show(this, _theFORM.StringValue("SM_InkCrtrdgInstl"), _theFORM.StringValue("SM_Confirm"), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2); ;
             {
                 if (dialogResult == DialogResult.Yes)
                 {
 
-                    ResetMaintenanceReminders(8);
+                    ResetMaintenanceReminders((byte)ScannerMaintenanceReminders._BACK_INK_CARTRIDGE_STATUS);
                     _theFORM.Timer2Interval = 1000;
                     this.groupBox3.Refresh();
-                    inc9 = 0;
+                    backInkResetSteps = 0;
                 }
             }
         }
@@ -1156,30 +1140,23 @@ namespace ScannerUtility
         /// <summary>
         /// Cleaning the transport rollers
         /// </summary>
-        private void linklabelReplacerollers2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void linklabelCleanTransportRollers_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
 
-            string strMessage;
             // While the scanner is asleep, a message is shown and no reset is sent. This handler
             // is wired to linklabelCleanTransportRollers in the designer.
             if (_theFORM.SleepStatus_value == 1)
             {
-                Temp1 = _theFORM.StringValue("SM_SleepTrsprtClean");
-                Temp2 = _theFORM.StringValue("SM_Sleepmode");
-                Temp3 = _theFORM.StringValue("SM_SleepWait");
-                strMessage = Temp1 + "\n" + Temp2 +"\n" + Temp3;
-                this._theFORM.SleepDiaplay(strMessage);
+                this._theFORM.SleepDiaplay(_theFORM.StringValue("SM_SleepTrsprtClean") + "\n" + _theFORM.StringValue("SM_Sleepmode") +"\n" + _theFORM.StringValue("SM_SleepWait"));
                 return;
             }
-            Temp1 = _theFORM.StringValue("SM_TrsprtClnComplete");
-            Temp2 = _theFORM.StringValue("SM_Confirm");
-            DialogResult dialogResult = MessageBox.Show(this, Temp1, Temp2, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+            DialogResult dialogResult = MessageBox.Show(this, _theFORM.StringValue("SM_TrsprtClnComplete"), _theFORM.StringValue("SM_Confirm"), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
             {
                 if (dialogResult == DialogResult.Yes)
                 {
 
-                    ResetMaintenanceReminders(2);
-                    inc5 = 0;
+                    ResetMaintenanceReminders((byte)ScannerMaintenanceReminders._TRANSPORT_SEPARATOR_ROLLER);
+                    transportCleanResetSteps = 0;
                     _theFORM.Timer2Interval = 1000;
                     this.groupBox3.Refresh();
                 }
@@ -1195,12 +1172,7 @@ namespace ScannerUtility
             // instead.
             if (_theFORM.SleepStatus_value == 1)
             {
-                Temp1 = _theFORM.StringValue("SM_SleepCamCal");
-                Temp2 = _theFORM.StringValue("SM_Sleepmode");
-                Temp3 = _theFORM.StringValue("SM_SleepWait");
-                string strMessage = Temp1 + "\n" + Temp2 + "\n" + Temp3;
-              
-                _theFORM.SleepDiaplay(strMessage);
+                _theFORM.SleepDiaplay(_theFORM.StringValue("SM_SleepCamCal") + "\n" + _theFORM.StringValue("SM_Sleepmode") + "\n" + _theFORM.StringValue("SM_SleepWait"));
                 return;
             }
             _theFORM.linkLabelFrontCalibrate();
@@ -1213,11 +1185,7 @@ namespace ScannerUtility
           
             if (_theFORM.SleepStatus_value == 1)
             {
-                Temp1 = _theFORM.StringValue("SM_SleepCamCal");
-                Temp2 = _theFORM.StringValue("SM_Sleepmode");
-                Temp3 = _theFORM.StringValue("SM_SleepWait");
-                string strMessage = Temp1 + "\n" + Temp2 + "\n" + Temp3;
-                this._theFORM.SleepDiaplay(strMessage);
+                this._theFORM.SleepDiaplay(_theFORM.StringValue("SM_SleepCamCal") + "\n" + _theFORM.StringValue("SM_Sleepmode") + "\n" + _theFORM.StringValue("SM_SleepWait"));
                 return;
             }
             _theFORM.linkLabelBackCalibrate();

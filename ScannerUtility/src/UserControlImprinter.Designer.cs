@@ -131,7 +131,7 @@ namespace ScannerUtility
             this.checkBoxImprinterEnable.CheckState = System.Windows.Forms.CheckState.Checked;
             this.checkBoxImprinterEnable.Name = "checkBoxImprinterEnable";
             this.checkBoxImprinterEnable.UseVisualStyleBackColor = true;
-            this.checkBoxImprinterEnable.CheckedChanged += new System.EventHandler(this.checkBox1ImprinterEnable_CheckedChanged);
+            this.checkBoxImprinterEnable.CheckedChanged += new System.EventHandler(this.checkBoxImprinterEnable_CheckedChanged);
             // 
             // labeldate
             // 
@@ -152,7 +152,7 @@ namespace ScannerUtility
             resources.ApplyResources(this.buttonEnableImprinter, "buttonEnableImprinter");
             this.buttonEnableImprinter.Name = "buttonEnableImprinter";
             this.buttonEnableImprinter.UseVisualStyleBackColor = false;
-            this.buttonEnableImprinter.Click += new System.EventHandler(this.button1_Click);
+            this.buttonEnableImprinter.Click += new System.EventHandler(this.buttonEnableImprinter_Click);
             // 
             // groupBox4
             // 
@@ -222,7 +222,7 @@ namespace ScannerUtility
             0,
             0,
             0});
-            this.numericUpDownIncremental.ValueChanged += new System.EventHandler(this.numericUpDown1_ValueChanged);
+            this.numericUpDownIncremental.ValueChanged += new System.EventHandler(this.numericUpDownIncremental_ValueChanged);
             // 
             // groupBox2
             // 

@@ -10,7 +10,7 @@ namespace ScannerUtility
         private FormMain _theFORM;
 
         // Index Counter property
-        private static int _indexControllerImprinter = 1;
+        private static int _indexCounterImprinter = 1;
         private static int _incrementalCntImprinter = 0;
 
         /// <summary>
@@ -18,11 +18,11 @@ namespace ScannerUtility
         /// </summary>
         public static int IdxCntImprinter
         {
-            get { return _indexControllerImprinter; }
-            set { _indexControllerImprinter = value; }
+            get { return _indexCounterImprinter; }
+            set { _indexCounterImprinter = value; }
         }
 
-        public static int InmtCntImprinter
+        public static int IncrementalCntImprinter
         {
             get { return _incrementalCntImprinter; }
             set { _incrementalCntImprinter = value; }
@@ -86,7 +86,7 @@ namespace ScannerUtility
             }
 
             // Only 1 means front pre-scan; any other value shows back post-scan.
-            if (UserControlSettings.indexSettingReversedPrint == 1)
+            if (UserControlSettings.indexSettingReversedPrint == (byte)FormMain.ImprinterSettings.Front)
             {
                 labelReservedPrinter.Text = "Reserved Printer ─   Front Pre-scan";
             }
@@ -147,9 +147,9 @@ namespace ScannerUtility
             }
         }
 
-        private void numericUpDown1_ValueChanged(object sender, EventArgs e)
+        private void numericUpDownIncremental_ValueChanged(object sender, EventArgs e)
         {
-            InmtCntImprinter = (int)numericUpDownIncremental.Value;
+            IncrementalCntImprinter = (int)numericUpDownIncremental.Value;
         }
 
         private void textBoxIndexCounter_TextChanged(object sender, EventArgs e)
@@ -157,21 +157,19 @@ namespace ScannerUtility
 
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonEnableImprinter_Click(object sender, EventArgs e)
         {
         }
-        private void checkBox1ImprinterEnable_CheckedChanged(object sender, EventArgs e)
+        private void checkBoxImprinterEnable_CheckedChanged(object sender, EventArgs e)
         {
-            Color c = buttonEnableImprinter.BackColor;
-
             // Only a back color named exactly Green or Red is swapped; any other color leaves the
             // button unchanged.
-            if (c.Name.ToString() == "Green")
+            if (buttonEnableImprinter.BackColor.Name == "Green")
             {
                 buttonEnableImprinter.BackColor = System.Drawing.Color.Red;
                 buttonEnableImprinter.Text = "Imprinter Disabled";
             }
-            else if (buttonEnableImprinter.BackColor.Name.ToString() == "Red")
+            else if (buttonEnableImprinter.BackColor.Name == "Red")
             {
                 buttonEnableImprinter.BackColor = System.Drawing.Color.Green;
                 buttonEnableImprinter.Text = "Imprinter Enabled";
