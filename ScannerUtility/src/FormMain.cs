@@ -131,7 +131,6 @@ namespace ScannerUtility
         public bool error_msg = false;
         public bool Showmsg = false;
         private string msg1;
-        private string errorCode1;
 
         private string ProductVersionNum;
 
@@ -175,37 +174,35 @@ namespace ScannerUtility
 
         public FormScannerDetails theScannerDetailDialog;
 
-        public string StringValue(string tempvalue)
+        public string StringValue(string key)
         {
 
             CultureInfo ci;
-            string Temp1 = null;
+            string text = null;
             Thread.CurrentThread.CurrentCulture = new CultureInfo(Culture);
             ci = System.Globalization.CultureInfo.CurrentCulture;
 
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ScannerUtility.FormMain));
-            Temp1 = resources.GetString(tempvalue, ci);
-            if (Temp1 == null)
+            text = resources.GetString(key, ci);
+            if (text == null)
             {
-                tempvalue = "SM_ValueNotFound";
-                Temp1 = resources.GetString(tempvalue, ci);
-                if (Temp1 == null)
+                key = "SM_ValueNotFound";
+                text = resources.GetString(key, ci);
+                if (text == null)
                 {
-                    Temp1 = "NO VALUE FOUND";
+                    text = "NO VALUE FOUND";
                 }
-                Temp1 = Temp1.ToUpper();
+                text = text.ToUpper();
             }
             resources.ReleaseAllResources();
-            return Temp1;
+            return text;
         }
 
         public FormMain(FormMain f, bool EnableLogs)
         {
             Control.CheckForIllegalCrossThreadCalls = false;
 
-            string s1 = "";
-
-            string s3;
+            string versionText = "";
 
             Microsoft.Win32.RegistryKey Key;
 
@@ -224,9 +221,8 @@ namespace ScannerUtility
                     }
 
                 }
-                catch (System.UnauthorizedAccessException x)
+                catch (System.UnauthorizedAccessException)
                 {
-                    s3 = x.Message;
                 }
                 try
                 {
@@ -250,24 +246,22 @@ namespace ScannerUtility
             timer1.Enabled = false;
             _sProductName = StringValue("SM_Ngenuity");
             buttonImprinterSettings.Enabled = false;
-            this.Resize += new System.EventHandler(this.onPreviewWindowResize);
+            this.Resize += new System.EventHandler(this.FormMain_Resize);
             this.Text = _sProductName + " " + ProductVersionNum;
             notifyIcon1.Text = _sProductName;
 
-            System.Version Ver = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
-
-            s1 = Ver.ToString();
-            s1 = s1.Substring(6);
+            versionText = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
+            versionText = versionText.Substring(6);
 
 
 
-            if (System.Convert.ToInt16(s1) < 10)
+            if (System.Convert.ToInt16(versionText) < 10)
             {
-                ProductVersionNum = "- v 0.0" + s1;
+                ProductVersionNum = "- v 0.0" + versionText;
             }
             else
             {
-                ProductVersionNum = "- v 0." + s1;
+                ProductVersionNum = "- v 0." + versionText;
             }
 
 
@@ -354,18 +348,18 @@ namespace ScannerUtility
             FoundUSBDriver = true;
 
             Thread.Sleep(1000);
-            int num1 = SUMsgDLL.ChooseThePort("USB");
+            int usbPortStatus = SUMsgDLL.ChooseThePort("USB");
 
-            if (num1 == 5) // USB Connected 
+            if (usbPortStatus == 5) // USB Connected 
             {
                 PortSelected = SUMsgDLL.SelectInterface;
                 InitAfterConnectionOK();
                 return;
             }
-            else if (num1 == 3) // Not USB CONNECTED
+            else if (usbPortStatus == 3) // Not USB CONNECTED
             {
-                int instatus1 = SUMsgDLL.ChooseThePort("SCSI");
-                if (instatus1 == 6) // SCSI CONNECTED THEN OK HERE
+                int scsiPortStatus = SUMsgDLL.ChooseThePort("SCSI");
+                if (scsiPortStatus == 6) // SCSI CONNECTED THEN OK HERE
                 {
                     InitAfterConnectionOK();
                     return;
@@ -373,16 +367,16 @@ namespace ScannerUtility
       
                 
             }
-            else if (num1 == 1) // Driver not installd
+            else if (usbPortStatus == 1) // Driver not installd
             {
                 FoundUSBDriver = false;
             }
 
             // SCSI or USB connection is failed
-            string st1 = StringValue("ST_NoScanner");
-            UserControlHome.HostConnection = st1;
+            string noScannerText = StringValue("ST_NoScanner");
+            UserControlHome.HostConnection = noScannerText;
             Homestate = "NoScanner";
-            theUserControlHome.ScannerConnectivityFailed = st1;
+            theUserControlHome.ScannerConnectivityFailed = noScannerText;
             buttonSetings.Enabled = false;
             buttonImprinterSettings.Enabled = false;
             buttonMaintenance.Visible = false;
@@ -465,7 +459,7 @@ namespace ScannerUtility
 
             writeData[0] = 0x01;
             writeData[1] = 0x01;
-            SUMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.eDiag_Std, (byte)0x1F, writeData);
+            SUMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.eDiag_Std, (byte)CmdId_Scanner.DYNAMIC, writeData);
 
             theUserControlSettings.ReadAllSettings();
 
@@ -488,14 +482,14 @@ namespace ScannerUtility
 
         public void ResetCameraReminders()
         {
-            if (theUserControlMaintenance.WhichCamereType == 0x01)
-                theUserControlHome.ResetMaintenanceReminders(5);
-            if (theUserControlMaintenance.WhichCamereType == 0x02)
-                theUserControlHome.ResetMaintenanceReminders(6);
-            if (theUserControlMaintenance.WhichCamereType == 0x03)
+            if (theUserControlMaintenance.WhichCamereType == (byte)CamAssignID.CM_FRONT)
+                theUserControlHome.ResetMaintenanceReminders((byte)ScannerMaintenanceReminders._FRONT_CAMERA_CALIBRATION);
+            if (theUserControlMaintenance.WhichCamereType == (byte)CamAssignID.CM_BACK)
+                theUserControlHome.ResetMaintenanceReminders((byte)ScannerMaintenanceReminders._BACK_CAMERA_CALIBRATION);
+            if (theUserControlMaintenance.WhichCamereType == (byte)CamAssignID.CM_BOTH)
             {
-                theUserControlHome.ResetMaintenanceReminders(5);
-                theUserControlHome.ResetMaintenanceReminders(6);
+                theUserControlHome.ResetMaintenanceReminders((byte)ScannerMaintenanceReminders._FRONT_CAMERA_CALIBRATION);
+                theUserControlHome.ResetMaintenanceReminders((byte)ScannerMaintenanceReminders._BACK_CAMERA_CALIBRATION);
             }
         }
         private void ReadCalibrationData(byte CalDataTable, int index)
@@ -505,7 +499,7 @@ namespace ScannerUtility
             CommParam[1] = CalDataTable;
             CommParam[2] = (byte)index;
 
-            SUMsgDLL.SendPacket(SOURCE_DEST.eCGA, PROTOCOL.eStandard, (byte)0x97, CommParam);
+            SUMsgDLL.SendPacket(SOURCE_DEST.eCGA, PROTOCOL.eStandard, (byte)CmdId_ScannerToController.CAMERA_CALI_REQUEST_RSP, CommParam);
         }
         public void ParseErrorForCamCaliReply(byte[] calidata, int resultIndex, byte CameraType)
         {
@@ -548,32 +542,32 @@ namespace ScannerUtility
         {
             System.Text.ASCIIEncoding asciiEncoding = new System.Text.ASCIIEncoding();
             byte[] buffer;
-            string returnValue = null;
+            string decodedText = null;
             string[] schematicArray = new string[1];
             string[] serialArray = new string[1];
             string[] supplierArray = new string[1];
             
             buffer = new byte[1];
-            returnValue = null;
+            decodedText = null;
             Array.Copy(CSPD_mem, 18, buffer, 0, buffer.Length);
             schematicArray[0] = asciiEncoding.GetString(buffer);
 
             
             buffer = new byte[8];
-            returnValue = null;
+            decodedText = null;
             Array.Copy(CSPD_mem, 19, buffer, 0, buffer.Length);
             
-            returnValue = asciiEncoding.GetString(buffer);
-            serialArray[0] = returnValue;
+            decodedText = asciiEncoding.GetString(buffer);
+            serialArray[0] = decodedText;
 
             buffer = new byte[6];
-            returnValue = null;
+            decodedText = null;
             Array.Copy(CSPD_mem, 35, buffer, 0, buffer.Length);
 
-            returnValue = asciiEncoding.GetString(buffer);
-            supplierArray[0] = returnValue;
+            decodedText = asciiEncoding.GetString(buffer);
+            supplierArray[0] = decodedText;
 
-            if (Camtype == 0x01)
+            if (Camtype == (byte)CamAssignID.CM_FRONT)
             {
                 theScannerDetailDialog.CameraFrontPCB = schematicArray[0];
                 theScannerDetailDialog.CameraFrontSerial = serialArray[0];
@@ -737,13 +731,11 @@ namespace ScannerUtility
 
         private string EncodingASCIIToString(byte[] packetWithout1stByte)
         {
-            string msgdat = null;
             System.Text.ASCIIEncoding asciiEncoding = new System.Text.ASCIIEncoding();
             int count = Math.Min((int)packetWithout1stByte[8], packetWithout1stByte.Length - 9);
             if (count < 0)
                 count = 0;
-            msgdat = asciiEncoding.GetString(packetWithout1stByte, 9, count);
-            return msgdat;
+            return asciiEncoding.GetString(packetWithout1stByte, 9, count);
         }
         
 
@@ -865,7 +857,7 @@ namespace ScannerUtility
                     }
                     break;
 
-                case 0x97:
+                case (byte)CmdId_ScannerToController.CAMERA_CALI_REQUEST_RSP:
                     if ((UserControlMaintenance.IsBothLineDataZero == false) && (UserControlMaintenance.IsLogFileEnabled == false)) return;
 
                     byte[] SV_CamLineCalibRequest = new byte[packet.Length - 7];
@@ -931,7 +923,7 @@ namespace ScannerUtility
                 case 0x84:
                 case 0x8A:
                     {
-                        byte msgtype = 0x03;
+                        byte msgtype = (byte)PROTOCOL.ePush_Status;
                         byte[] packetParam = new byte[4];
 
                         packetParam[0] = 0x02;
@@ -1105,9 +1097,7 @@ namespace ScannerUtility
                         
                         byte[] SV_OperationStatus = new byte[4];
                         Array.Copy(packet, 11, SV_OperationStatus, 0, 4);
-                        uint curentStatus = Convert4BytesToUint32(SV_OperationStatus);
-
-                        if (curentStatus != 0)
+                        if (Convert4BytesToUint32(SV_OperationStatus) != 0)
                             return;
 
                         if (packet.Length > 51)
@@ -1142,10 +1132,7 @@ namespace ScannerUtility
 
        private uint ConvertBigEndianToLittle(byte MSB, byte LSB)
         {
-            uint tempValue = 0;
-            tempValue = (uint)MSB << 8 | LSB;
-
-            return tempValue;
+            return (uint)MSB << 8 | LSB;
         }
 
         byte[] Bytes4 = new byte[4];
@@ -1162,14 +1149,13 @@ namespace ScannerUtility
             {
                 timer1.Stop();
                 monitor = false;
-                string msg = null;
-                if (packet[4] == 0x04)
+                string caption = null;
+                if (packet[4] == (byte)CMD_TYPE.eNACK)
                 {
                     if (bUpdateConfigByEUS)
                     {
-                        msg = StringValue("STR_NOU");
-                        Temp1 = StringValue("SM_SettingsFailed");
-                        System.Windows.Forms.MessageBox.Show(Temp1, msg, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        caption = StringValue("STR_NOU");
+                        System.Windows.Forms.MessageBox.Show(StringValue("SM_SettingsFailed"), caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         bUpdateConfigByEUS = false;
                     }
                     if (bUpdateConfigByMDL)
@@ -1180,35 +1166,35 @@ namespace ScannerUtility
                     
                     return;
                 }
-                byte[] paramUser = new byte[packet.Length - 4];
-                Array.Copy(packet, 4, paramUser, 0, packet.Length - 4);
+                byte[] payload = new byte[packet.Length - 4];
+                Array.Copy(packet, 4, payload, 0, packet.Length - 4);
 
                 switch (packet[2])
                 {
-                    case 0x04:
+                    case (byte)PROTOCOL.eDiag_Std:
                         
 
                         Separate_DiagStdCmds(packet);
                         break;
 
-                    case 0x05:
+                    case (byte)PROTOCOL.eDiag_Push_CMD:
                         if (packet[6] == 0x89 && packet.Length == 10)
                         {
                             SUMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.eStandard, (byte)0x06, (byte)0x01);
                             SUMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.eDiag_Std, (byte)0x37, (byte)0x01);
                             Temp2 = StringValue("SM_ModelFail");
                             Temp1 = StringValue("SM_ModelSuccess") + "\n" + StringValue("SM_ModelSuccess1") + "\n" + StringValue("SM_LDR_Close");
-                            msg = StringValue("STR_NOU");
+                            caption = StringValue("STR_NOU");
                             if (packet[9] == 0x01 && !bUpdateModelNacked)
                             {
-                                System.Windows.Forms.MessageBox.Show(Temp1, msg, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                System.Windows.Forms.MessageBox.Show(Temp1, caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 // The tray icon is taken away on its own thread; its finalizer could not.
                                 Invoke(new MethodInvoker(notifyIcon1.Dispose));
                                 Environment.Exit(0);
                             }
                             else
                             {
-                                System.Windows.Forms.MessageBox.Show(Temp2, msg, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                System.Windows.Forms.MessageBox.Show(Temp2, caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                             }
                         }
@@ -1216,30 +1202,30 @@ namespace ScannerUtility
                         this.Cursor = Cursors.Default;
                         break;
 
-                    case 0x06:
-                        if (paramUser[1] == 0x03)
+                    case (byte)PROTOCOL.eDiag_Push_Status:
+                        if (payload[1] == 0x03)
                         {
 
-                            SensorStateSet2DataParseAndLog(paramUser);
+                            SensorStateSet2DataParseAndLog(payload);
                         }
                         break;
-                    case 0x01:
+                    case (byte)PROTOCOL.eStandard:
                         
 
                         Separate_StdCmds(packet);
 
                         break;
 
-                    case 0x03:
+                    case (byte)PROTOCOL.ePush_Status:
                         
 
-                        if (paramUser[1] == 0x00 || paramUser[1] == 0x02 || paramUser[1] == 0x01 || paramUser[1] == 0x05
-                             || paramUser[1] == 0x85 || paramUser[1] == 0x80)
-                            ParseAndViewStatusString(packet[2], paramUser);
+                        if (payload[1] == 0x00 || payload[1] == 0x02 || payload[1] == 0x01 || payload[1] == 0x05
+                             || payload[1] == 0x85 || payload[1] == 0x80)
+                            ParseAndViewStatusString(packet[2], payload);
 
                         break;
 
-                    case 0x02:
+                    case (byte)PROTOCOL.ePush_CMD:
                        
 
                         Separate_PushCmd(packet);
@@ -1272,11 +1258,11 @@ namespace ScannerUtility
         {
             switch (packet[6])
             {
-                case 0xC0:
-                    if (packet[7] == 0x01)
+                case (byte)CmdId_ScannerToController.CAMERA_CALI_RESP:
+                    if (packet[7] == (byte)CamAssignID.CM_FRONT)
                     {
                         int resultStatusindex = 9;
-                        if (packet[resultStatusindex] == 0x00)
+                        if (packet[resultStatusindex] == (byte)FrontBackResult.Calibration_success)
                         {
                             if (theUserControlMaintenance.IsCancelCaliIssued)
                             {
@@ -1298,14 +1284,14 @@ namespace ScannerUtility
                             }
                         }
                         else
-                            ParseErrorForCamCaliReply(packet, resultStatusindex, 0x01);
+                            ParseErrorForCamCaliReply(packet, resultStatusindex, (byte)CamAssignID.CM_FRONT);
 
                         break;
                     }
-                    else if (packet[7] == 0x02)
+                    else if (packet[7] == (byte)CamAssignID.CM_BACK)
                     {
                         int resultStatusindex = 10;
-                        if (packet[resultStatusindex] == 0x00)
+                        if (packet[resultStatusindex] == (byte)FrontBackResult.Calibration_success)
                         {
                             if (theUserControlMaintenance.IsCancelCaliIssued)
                             {
@@ -1327,15 +1313,15 @@ namespace ScannerUtility
                             }
                         }
                         else
-                            ParseErrorForCamCaliReply(packet, resultStatusindex, 0x02);
+                            ParseErrorForCamCaliReply(packet, resultStatusindex, (byte)CamAssignID.CM_BACK);
                         break;
                     }
-                    else if (packet[7] == 0x03) //both cameras
+                    else if (packet[7] == (byte)CamAssignID.CM_BOTH) //both cameras
                     {
                         int frontstatusIndex = 9,
                             backstatusIndex = 10;
 
-                        if (packet[frontstatusIndex] == 0x00 && packet[backstatusIndex] == 0x00)
+                        if (packet[frontstatusIndex] == (byte)FrontBackResult.Calibration_success && packet[backstatusIndex] == (byte)FrontBackResult.Calibration_success)
                          {
                                if (theUserControlMaintenance.IsCancelCaliIssued)
                                {
@@ -1362,25 +1348,25 @@ namespace ScannerUtility
                            {
                     if (packet[frontstatusIndex] == packet[backstatusIndex])
                     {
-                        ParseErrorForCamCaliReply(packet, frontstatusIndex, 0x03);
+                        ParseErrorForCamCaliReply(packet, frontstatusIndex, (byte)CamAssignID.CM_BOTH);
                     }
-                    else if (packet[frontstatusIndex] == 0xfe || packet[backstatusIndex] == 0xfe)
-                        ParseErrorForCamCaliReply(packet, frontstatusIndex, 0x03);
+                    else if (packet[frontstatusIndex] == (byte)FrontBackResult.User_abort || packet[backstatusIndex] == (byte)FrontBackResult.User_abort)
+                        ParseErrorForCamCaliReply(packet, frontstatusIndex, (byte)CamAssignID.CM_BOTH);
                     else
                     {
-                        ParseErrorForCamCaliReply(packet, frontstatusIndex, 0x01);
-                        ParseErrorForCamCaliReply(packet, backstatusIndex, 0x02);
+                        ParseErrorForCamCaliReply(packet, frontstatusIndex, (byte)CamAssignID.CM_FRONT);
+                        ParseErrorForCamCaliReply(packet, backstatusIndex, (byte)CamAssignID.CM_BACK);
                     }
                     break;
                 }
                         }
                         else
                         {
-                            theUserControlMaintenance.ReceiveCaliFailed(-1, 0x03);
+                            theUserControlMaintenance.ReceiveCaliFailed(-1, (byte)CamAssignID.CM_BOTH);
                             break;
                         }
 
-                case 0xC2:
+                case (byte)CmdId_Scanner.SAVE_LINE_SYNCH_LUT_GAIN_2_FLASH:
                     
                     if (packet[packet.Length - 1] == 0x00)
                     {
@@ -1436,7 +1422,7 @@ namespace ScannerUtility
                     spl.SleepTimeout = packet[12].ToString();
                     break;
 
-                case 0x27:
+                case (byte)CmdId_Scanner.CAMERA_CAL:
                     status = packet[9];
                     if (status == 0x02 || status == 0x03 || status == 0x04 || status == 0x05)
                     {
@@ -1447,7 +1433,7 @@ namespace ScannerUtility
 
                         theUserControlMaintenance.CameraCalCounter += 1;
                         if (theUserControlMaintenance.CameraCalStatusValue == 0x03)
-                            CameraCalState = 1;
+                            CameraCalState = (int)CalControlStates.KCalBackPapersFeedingNeeded;
                         if (theUserControlMaintenance.CameraCalStatusValue == 0x04)
                         {
                             CameraCalState = 2;
@@ -1459,13 +1445,13 @@ namespace ScannerUtility
                             if (CameraCalState >= 2)
                             {
                                 theUserControlMaintenance.CameraCalibrationCancelTwo();
-                                CameraCalState = 0;
+                                CameraCalState = (int)CalControlStates.KCalStop;
                                 return;
                             }
-                            else if (CameraCalState == 1)
+                            else if (CameraCalState == (int)CalControlStates.KCalBackPapersFeedingNeeded)
                             {
                                 theUserControlMaintenance.CameraCalibrationCancelOne();
-                                CameraCalState = 0;
+                                CameraCalState = (int)CalControlStates.KCalStop;
                                 return;
                             }
                         }
@@ -1518,9 +1504,9 @@ namespace ScannerUtility
                         {
 
                             byte CF_ImprinterSetting = packet[11];
-                            if (CF_ImprinterSetting == 0x01)
+                            if (CF_ImprinterSetting == (byte)ImprinterSettings.Front)
                                 ImprinterSetting = (byte)ImprinterSettings.Front;
-                            else if (CF_ImprinterSetting == 0x02)
+                            else if (CF_ImprinterSetting == (byte)ImprinterSettings.Back)
                                 ImprinterSetting = (byte)ImprinterSettings.Back;
                             else
                                 ImprinterSetting = (byte)ImprinterSettings.None;
@@ -1538,7 +1524,7 @@ namespace ScannerUtility
                     break;
 
 
-                case 0x1F:
+                case (byte)CmdId_Scanner.DYNAMIC:
                     {
                         if (packet.Length != 38)
                             break;
@@ -1625,17 +1611,17 @@ namespace ScannerUtility
 
                         }
 
-                case 0x23:
+                case (byte)CmdId_Scanner.MAINTENANCE_REMINDER:
                     if (packet.Length >= 20)
                     {
                         Array.Copy(packet, 12, Bytes4, 0, 4);
-                        uint mtbFeedValue = (uint)BitConverter.ToUInt32(ReverseTheByteOrder(Bytes4, 4), 0);
+                        uint mtbFeedValue = BitConverter.ToUInt32(ReverseTheByteOrder(Bytes4, 4), 0);
                         Array.Copy(packet, 16, Bytes4, 0, 4);
-                        uint prValue = (uint)BitConverter.ToUInt32(ReverseTheByteOrder(Bytes4, 4), 0);
+                        uint prValue = BitConverter.ToUInt32(ReverseTheByteOrder(Bytes4, 4), 0);
 
                         switch (packet[8])
                         {
-                            case 0x01:
+                            case (byte)ScannerMaintenanceReminders._SKIMMER_ROLLER:
                                 _skimmerRollerCleaningIntervalEnable = packet[0x0b];
                                 _skimerRollerCleaningInteval = mtbFeedValue;
                                 _skimerRollPageRemaining = prValue;
@@ -1649,7 +1635,7 @@ namespace ScannerUtility
 
                                 break;
 
-                            case 0x02:
+                            case (byte)ScannerMaintenanceReminders._TRANSPORT_SEPARATOR_ROLLER:
                                 _transportSeparatorRollerCleaningIntervalEnable = packet[0x0b];
                                 _transportSeparatorRollerCleaningInterval = mtbFeedValue;
                                 _transportSeparatorRollerPageRemaining = prValue;
@@ -1661,7 +1647,7 @@ namespace ScannerUtility
 
                                 break;
 
-                            case 0x03:
+                            case (byte)ScannerMaintenanceReminders._OPTICS:
                                 _opticsCleaningIntervalEnable = packet[0x0b];
                                 _opticsCleaningInterval = mtbFeedValue;
                                 _opticsPageRemaining = prValue;
@@ -1671,7 +1657,7 @@ namespace ScannerUtility
                                 }
                                 break;
 
-                            case 0x04:
+                            case (byte)ScannerMaintenanceReminders._REPLACE_SKIMMER_ROLLER:
                                 _replaceSkimmerRollerIntervalEnable = packet[0x0b];
                                 _replaceSkimmerRollerInterval = mtbFeedValue;
                                 _replaceSkimmerSeparatorRollerPageRemaining = prValue;
@@ -1683,25 +1669,25 @@ namespace ScannerUtility
 
                                 break;
 
-                            case 0x05:
+                            case (byte)ScannerMaintenanceReminders._FRONT_CAMERA_CALIBRATION:
                                 _frontCameraCalbIntervalEnable = packet[0x0b];
                                 _frontCameraCalbInterval = mtbFeedValue;
                                 _frontCameraPageRemaining = prValue;
                                 break;
 
-                            case 0x06:
+                            case (byte)ScannerMaintenanceReminders._BACK_CAMERA_CALIBRATION:
                                 _backCameraCalbIntervalEnable = packet[0x0b];
                                 _backCameraCalbInterval = mtbFeedValue;
                                 _backCameraPageRemaining = prValue;
                                 break;
 
-                            case 0x07:
+                            case (byte)ScannerMaintenanceReminders._FRONT_INK_CARTRIDGE_STATUS:
                                 _frontInkCleanIntervalEnable = packet[0x0b];
                                 _frontInkCleanInterval = mtbFeedValue;
                                 _frontInkPageRemaining = prValue;
                                 break;
 
-                            case 0x08:
+                            case (byte)ScannerMaintenanceReminders._BACK_INK_CARTRIDGE_STATUS:
                                 _backInkCleanIntervalEnable = packet[0x0b];
                                 _backInkCleanInterval = mtbFeedValue;
                                 _backInkPageRemaining = prValue;
@@ -1712,7 +1698,7 @@ namespace ScannerUtility
                         theUserControlMaintenance.DisplayMaintenanceReminderValues();
                     break;
 
-                case 0x24:
+                case (byte)CmdId_Scanner.SET_MAINTENANCE_REMINDER:
 
                     if (!((packet[9] == 0x02) || (packet[9] == 0x03)))
                         break;
@@ -1727,28 +1713,28 @@ namespace ScannerUtility
 
                     switch (packet[8])
                     {
-                        case 0x01:
+                        case (byte)ScannerMaintenanceReminders._SKIMMER_ROLLER:
                             _skimerRollPageRemaining = pageRemaining;
                             break;
-                        case 0x02:
+                        case (byte)ScannerMaintenanceReminders._TRANSPORT_SEPARATOR_ROLLER:
                             _transportSeparatorRollerPageRemaining = pageRemaining;
                             break;
-                        case 0x03:
+                        case (byte)ScannerMaintenanceReminders._OPTICS:
                             _opticsPageRemaining = pageRemaining;
                             break;
-                        case 0x04:
+                        case (byte)ScannerMaintenanceReminders._REPLACE_SKIMMER_ROLLER:
                             _replaceSkimmerSeparatorRollerPageRemaining = pageRemaining;
                             break;
-                        case 0x05:
+                        case (byte)ScannerMaintenanceReminders._FRONT_CAMERA_CALIBRATION:
                             _frontCameraPageRemaining = pageRemaining;
                             break;
-                        case 0x06:
+                        case (byte)ScannerMaintenanceReminders._BACK_CAMERA_CALIBRATION:
                             _backCameraPageRemaining = pageRemaining;
                             break;
-                        case 0x07:
+                        case (byte)ScannerMaintenanceReminders._FRONT_INK_CARTRIDGE_STATUS:
                             _frontInkPageRemaining = pageRemaining;
                             break;
-                        case 0x08:
+                        case (byte)ScannerMaintenanceReminders._BACK_INK_CARTRIDGE_STATUS:
                             _backInkPageRemaining = pageRemaining;
                             break;
                     }
@@ -1763,30 +1749,30 @@ namespace ScannerUtility
                     _imageSizeOffsetValues = new byte[8];
                     Array.Copy(packet, 10, _imageSizeOffsetValues, 0, 8);
 
-                    byte[] tempBytes2 = new byte[2];
-                    Array.Copy(_imageSizeOffsetValues, 0, tempBytes2, 0, 2);
-                    Array.Reverse(tempBytes2);
+                    byte[] offsetBytes = new byte[2];
+                    Array.Copy(_imageSizeOffsetValues, 0, offsetBytes, 0, 2);
+                    Array.Reverse(offsetBytes);
 
-                    double top = BitConverter.ToInt16(tempBytes2, 0) / 1200.0;
-                    spl.ImageOffsetTop = top.ToString("F3");
+                    double offsetInches = BitConverter.ToInt16(offsetBytes, 0) / 1200.0;
+                    spl.ImageOffsetTop = offsetInches.ToString("F3");
 
-                    Array.Copy(_imageSizeOffsetValues, 2, tempBytes2, 0, 2);
-                    Array.Reverse(tempBytes2);
+                    Array.Copy(_imageSizeOffsetValues, 2, offsetBytes, 0, 2);
+                    Array.Reverse(offsetBytes);
 
-                    top = BitConverter.ToInt16(tempBytes2, 0) / 1200.0;
-                    spl.ImageOffsetBottom = top.ToString("F3");
+                    offsetInches = BitConverter.ToInt16(offsetBytes, 0) / 1200.0;
+                    spl.ImageOffsetBottom = offsetInches.ToString("F3");
 
-                    Array.Copy(_imageSizeOffsetValues, 4, tempBytes2, 0, 2);
-                    Array.Reverse(tempBytes2);
+                    Array.Copy(_imageSizeOffsetValues, 4, offsetBytes, 0, 2);
+                    Array.Reverse(offsetBytes);
 
-                    top = BitConverter.ToInt16(tempBytes2, 0) / 1200.0;
-                    spl.ImageOffsetLeft = top.ToString("F3");
+                    offsetInches = BitConverter.ToInt16(offsetBytes, 0) / 1200.0;
+                    spl.ImageOffsetLeft = offsetInches.ToString("F3");
 
-                    Array.Copy(_imageSizeOffsetValues, 6, tempBytes2, 0, 2);
-                    Array.Reverse(tempBytes2);
+                    Array.Copy(_imageSizeOffsetValues, 6, offsetBytes, 0, 2);
+                    Array.Reverse(offsetBytes);
 
-                    top = BitConverter.ToInt16(tempBytes2, 0) / 1200.0;
-                    spl.ImageOffsetRight = top.ToString("F3");
+                    offsetInches = BitConverter.ToInt16(offsetBytes, 0) / 1200.0;
+                    spl.ImageOffsetRight = offsetInches.ToString("F3");
 
                     break;
 
@@ -1985,14 +1971,14 @@ namespace ScannerUtility
 
         public void ParseAndViewStatusString(byte protocol, byte[] PayLoad)
         {
-            if (protocol == 0x03) //STATUS PROTOCOL
+            if (protocol == (byte)PROTOCOL.ePush_Status) //STATUS PROTOCOL
             {
                 switch (PayLoad[1])
                 {
                     case 0x00:
                         SleepStatus_cmd = 1;
 
-                        if ((PayLoad[2] & 0x20) == 0x20)
+                        if ((PayLoad[2] & bit5) == bit5)
                         {
                             SleepStatus_value = 1;
                             SUMsgDLL.ScannerInSleep = true;
@@ -2003,12 +1989,12 @@ namespace ScannerUtility
                             SUMsgDLL.ScannerInSleep = false;
                         }
 
-                        if (((PayLoad[3] & 0x01) == 0x01) && (bFirstScannerStatus == true))
+                        if (((PayLoad[3] & bit0) == bit0) && (bFirstScannerStatus == true))
                         {
                             SUMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.eStandard, (byte)0x07);
                         }
 
-                        if (((PayLoad[3] & 0x02) == 0x02) && (bFirstScannerStatus == true))
+                        if (((PayLoad[3] & bit1) == bit1) && (bFirstScannerStatus == true))
                         {
                             SUMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.eStandard, (byte)0x04);
                         }
@@ -2204,11 +2190,11 @@ namespace ScannerUtility
 
                     case 0x80:
 
-                        if ((PayLoad[2] & 0x01) == 0x01 && bFirstCGAStatus == true)
+                        if ((PayLoad[2] & bit0) == bit0 && bFirstCGAStatus == true)
                         {
                             SUMsgDLL.SendPacket(SOURCE_DEST.eCGA, PROTOCOL.eStandard, (byte)0x8A);
                         }
-                        if ((PayLoad[2] & 0x02) == 0x02 && bFirstCGAStatus == true)
+                        if ((PayLoad[2] & bit1) == bit1 && bFirstCGAStatus == true)
                         {
                             SUMsgDLL.SendPacket(SOURCE_DEST.eCGA, PROTOCOL.eStandard, (byte)0x84);
                         }
@@ -2243,9 +2229,9 @@ namespace ScannerUtility
                     {
                         msg = SUMsgDLL.PacketWriteToScanner_Q.Dequeue();
                     }
-                    byte[] a = new byte[msg.Length - 1];
-                    Array.Copy(msg, 1, a, 0, a.Length);
-                    Invoke(new MethodInvoker(delegate { AddPacketToQueue(false, a); }));
+                    byte[] packet = new byte[msg.Length - 1];
+                    Array.Copy(msg, 1, packet, 0, packet.Length);
+                    Invoke(new MethodInvoker(delegate { AddPacketToQueue(false, packet); }));
                 }
                 if (SUMsgDLL.PacketReadFromScanner_Q.Count != 0)
                 {
@@ -2254,9 +2240,9 @@ namespace ScannerUtility
                     {
                         msg = SUMsgDLL.PacketReadFromScanner_Q.Dequeue();
                     }
-                    byte[] a = new byte[msg.Length - 1];
-                    Array.Copy(msg, 1, a, 0, a.Length);
-                    Invoke(new MethodInvoker(delegate { AddPacketToQueue(true, a); }));
+                    byte[] packet = new byte[msg.Length - 1];
+                    Array.Copy(msg, 1, packet, 0, packet.Length);
+                    Invoke(new MethodInvoker(delegate { AddPacketToQueue(true, packet); }));
 
                 }
 
@@ -2339,13 +2325,13 @@ namespace ScannerUtility
         protected void DisplayMinModeStatus()
         {
             int cnt = UserControlHome.HomeImprinterValue;
-            int nEnd = UserControlImprinter.IdxCntImprinter;
+            int step = UserControlImprinter.IdxCntImprinter;
             while (true)
             {
                 SetStatus(this.Text, cnt);
-                if (nEnd == 0)
-                    nEnd = 1;
-                cnt = cnt + nEnd;
+                if (step == 0)
+                    step = 1;
+                cnt = cnt + step;
 
                 if (DoneMiniModeDisplay == 1)
                 {
@@ -2367,20 +2353,18 @@ namespace ScannerUtility
             }
             else if (DoneMiniModeDisplay == 0 && IncreaseCounter == true)
             {
-                int Num = value;
                 string hostconnection = UserControlHome.HostConnection;
                 this.Icon = notifyIcon3.Icon;
-                string buf = string.Format("{0:D7}", Num);
-                this.Text = "Cnt: " + buf + " Host = " + hostconnection;
+                this.Text = "Cnt: " + string.Format("{0:D7}", value) + " Host = " + hostconnection;
                 this.FontHeight = 12;
                 this.ShowIcon = true;
             }
 
-        }// private void displayStatus(string text, int value)
+        }// private void SetStatus(string text, int value)
 
-        // Do the things required when the preview window is resized...
+        // Do the things required when the main window is resized...
 
-        protected void onPreviewWindowResize(Object sender, System.EventArgs e)
+        protected void FormMain_Resize(Object sender, System.EventArgs e)
         {
 
 
@@ -2419,7 +2403,7 @@ namespace ScannerUtility
             DoneMiniModeDisplay = 1;
             this.ShowIcon = true;
 
-        }// Protected void onPreviewWindowResize(/* ... */)
+        }// Protected void FormMain_Resize(/* ... */)
 
         
         public void ShowReservedPrinter(bool bShow)
@@ -2648,9 +2632,8 @@ namespace ScannerUtility
                 }
 
             }
-            catch (System.UnauthorizedAccessException x)
+            catch (System.UnauthorizedAccessException)
             {
-                string xx = x.Message;
             }
 
             Path1 += @"\BBHTemp";
@@ -2883,8 +2866,8 @@ namespace ScannerUtility
             SUMsgDLL.SendPacket(SOURCE_DEST.eCGA, PROTOCOL.eStandard, (byte)0x99, SensorAppBoard);
             byte[] CMOSBoard = new byte[4] { 0x02, 0x00, 0x00, 0x83 };
             SUMsgDLL.SendPacket(SOURCE_DEST.eCGA, PROTOCOL.eStandard, (byte)0x99, CMOSBoard);
-            OpenCameraICCProfile(0x01);
-            OpenCameraICCProfile(0x02);
+            OpenCameraICCProfile((byte)CamAssignID.CM_FRONT);
+            OpenCameraICCProfile((byte)CamAssignID.CM_BACK);
             SUMsgDLL.SendPacket(SOURCE_DEST.eMachine_Controller, PROTOCOL.eDiag_Std, (byte)0x37, (byte)0x01);
         }
 
@@ -2942,9 +2925,7 @@ namespace ScannerUtility
             catch (System.ComponentModel.Win32Exception err)
             {
                 ErrString = err.ToString();
-                Temp1 = StringValue("SM_AcrobatLine1");
-                Temp2 = StringValue("SM_AcrobatLine2");
-                MessageBox.Show(Temp1 + Temp2, "Ngenuity Operator Utility", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(StringValue("SM_AcrobatLine1") + StringValue("SM_AcrobatLine2"), "Ngenuity Operator Utility", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (System.IO.FileNotFoundException ErrorInfo)
             {
@@ -3040,9 +3021,7 @@ namespace ScannerUtility
 
             if (UserControlMaintenance.IsSettingsSavedRestored == false)
             {
-                Temp1 = StringValue("SM_Save");
-                Temp2 = StringValue("STR_NOU_Maintenance");
-                DialogResult Dlg = MessageBox.Show(Temp1, Temp2, MessageBoxButtons.YesNo, MessageBoxIcon.Information, MessageBoxDefaultButton.Button2);
+                DialogResult Dlg = MessageBox.Show(StringValue("SM_Save"), StringValue("STR_NOU_Maintenance"), MessageBoxButtons.YesNo, MessageBoxIcon.Information, MessageBoxDefaultButton.Button2);
                 if (Dlg == DialogResult.Yes)
                 {
                     theUserControlMaintenance.SaveMaintenanceConfigSave_Data();
@@ -3070,9 +3049,7 @@ namespace ScannerUtility
 
             if (UserControlSettings.SaveNewSettingsDone == false)
             {
-                Temp1 = StringValue("SM_Save");
-                Temp2 = StringValue("STR_NOU_Settings");
-                DialogResult Dlg = MessageBox.Show(Temp1, Temp2, MessageBoxButtons.YesNo, MessageBoxIcon.Information, MessageBoxDefaultButton.Button2);
+                DialogResult Dlg = MessageBox.Show(StringValue("SM_Save"), StringValue("STR_NOU_Settings"), MessageBoxButtons.YesNo, MessageBoxIcon.Information, MessageBoxDefaultButton.Button2);
                 if (Dlg == DialogResult.Yes)
                 {
                     theUserControlSettings.buttonSave_Data();
@@ -3085,9 +3062,7 @@ namespace ScannerUtility
 
             if (UserControlMaintenance.IsSettingsSavedRestored == false)
             {
-                Temp1 = StringValue("SM_Save");
-                Temp2 = StringValue("STR_NOU_Maintenance");
-                DialogResult Dlg = MessageBox.Show(Temp1, Temp2, MessageBoxButtons.YesNo, MessageBoxIcon.Information, MessageBoxDefaultButton.Button2);
+                DialogResult Dlg = MessageBox.Show(StringValue("SM_Save"), StringValue("STR_NOU_Maintenance"), MessageBoxButtons.YesNo, MessageBoxIcon.Information, MessageBoxDefaultButton.Button2);
                 if (Dlg == DialogResult.Yes)
                 {
                     theUserControlMaintenance.SaveMaintenanceConfigSave_Data();
@@ -3121,9 +3096,7 @@ namespace ScannerUtility
 
             if (UserControlSettings.SaveNewSettingsDone == false)
             {
-                Temp1 = StringValue("SM_Save");
-                Temp2 = StringValue("STR_NOU_Settings");
-                DialogResult Dlg = MessageBox.Show(Temp1, Temp2, MessageBoxButtons.YesNo, MessageBoxIcon.Information, MessageBoxDefaultButton.Button2);
+                DialogResult Dlg = MessageBox.Show(StringValue("SM_Save"), StringValue("STR_NOU_Settings"), MessageBoxButtons.YesNo, MessageBoxIcon.Information, MessageBoxDefaultButton.Button2);
                 if (Dlg == DialogResult.Yes)
                 {
                     theUserControlSettings.buttonSave_Data();
@@ -3193,7 +3166,7 @@ namespace ScannerUtility
             if (cr.IsDisposed == true)
                 cr = new CalibrateReminder(theUserControlMaintenance);
 
-            cr.SetWhichCamera(0x01);
+            cr.SetWhichCamera((byte)CamAssignID.CM_FRONT);
             cr.ShowDialog();
 
         }
@@ -3202,7 +3175,7 @@ namespace ScannerUtility
         {
             if (cr.IsDisposed == true)
                 cr = new CalibrateReminder(theUserControlMaintenance);
-            cr.SetWhichCamera(0x02);
+            cr.SetWhichCamera((byte)CamAssignID.CM_BACK);
             cr.ShowDialog();
 
         }
@@ -3343,8 +3316,7 @@ namespace ScannerUtility
         {
             inhibittimer1 = true;
             WakeUpScanner();
-            Temp1 = StringValue("SM_Confirm");
-            MessageBox.Show(this, str1, Temp1, MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+            MessageBox.Show(this, str1, StringValue("SM_Confirm"), MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
             inhibittimer1 = false;
         }
 
@@ -3400,7 +3372,6 @@ namespace ScannerUtility
                             {
                                 string Hexdata;
                                 string[] strArray2;
-                                Hexdata = null;
                                 Hexdata = strArray[j + 1] + strArray[j + 2] + strArray[j + 3] + strArray[j + 4] + strArray[j + 5];
                                 strArray2 = strArray[j + 6].Split(new char[] { ' ' });
                                 for (int j2 = 0; j2 < strArray2.Length; j2++)
@@ -3408,8 +3379,8 @@ namespace ScannerUtility
                                     Hexdata = Hexdata + strArray2[j2];
                                 }
                                 byte[] tempbuffer = new byte[HexEncoding.GetByteCount(Hexdata)];
-                                int a = 0;
-                                Array.Copy(HexEncoding.GetBytes(Hexdata, out a), tempbuffer, tempbuffer.Length);
+                                int discarded = 0;
+                                Array.Copy(HexEncoding.GetBytes(Hexdata, out discarded), tempbuffer, tempbuffer.Length);
                                 SUMsgDLL.SendPacket(tempbuffer);
                                 break;
                             }
@@ -3418,8 +3389,7 @@ namespace ScannerUtility
                 }
                 if (bUpdateConfigByEUS)
                 {
-                    Temp1 = StringValue("SM_SettingsComplete");
-                    MessageBox.Show(Temp1);
+                    MessageBox.Show(StringValue("SM_SettingsComplete"));
                 }
                 sr.Close();
                 cs.Close();
@@ -3440,34 +3410,34 @@ namespace ScannerUtility
             }
         }
 
-        public string FormatString(string S12, string S22, int W11)
+        public string FormatString(string line1, string line2, int labelWidth)
         {
-            int length1 = S12.Length;
-            int length2 = S22.Length;
+            int length1 = line1.Length;
+            int length2 = line2.Length;
             int textWidth, padding;
             string result;
             Graphics graphics = this.CreateGraphics();
-            SizeF size1 = graphics.MeasureString(S12, this.Font);
-            SizeF size2 = graphics.MeasureString(S22, this.Font);
+            SizeF size1 = graphics.MeasureString(line1, this.Font);
+            SizeF size2 = graphics.MeasureString(line2, this.Font);
             graphics.Dispose();
 
-            if ((int)size1.Width < W11)
+            if ((int)size1.Width < labelWidth)
             {
                 textWidth = (int)size1.Width;
-                padding = (W11 - textWidth) / 8 - 1;
-                S12 = S12.PadLeft(padding + length1, ' ');
+                padding = (labelWidth - textWidth) / 8 - 1;
+                line1 = line1.PadLeft(padding + length1, ' ');
             }
-            if ((int)size2.Width < W11)
+            if ((int)size2.Width < labelWidth)
             {
                 textWidth = (int)size2.Width;
-                padding = (W11 - textWidth) / 8;
-                S22 = S22.PadLeft(padding + length2);
+                padding = (labelWidth - textWidth) / 8;
+                line2 = line2.PadLeft(padding + length2);
             }
 
             if (length2 == 0)
-                result = S12;
+                result = line1;
             else
-                result = S12 + "\n" + S22;
+                result = line1 + "\n" + line2;
 
             return result;
         }
@@ -3515,20 +3485,18 @@ namespace ScannerUtility
 
             for (int i = 0; i < loaderErrors.GetLength(0); i++)
             {
-                errorCode1 = loaderErrors[i, 0];
                 msg1 = StringValue(loaderErrors[i, 1]);
                 string caption = StringValue("STR_Error");
                 if (i == 0)
                     caption = "***MultiLanguageTest Loader***   " + caption;
-                MessageBox.Show(msg1 + "0x" + errorCode1, caption);
+                MessageBox.Show(msg1 + "0x" + loaderErrors[i, 0], caption);
             }
 
             string[] loaderMessages = { "SM_TransferFailed", "ST_Idle", "SM_Loader", "SM_LDR_NoComponents", "SM_LDR_NoFiles",
                                         "STR_OPRInterface", "ST_Preparation", "ST_UndefState", "SM_LDR_WAIT", "SM_LDR_Writing", "SL_EnSleepMode" };
             foreach (string key in loaderMessages)
             {
-                msg1 = StringValue(key);
-                MessageBox.Show(msg1, "***MultiLanguageTest Loader***");
+                MessageBox.Show(StringValue(key), "***MultiLanguageTest Loader***");
             }
 
             string[] faultMessages = { "SM_CRCFault", "SM_FaultCgaNR", "SM_FaultFrPanel", "SM_FaultSensor", "SM_FaultFrImprinter",
@@ -3539,8 +3507,7 @@ namespace ScannerUtility
                                        "SM_CalFailed", "SM_UserInitCalCancel", "SM_LDR_Complete", "SM_AcrobatLine1", "SM_AcrobatLine2" };
             foreach (string key in faultMessages)
             {
-                msg1 = StringValue(key);
-                MessageBox.Show(msg1, "***Faults***");
+                MessageBox.Show(StringValue(key), "***Faults***");
             }
 
             theUserControlMaintenance.DiagnosticMsg();
@@ -3548,8 +3515,7 @@ namespace ScannerUtility
             string[] warningMessages = { "SM_ReadExtFile", "Sm_CalLoad" };
             foreach (string key in warningMessages)
             {
-                msg1 = StringValue(key);
-                MessageBox.Show(msg1, "***Warning***");
+                MessageBox.Show(StringValue(key), "***Warning***");
             }
         }
 
