@@ -882,15 +882,6 @@ namespace ScannerUtility
                 warningActive = false;
             }
 
-            // per-bit: Your Front Ink
-            // per-bit: Your Back Ink
-            // per-bit: Your Front Camera
-            // per-bit: Your Back Camera
-            // per-bit: Your Skimmer
-            // per-bit: Your Transport
-            // per-bit: Your Optics
-            // per-bit: Your Replace Skimmer
-
             if (_theFORM.WarningStatus_value1 == 1)
             {
                 // These per-item visibility writes run after SetInkGraphs and SetCameraGraphs,

@@ -14,8 +14,8 @@ using Xunit;
 
 namespace Tests
 {
-    // One test per screen job, each driving FormMain's controls as a user would, against the
-    // scanner stand-in's state.
+    // One test for each thing a screen does, each driving FormMain's controls as a user would,
+    // against the scanner stand-in's state.
     [Collection("ScannerUtility")]
     public class ScreenTests
     {
@@ -223,7 +223,7 @@ namespace Tests
             File.WriteAllText(file, "");
             File.Delete(file);
 
-            // The scanner's own table back for the other jobs.
+            // The scanner's own table back for the other tests.
             int rows = Enumerable.Range(0, 8).Count(r => Numbers("cal.1." + r)[0] != 0);
             app.OnUi(maintenance.ReadCalibrationData);
             Assert.True(app.WaitFor(() => app.Form.TotalValidLsync == rows));
